@@ -1,0 +1,67 @@
+namespace Valmerex.Zen.Threads {
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Data;
+    using Valmerex.Zen.Threads;
+    using Valmerex.Zen.Utils;
+    using Valmerex.Zen.Utils.Internal;
+    
+    
+    /// <summary>
+    /// Wraps a native semaphore. Wait reports a timeout as false rather than throwing.
+    /// </summary>
+    public class KSemaphore : KObject {
+        
+        protected override KRefStyle InternalDefaultRefStyle {
+            get {
+                GC.KeepAlive(this);
+                return KRefStyle.Manual;
+            }
+        }
+        
+        public unsafe new static KType KTypeId {
+            get {
+                IntPtr value = new IntPtr(*((long*)(Module1.__imp_xxkSemaphore_type)));
+                return new KType(value);
+            }
+        }
+        
+        public new static KRefStyle DefaultRefStyle {
+            get {
+                return KRefStyle.Manual;
+            }
+        }
+        
+        public KSemaphore(IntPtr handle) : 
+                base(handle, KRefStyle.Manual) {
+        }
+        
+        public unsafe void Post() {
+            KInternalUtils.Check(Module1.kSemaphore_Post(this.Handle));
+            GC.KeepAlive(this);
+        }
+        
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Wait(long timeout) {
+            ulong timeout_native = ((ulong)(timeout));
+            int native_returnValue = Module1.kSemaphore_Wait(this.Handle, timeout_native);
+            // -993 is the native status this wrapper treats as a timeout, so it returns false.
+            if ((native_returnValue == -993)) {
+                GC.KeepAlive(this);
+                return false;
+            }
+            else {
+                // Any status other than timeout or 1 (success) throws KException with the native
+                // code.
+                if ((native_returnValue != 1)) {
+                    throw new KException(native_returnValue);
+                }
+                else {
+                    GC.KeepAlive(this);
+                    return true;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Valmerex.Zen.Threads
+{
+    /// <summary>
+    /// Thread entry point; the int result is handed back to the native thread.
+    /// </summary>
+    internal unsafe delegate int KThreadFx(void* receiver);
+}

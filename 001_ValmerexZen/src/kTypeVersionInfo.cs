@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Valmerex.Zen
+{
+	/// <summary>
+	/// kTypeVersionInfo information. Contains version and format information about a kType.
+	/// Definition must exactly match the Kapi-C definition.
+	/// </summary>
+	[StructLayout(LayoutKind.Explicit, Pack = 8, Size = 92)]
+	public struct KTypeVersionInfo
+	{
+		/// <summary>
+		/// Offsets 0..16 hold the 16-byte format name, 16..20 the version, 20..84 the 64-byte
+		/// identifier, then two 4-byte pointers ending at 92, the declared Size.
+		/// </summary>
+		[FieldOffset(16)]
+		public KVersion FormatVersion;
+
+		[FieldOffset(0)]
+		private KText16 m_format;
+
+		[FieldOffset(20)]
+		private KText64 m_guid;
+
+		/// <summary>
+		/// Four bytes wide, so function addresses fit only a 32-bit native layout.
+		/// </summary>
+		[FieldOffset(84)]
+		private KPointer m_serialize;
+
+		[FieldOffset(88)]
+		private KPointer m_deserialize;
+
+		public string Format => m_format.ToString();
+
+		public string Guid => m_guid.ToString();
+
+		public unsafe IntPtr Serialize => new IntPtr(m_serialize.Value);
+
+		public unsafe IntPtr Deserialize => new IntPtr(m_deserialize.Value);
+	}
+}

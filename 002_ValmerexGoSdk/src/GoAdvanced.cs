@@ -1,0 +1,1993 @@
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+using System;
+using System.Runtime.InteropServices;
+using Valmerex.Zen.Attributes;
+
+#region WARNING: Generated code. Do not modify.
+namespace Valmerex.GoSdk
+{
+  using Valmerex.Zen.Utils.Internal;
+
+  /// <summary>
+  /// Managed view of one native advanced-settings object reached through Handle. Each setting
+  /// follows one pattern: a get/set pair, and where present LimitMin/LimitMax, SystemValue and an
+  /// IsXxxUsed flag, each forwarding to one native call.
+  /// </summary>
+  public class GoAdvanced : Valmerex.Zen.KObject
+  {
+    protected override KRefStyle InternalDefaultRefStyle
+    {
+      get
+      {
+        KRefStyle style = DefaultRefStyle;
+        // KeepAlive after reading the static style keeps this wrapper reachable to the end of the
+        // getter, like every other member here, so the native object is not finalized mid-call.
+        GC.KeepAlive(this);
+        return style;
+      }
+    }
+
+    public static KType KTypeId
+    {
+      get
+      {
+        unsafe {
+          // The native type descriptor is exported as data, not as a function, so its address is
+          // taken and wrapped; each access builds a new KType around the same pointer.
+          IntPtr kType = new IntPtr(NativeMethods.__imp_xxGoAdvanced_type);
+          return new KType(kType);
+        }
+      }
+    }
+
+    public static KRefStyle DefaultRefStyle
+    {
+      // default(KRefStyle) is the style every instance reports through InternalDefaultRefStyle.
+      get { return default(KRefStyle);}
+    }
+
+    /// <summary>
+    /// The handle is passed straight to the base class; no validation or ownership transfer is done
+    /// here.
+    /// </summary>
+    public GoAdvanced(System.IntPtr handle) : base(handle)
+    {
+    }
+
+    /// <summary>
+    /// Get/Set AdvancedType
+    /// </summary>
+
+    ///<value>
+    /// Type: <see cref="GoAdvancedType"/>
+    /// 
+    /// </value>
+    public GoAdvancedType AdvancedType
+    {
+      get
+      {
+        unsafe
+        {
+          GoAdvancedType __result0;
+          int __result;
+          // The native getter returns a raw int, which is wrapped as GoAdvancedType without a
+          // range check, so an unlisted native value still comes through as a GoAdvancedType.
+          __result = NativeMethods.GoAdvanced_Type(Handle);
+          __result0 = new GoAdvancedType(__result);
+          GoAdvancedType r = __result0;
+          // KeepAlive comes after the native call so the garbage collector cannot reclaim this
+          // object, and release Handle, while the call is still running.
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+        {
+            // Only the wrapped integer crosses to native code; the native side decides whether the
+            // value is a valid type.
+            int value_ = value.Value;
+
+        int __result = NativeMethods.GoAdvanced_SetType(Handle, value_);
+            // Check turns a nonzero-failure status from the native setter into a managed
+            // exception, so a rejected value never fails silently.
+            KInternalUtils.Check(__result);
+        }
+
+        // KeepAlive sits after Check so the object stays alive for both the call and the status
+        // check.
+        GC.KeepAlive(this);
+      }
+    }
+
+    public bool IsTypeUsed
+    {
+      // The native flag is a single byte, so the return is marshalled as U1 rather than the
+      // default four-byte Win32 BOOL.
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsTypeUsed(Handle);
+          // ToBool turns the raw byte into bool; any nonzero byte reading as true is the usual C
+          // convention.
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// SystemValue reads the default the system would apply, which can differ from the current
+    /// AdvancedType.
+    /// </summary>
+    public GoAdvancedType AdvancedTypeSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          GoAdvancedType __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_TypeSystemValue(Handle);
+          __result0 = new GoAdvancedType(__result);
+          GoAdvancedType r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotThreshold
+    /// </summary>
+
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotThreshold
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotThreshold(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // The uint is passed as is; range against SpotThresholdLimitMin/LimitMax is enforced only
+        // by the native setter, whose failure status Check raises.
+        int __result = NativeMethods.GoAdvanced_SetSpotThreshold(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    /// <summary>
+    /// Lower bound for SpotThreshold; read it before setting so an out-of-range write does not
+    /// throw.
+    /// </summary>
+    public uint SpotThresholdLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotThresholdLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Upper bound for SpotThreshold; together with LimitMin it gives the accepted interval.
+    /// </summary>
+    public uint SpotThresholdLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotThresholdLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Reports whether SpotThreshold takes effect under the current configuration; it can still be
+    /// read and written when false.
+    /// </summary>
+    public bool IsSpotThresholdUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotThresholdUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// The system default for SpotThreshold, useful for resetting the setting.
+    /// </summary>
+    public uint SpotThresholdSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotThresholdSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotWidthMax
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotWidthMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotWidthMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Like SpotThreshold, range checking against SpotWidthMaxLimitMin/LimitMax happens
+        // natively and surfaces through Check.
+        int __result = NativeMethods.GoAdvanced_SetSpotWidthMax(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public uint SpotWidthMaxLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotWidthMaxLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotWidthMaxLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotWidthMaxLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsSpotWidthMaxUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotWidthMaxUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotWidthMaxSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotWidthMaxSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// The native count is a ulong cast to long; a count above long.MaxValue would wrap negative,
+    /// which is not expected for a small option list.
+    /// </summary>
+    public long SpotSelectionTypeOptionCount
+    {
+      get
+      {
+        unsafe
+        {
+          long __result0;
+          ulong __result;
+          __result = NativeMethods.GoAdvanced_SpotSelectionTypeOptionCount(Handle);
+          __result0 = (long) __result;
+          long r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Returns FOption in SpotSelectionType enumeration
+    /// </summary>
+    /// <returns>FOption</returns>
+    public GoSpotSelectionType GetSpotSelectionTypeOption(long index)
+    {
+      unsafe
+      {
+        GoSpotSelectionType __result0;
+        int __result;
+        // A negative index cast to ulong becomes a very large value, e.g. -1 becomes
+        // 18446744073709551615, so callers should keep index in 0..SpotSelectionTypeOptionCount-1.
+        __result = NativeMethods.GoAdvanced_SpotSelectionTypeOptionAt(Handle, (ulong)index);
+        // The returned int is wrapped without checking it against the option list.
+        __result0 = new GoSpotSelectionType(__result);
+        GoSpotSelectionType r = __result0;
+        GC.KeepAlive(this);
+        return r;
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotSelectionType
+    /// </summary>
+
+    ///<value>
+    /// Type: <see cref="GoSpotSelectionType"/>
+    /// 
+    /// </value>
+    public GoSpotSelectionType SpotSelectionType
+    {
+      get
+      {
+        unsafe
+        {
+          GoSpotSelectionType __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SpotSelectionType(Handle);
+          __result0 = new GoSpotSelectionType(__result);
+          GoSpotSelectionType r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+        {
+            int value_ = value.Value;
+
+        // Whether the value is among the listed options is left to the native setter; a rejection
+        // raises through Check.
+        int __result = NativeMethods.GoAdvanced_SetSpotSelectionType(Handle, value_);
+            KInternalUtils.Check(__result);
+        }
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public bool IsSpotSelectionTypeUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotSelectionTypeUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// System default spot selection, wrapped from the native int like the current value.
+    /// </summary>
+    public GoSpotSelectionType SpotSelectionTypeSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          GoSpotSelectionType __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SpotSelectionTypeSystemValue(Handle);
+          __result0 = new GoSpotSelectionType(__result);
+          GoSpotSelectionType r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotContinunityMinimumSegmentSize
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotContinunityMinimumSegmentSize
+    {
+      // The managed name is spelled Continunity while the native entry points say Continuity;
+      // renaming the property would break callers.
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotContinuityMinimumSegmentSize(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // No limits or Used flag are exposed for this setting, so the native setter's status is
+        // the only range check.
+        int __result = NativeMethods.GoAdvanced_SetSpotContinuityMinimumSegmentSize(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotContinunitySearchWindowX
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotContinunitySearchWindowX
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotContinuitySearchWindowX(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // As with the minimum segment size, validity of the search window width is decided only
+        // natively.
+        int __result = NativeMethods.GoAdvanced_SetSpotContinuitySearchWindowX(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotContinunitySearchWindowY
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotContinunitySearchWindowY
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotContinuitySearchWindowY(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Same pattern for the vertical search window; each axis is set through its own native
+        // call.
+        int __result = NativeMethods.GoAdvanced_SetSpotContinuitySearchWindowY(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotTranslucentOpaqueWidth
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotTranslucentOpaqueWidth
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidth(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Range is bounded by SpotTranslucentOpaqueWidthLimitMin/LimitMax and enforced by the
+        // native setter.
+        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentOpaqueWidth(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public uint SpotTranslucentOpaqueWidthSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotTranslucentOpaqueWidthLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotTranslucentOpaqueWidthLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsSpotTranslucentOpaqueWidthUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotTranslucentOpaqueWidthUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotTranslucentTranslucentWidth
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotTranslucentTranslucentWidth
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidth(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Bounded by SpotTranslucentTranslucentWidthLimitMin/LimitMax natively; a failure status
+        // throws through Check.
+        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentTranslucentWidth(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public uint SpotTranslucentTranslucentWidthSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotTranslucentTranslucentWidthLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotTranslucentTranslucentWidthLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsSpotTranslucentTranslucentWidthUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotTranslucentTranslucentWidthUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotTranslucentMinimumLength
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint SpotTranslucentMinimumLength
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLength(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Bounded by SpotTranslucentMinimumLengthLimitMin/LimitMax natively.
+        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentMinimumLength(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public uint SpotTranslucentMinimumLengthSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotTranslucentMinimumLengthLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint SpotTranslucentMinimumLengthLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsSpotTranslucentMinimumLengthUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotTranslucentMinimumLengthUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public long SpotTranslucentThreadingModeOptionCount
+    {
+      get
+      {
+        unsafe
+        {
+          long __result0;
+          ulong __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeOptionCount(Handle);
+          // Same ulong-to-long cast as the other option counts; a realistic count is unaffected.
+          __result0 = (long) __result;
+          long r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Returns FOption in TranslucentThreadingMode enumeration
+    /// </summary>
+    /// <returns>FOption</returns>
+    public GoTranslucentThreadingMode GetSpotTranslucentThreadingModeOptionAt(long index)
+    {
+      unsafe
+      {
+        GoTranslucentThreadingMode __result0;
+        int __result;
+        // The long index is cast to ulong, so a negative index turns into a huge one; keep it
+        // below SpotTranslucentThreadingModeOptionCount.
+        __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeOptionAt(Handle, (ulong)index);
+        __result0 = new GoTranslucentThreadingMode(__result);
+        GoTranslucentThreadingMode r = __result0;
+        GC.KeepAlive(this);
+        return r;
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SpotTranslucentThreadingMode
+    /// </summary>
+
+    ///<value>
+    /// Type: <see cref="GoTranslucentThreadingMode"/>
+    /// 
+    /// </value>
+    public GoTranslucentThreadingMode SpotTranslucentThreadingMode
+    {
+      get
+      {
+        unsafe
+        {
+          GoTranslucentThreadingMode __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingMode(Handle);
+          __result0 = new GoTranslucentThreadingMode(__result);
+          GoTranslucentThreadingMode r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+        {
+            int value_ = value.Value;
+
+        // Option membership is checked only by the native setter.
+        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentThreadingMode(Handle, value_);
+            KInternalUtils.Check(__result);
+        }
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public GoTranslucentThreadingMode SpotTranslucentThreadingModeSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          GoTranslucentThreadingMode __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeSystemValue(Handle);
+          __result0 = new GoTranslucentThreadingMode(__result);
+          GoTranslucentThreadingMode r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsSpotTranslucentThreadingModeUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSpotTranslucentThreadingModeUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set CameraGainAnalog
+    /// </summary>
+    ///<value>
+    /// Type: double
+    /// 
+    /// </value>
+    public double CameraGainAnalog
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainAnalog(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Gain is a double passed through as is; NaN or out-of-range values are left to the native
+        // setter and CameraGainAnalogLimitMin/LimitMax.
+        int __result = NativeMethods.GoAdvanced_SetCameraGainAnalog(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public double CameraGainAnalogLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainAnalogLimitMin(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public double CameraGainAnalogLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainAnalogLimitMax(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsCameraGainAnalogUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsCameraGainAnalogUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public double CameraGainAnalogSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainAnalogSystemValue(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set CameraGainDigital
+    /// </summary>
+    ///<value>
+    /// Type: double
+    /// 
+    /// </value>
+    public double CameraGainDigital
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainDigital(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Digital gain is set separately from analog gain, each with its own limits and Used flag.
+        int __result = NativeMethods.GoAdvanced_SetCameraGainDigital(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public double CameraGainDigitalLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainDigitalLimitMin(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public double CameraGainDigitalLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainDigitalLimitMax(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsCameraGainDigitalUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsCameraGainDigitalUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public double CameraGainDigitalSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_CameraGainDigitalSystemValue(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set DynamicSensitivity
+    /// </summary>
+    ///<value>
+    /// Type: double
+    /// 
+    /// </value>
+    public double DynamicSensitivity
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_DynamicSensitivity(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Checked natively against DynamicSensitivityLimitMin/LimitMax.
+        int __result = NativeMethods.GoAdvanced_SetDynamicSensitivity(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public double DynamicSensitivityLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_DynamicSensitivityLimitMin(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public double DynamicSensitivityLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_DynamicSensitivityLimitMax(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsDynamicSensitivityUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsDynamicSensitivityUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public double DynamicSensitivitySystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_DynamicSensitivitySystemValue(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set DynamicThreshold
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint DynamicThreshold
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_DynamicThreshold(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Checked natively against DynamicThresholdLimitMin/LimitMax.
+        int __result = NativeMethods.GoAdvanced_SetDynamicThreshold(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public uint DynamicThresholdLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_DynamicThresholdLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint DynamicThresholdLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_DynamicThresholdLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsDynamicThresholdUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsDynamicThresholdUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint DynamicThresholdSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_DynamicThresholdSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set GammaType
+    /// </summary>
+
+    ///<value>
+    /// Type: <see cref="GoGammaType"/>
+    /// 
+    /// </value>
+    public GoGammaType GammaType
+    {
+      get
+      {
+        unsafe
+        {
+          GoGammaType __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_GammaType(Handle);
+          __result0 = new GoGammaType(__result);
+          GoGammaType r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+        {
+            int value_ = value.Value;
+
+        // The wrapped int is sent unvalidated; the native side accepts or rejects it.
+        int __result = NativeMethods.GoAdvanced_SetGammaType(Handle, value_);
+            KInternalUtils.Check(__result);
+        }
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public bool IsGammaTypeUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsGammaTypeUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public GoGammaType GammaTypeSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          GoGammaType __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_GammaTypeSystemValue(Handle);
+          __result0 = new GoGammaType(__result);
+          GoGammaType r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SensitivityCompensationEnabled
+    /// </summary>
+    ///<value>
+    /// Type: Boolean
+    /// 
+    /// </value>
+    public bool SensitivityCompensationEnabled
+    {
+      // The getter and setter both exchange one byte with native code, matching the U1 attributes.
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_SensitivityCompensationEnabled(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      // The setter's value attribute mirrors the getter's return marshalling; the call itself
+      // sends an explicit byte.
+      [param: MarshalAs(UnmanagedType.U1)]
+      set
+      {
+
+        // The bool is turned into an explicit 1 or 0 byte, since the native setter takes a byte,
+        // not a managed bool.
+        int __result = NativeMethods.GoAdvanced_EnableSensitivityCompensation(Handle, value ? (byte)1 : (byte)0);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public bool IsSensitivityCompensationEnabledUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSensitivityCompensationEnabledUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// System default for the compensation flag, marshalled as one byte like the current value.
+    /// </summary>
+    public bool SensitivityCompensationEnabledSystemValue
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_SensitivityCompensationEnabledSystemValue(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SurfaceEncoding
+    /// </summary>
+
+    ///<value>
+    /// Type: <see cref="GoSurfaceEncoding"/>
+    /// 
+    /// </value>
+    public GoSurfaceEncoding SurfaceEncoding
+    {
+      get
+      {
+        unsafe
+        {
+          GoSurfaceEncoding __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SurfaceEncoding(Handle);
+          __result0 = new GoSurfaceEncoding(__result);
+          GoSurfaceEncoding r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+        {
+            int value_ = value.Value;
+
+        // The encoding is passed as its raw int; any setting it disables shows up through the
+        // related IsXxxUsed flags only if the native side reports it.
+        int __result = NativeMethods.GoAdvanced_SetSurfaceEncoding(Handle, value_);
+            KInternalUtils.Check(__result);
+        }
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public bool IsSurfaceEncodingUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsSurfaceEncodingUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public GoSurfaceEncoding SurfaceEncodingSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          GoSurfaceEncoding __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SurfaceEncodingSystemValue(Handle);
+          __result0 = new GoSurfaceEncoding(__result);
+          GoSurfaceEncoding r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set SurfacePhaseFilter
+    /// </summary>
+
+    ///<value>
+    /// Type: <see cref="GoSurfacePhaseFilter"/>
+    /// 
+    /// </value>
+    public GoSurfacePhaseFilter SurfacePhaseFilter
+    {
+      get
+      {
+        unsafe
+        {
+          GoSurfacePhaseFilter __result0;
+          int __result;
+          __result = NativeMethods.GoAdvanced_SurfacePhaseFilter(Handle);
+          __result0 = new GoSurfacePhaseFilter(__result);
+          GoSurfacePhaseFilter r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+        {
+            int value_ = value.Value;
+
+        // This setting has no Used flag, limits or system value here; only the native setter
+        // status reports a bad value.
+        int __result = NativeMethods.GoAdvanced_SetSurfacePhaseFilter(Handle, value_);
+            KInternalUtils.Check(__result);
+        }
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    /// <summary>
+    /// Get/Set ContrastThreshold
+    /// </summary>
+    ///<value>
+    /// Type: unsigned int
+    /// 
+    /// </value>
+    public uint ContrastThreshold
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_ContrastThreshold(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // Checked natively against ContrastThresholdLimitMin/LimitMax.
+        int __result = NativeMethods.GoAdvanced_SetContrastThreshold(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public uint ContrastThresholdLimitMin
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_ContrastThresholdLimitMin(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint ContrastThresholdLimitMax
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_ContrastThresholdLimitMax(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public bool IsContrastThresholdUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsContrastThresholdUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public uint ContrastThresholdSystemValue
+    {
+      get
+      {
+        unsafe
+        {
+          uint __result;
+          __result = NativeMethods.GoAdvanced_ContrastThresholdSystemValue(Handle);
+          uint r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set HdrMode
+    /// </summary>
+    ///<value>
+    /// Type: int
+    /// 
+    /// </value>
+    public int HdrMode
+    {
+      get
+      {
+        unsafe
+        {
+          int __result;
+          __result = NativeMethods.GoAdvanced_HdrMode(Handle);
+          int r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      set
+      {
+
+        // HdrMode is a plain int, not a wrapped enum; valid values are not listed by a typed
+        // option accessor, only counted by HdrModeOptionCount.
+        int __result = NativeMethods.GoAdvanced_SetHdrMode(Handle, value);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    public bool IsHdrModeUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsHdrModeUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    public long HdrModeOptionCount
+    {
+      get
+      {
+        unsafe
+        {
+          long __result0;
+          ulong __result;
+          __result = NativeMethods.GoAdvanced_HdrModeOptionCount(Handle);
+          // Same ulong-to-long cast as the other counts.
+          __result0 = (long) __result;
+          long r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Returns HdrParameters at specified index 
+    /// </summary>
+    public double GetHdrParameters(uint index)
+    {
+      unsafe
+      {
+        double __result;
+        // The native getter returns only a double and no status, so an index at or beyond
+        // HdrParameterCount cannot be told apart from a real value here.
+        __result = NativeMethods.GoAdvanced_HdrParameters(Handle, index);
+        double r = __result;
+        GC.KeepAlive(this);
+        return r;
+      }
+    }
+
+    /// <summary>
+    /// Set HdrParameters at specified index
+    /// </summary>
+    public void SetHdrParameters(uint index, double hdrParameter)
+    {
+      unsafe
+      {
+
+        // Each element is written separately by index; values are bounded natively by
+        // HdrParametersValueMin/ValueMax.
+        int __result = NativeMethods.GoAdvanced_SetHdrParameters(Handle, index, hdrParameter);
+        // Unlike the property setters, no KeepAlive follows this call, so the object is not held
+        // alive explicitly past the native call.
+        KInternalUtils.Check(__result);
+
+      }
+    }
+
+    public bool IsHdrParametersUsed
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IsHdrParametersUsed(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Current number of HDR parameters, within HdrParameterCountMin..HdrParametersCountMax; valid
+    /// indices are 0..count-1.
+    /// </summary>
+    public long HdrParameterCount
+    {
+      get
+      {
+        unsafe
+        {
+          long __result0;
+          ulong __result;
+          __result = NativeMethods.GoAdvanced_HdrParametersCount(Handle);
+          __result0 = (long) __result;
+          long r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Smallest allowed HDR parameter count, cast from the native ulong.
+    /// </summary>
+    public long HdrParameterCountMin
+    {
+      get
+      {
+        unsafe
+        {
+          long __result0;
+          ulong __result;
+          __result = NativeMethods.GoAdvanced_HdrParametersCountMin(Handle);
+          __result0 = (long) __result;
+          long r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Largest allowed HDR parameter count, cast from the native ulong.
+    /// </summary>
+    public long HdrParametersCountMax
+    {
+      get
+      {
+        unsafe
+        {
+          long __result0;
+          ulong __result;
+          __result = NativeMethods.GoAdvanced_HdrParametersCountMax(Handle);
+          __result0 = (long) __result;
+          long r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Lower bound applied to each HDR parameter value, not to the count.
+    /// </summary>
+    public double HdrParametersValueMin
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_HdrParametersValueMin(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Upper bound applied to each HDR parameter value.
+    /// </summary>
+    public double HdrParametersValueMax
+    {
+      get
+      {
+        unsafe
+        {
+          double __result;
+          __result = NativeMethods.GoAdvanced_HdrParametersValueMax(Handle);
+          double r = __result;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+
+    /// <summary>
+    /// Get/Set IntensityCompatibilityMode
+    /// </summary>
+    ///<value>
+    /// Type: Boolean
+    /// 
+    /// </value>
+    public bool IntensityCompatibilityMode
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IntensityCompatibilityMode(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+
+      [param: MarshalAs(UnmanagedType.U1)]
+      set
+      {
+
+        // Sent as an explicit 1 or 0 byte like the other boolean setters.
+        int __result = NativeMethods.GoAdvanced_SetIntensityCompatibilityMode(Handle, value ? (byte)1 : (byte)0);
+        KInternalUtils.Check(__result);
+
+        GC.KeepAlive(this);
+      }
+    }
+
+    /// <summary>
+    /// Reads its own native flag rather than the mode value itself, so it can differ from
+    /// IntensityCompatibilityMode.
+    /// </summary>
+    public bool IsIntensityCompatibilityModeEnabled
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          bool __result0;
+          byte __result;
+          __result = NativeMethods.GoAdvanced_IntensityCompatibilityModeEnabled(Handle);
+          __result0 = KInternalUtils.ToBool(__result);
+          bool r = __result0;
+          GC.KeepAlive(this);
+          return r;
+        }
+      }
+    }
+  }
+}
+
+#endregion

@@ -1,0 +1,207 @@
+using System;
+using Valmerex.GoSdk.Messages;
+using Valmerex.Zen;
+using Valmerex.Zen.Data;
+using Valmerex.Zen.Utils.Internal;
+
+namespace Valmerex.GoSdk.Messages
+{
+    /// <summary>
+    /// .NET projection of the C++ kApiLib::GoProfilePointCloudMsg class
+    /// </summary>
+    public unsafe partial class GoProfilePointCloudMsg : GoDataMsg
+    {
+        /// <summary>
+        /// Same pattern as the other messages: it reports the static DefaultRefStyle and holds the
+        /// object alive across the read.
+        /// </summary>
+        protected override KRefStyle InternalDefaultRefStyle { get { var ret = DefaultRefStyle; GC.KeepAlive(this); return ret; } }
+        
+        /// <summary>
+        /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
+        /// system can properly detect inheritance tree.
+        /// </summary>
+        public static KType KTypeId { get { var ret = ExternalKApi.xxGoProfilePointCloudMsg_type(); return new KType(ret); } }
+
+        /// <summary>
+        /// Default reference style for this type.
+        /// </summary>
+        public static KRefStyle DefaultRefStyle { get { return (KRefStyle)((int)(KRefStyle.Default)); } }
+
+
+
+
+        /// <summary>
+        /// Construct around a unmanaged native instance. This is used by constructors and not user facing, normally.
+        /// </summary>
+        /// <param name="handle">The native handle to construct around</param>
+        public GoProfilePointCloudMsg(IntPtr handle)
+            : base(handle)
+        {
+        }
+
+
+        /// <summary>
+        /// Get accessor for Count
+        /// </summary>
+        public new long Count
+        {
+            get
+            {
+                // The unsigned native count is cast to long; a value above long.MaxValue would
+                // read as negative.
+                ulong ret = ExternalKApi.GoProfilePointCloudMsg_Count(Handle);
+                GC.KeepAlive(this);
+                return (long)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for Width
+        /// </summary>
+        public new long Width
+        {
+            get
+            {
+                // Width is returned as long here, while some other profile messages return it as
+                // int.
+                ulong ret = ExternalKApi.GoProfilePointCloudMsg_Width(Handle);
+                GC.KeepAlive(this);
+                return (long)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for Source
+        /// </summary>
+        public GoDataSource Source
+        {
+            get
+            {
+                // The raw int from native code is wrapped in a new GoDataSource on every read.
+                GoDataSource ret = new GoDataSource();
+                int out_zout;
+                out_zout = ExternalKApi.GoProfilePointCloudMsg_Source(Handle);
+                ret.Value = out_zout;
+                GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for XResolution
+        /// </summary>
+        public int XResolution
+        {
+            get
+            {
+                // Values of 2^31 or more wrap negative in the cast from uint to int; XResolution,
+                // ZResolution and Exposure below all cast the same way.
+                uint ret = ExternalKApi.GoProfilePointCloudMsg_XResolution(Handle);
+                GC.KeepAlive(this);
+                return (int)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for ZResolution
+        /// </summary>
+        public int ZResolution
+        {
+            get
+            {
+                uint ret = ExternalKApi.GoProfilePointCloudMsg_ZResolution(Handle);
+                GC.KeepAlive(this);
+                return (int)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for XOffset
+        /// </summary>
+        public int XOffset
+        {
+            get
+            {
+                // Offsets come back as signed ints with no conversion, so negative offsets pass
+                // through unchanged.
+                int ret = ExternalKApi.GoProfilePointCloudMsg_XOffset(Handle);
+                GC.KeepAlive(this);
+                return ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for ZOffset
+        /// </summary>
+        public int ZOffset
+        {
+            get
+            {
+                int ret = ExternalKApi.GoProfilePointCloudMsg_ZOffset(Handle);
+                GC.KeepAlive(this);
+                return ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for Data
+        /// </summary>
+        public IntPtr Data
+        {
+            // Returns the address of point 0; reading it is valid only while this message stays
+            // reachable.
+            get { var ret = new System.IntPtr(ExternalKApi.GoProfilePointCloudMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+        }
+
+        /// <summary>
+        /// Set accesssor for a given element in Data
+        /// </summary>
+        public void Set(long pointIndex, KPoint16s point)
+        {
+            // Passes row 0 to the two-index overload, so single-index access always touches the
+            // first row.
+            Set(0L, pointIndex, point);
+        }
+
+        /// <summary>
+        /// Get accessor for a given element in Data
+        /// </summary>
+        public KPoint16s Get(long pointIndex)
+        {
+            // Reads from row 0; Get(0L, pointIndex) is the two-index overload defined elsewhere in
+            // the class.
+            var ret = Get(0L, pointIndex);
+            return ret;
+        }
+
+        /// <summary>
+        /// Get accessor for Exposure
+        /// </summary>
+        public int Exposure
+        {
+            get
+            {
+                uint ret = ExternalKApi.GoProfilePointCloudMsg_Exposure(Handle);
+                GC.KeepAlive(this);
+                return (int)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for CameraIndex
+        /// </summary>
+        public byte CameraIndex
+        {
+            get
+            {
+                // CameraIndex is a single byte, so its range is 0 to 255.
+                byte ret = ExternalKApi.GoProfilePointCloudMsg_CameraIndex(Handle);
+                GC.KeepAlive(this);
+                return ret;
+            }
+        }
+
+
+
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using Valmerex.GoSdk.Messages;
+using Valmerex.Zen;
+using Valmerex.Zen.Data;
+using Valmerex.Zen.Utils.Internal;
+
+namespace Valmerex.GoSdk.Messages
+{
+    /// <summary>
+    /// .NET projection of the C++ kApiLib::GoUniformProfileMsg class
+    /// </summary>
+    public unsafe partial class GoUniformProfileMsg : GoDataMsg
+    {
+        /// <summary>
+        /// Reports the static default reference style; the KeepAlive keeps the object alive until
+        /// the read has finished.
+        /// </summary>
+        protected override KRefStyle InternalDefaultRefStyle { get { var ret = DefaultRefStyle; GC.KeepAlive(this); return ret; } }
+        
+        /// <summary>
+        /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
+        /// system can properly detect inheritance tree.
+        /// </summary>
+        public static KType KTypeId { get { var ret = ExternalKApi.xxGoUniformProfileMsg_type(); return new KType(ret); } }
+
+        /// <summary>
+        /// Default reference style for this type.
+        /// </summary>
+        public static KRefStyle DefaultRefStyle { get { return (KRefStyle)((int)(KRefStyle.Default)); } }
+
+
+
+
+        /// <summary>
+        /// Construct around a unmanaged native instance. This is used by constructors and not user facing, normally.
+        /// </summary>
+        /// <param name="handle">The native handle to construct around</param>
+        public GoUniformProfileMsg(IntPtr handle)
+            : base(handle)
+        {
+        }
+
+
+        /// <summary>
+        /// Get accessor for Count
+        /// </summary>
+        public new long Count
+        {
+            get
+            {
+                // The unsigned count is converted to long; counts above long.MaxValue would come
+                // back negative.
+                ulong ret = ExternalKApi.GoUniformProfileMsg_Count(Handle);
+                GC.KeepAlive(this);
+                return (long)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for Source
+        /// </summary>
+        public new GoDataSource Source
+        {
+            get
+            {
+                // Each read wraps the raw native int in a new GoDataSource.
+                GoDataSource ret = new GoDataSource();
+                int out_zout;
+                out_zout = ExternalKApi.GoUniformProfileMsg_Source(Handle);
+                ret.Value = out_zout;
+                GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for Width
+        /// </summary>
+        public new int Width
+        {
+            get
+            {
+                // The native width is cast straight to int, so a width above int.MaxValue would be
+                // truncated.
+                int ret = (int)ExternalKApi.GoUniformProfileMsg_Width(Handle);
+                GC.KeepAlive(this);
+                return ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for XResolution
+        /// </summary>
+        public int XResolution
+        {
+            get
+            {
+                // Casting uint to int wraps values of 2^31 or more to negative; ZResolution and
+                // Exposure below do the same.
+                uint ret = ExternalKApi.GoUniformProfileMsg_XResolution(Handle);
+                GC.KeepAlive(this);
+                return (int)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for ZResolution
+        /// </summary>
+        public int ZResolution
+        {
+            get
+            {
+                uint ret = ExternalKApi.GoUniformProfileMsg_ZResolution(Handle);
+                GC.KeepAlive(this);
+                return (int)ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for XOffset
+        /// </summary>
+        public int XOffset
+        {
+            get
+            {
+                // Signed offsets pass through without conversion.
+                int ret = ExternalKApi.GoUniformProfileMsg_XOffset(Handle);
+                GC.KeepAlive(this);
+                return ret;
+            }
+        }
+
+        /// <summary>
+        /// Get accessor for ZOffset
+        /// </summary>
+        public int ZOffset
+        {
+            get
+            {
+                int ret = ExternalKApi.GoUniformProfileMsg_ZOffset(Handle);
+                GC.KeepAlive(this);
+                return ret;
+            }
+        }
+
+        /// <summary>
+        /// Set accesssor for a given element in Data
+        /// </summary>
+        public void Set(long pointIndex, short value)
+        {
+            // Forwards to row 0 of the two-index Set, so this overload only writes the first row.
+            Set(0L, pointIndex, value);
+        }
+
+        /// <summary>
+        /// Get accessor for a given element in Data
+        /// </summary>
+        public short Get(long pointIndex)
+        {
+            // Reads from row 0 through the two-index Get.
+            short ret = Get(0L, pointIndex);
+            return ret;
+        }
+
+        /// <summary>
+        /// Get accessor for Data
+        /// </summary>
+        public IntPtr Data
+        {
+            // The address of element 0 stays valid only while this message is alive.
+            get { var ret = new System.IntPtr(ExternalKApi.GoUniformProfileMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+        }        
+
+        /// <summary>
+        /// Get accessor for Exposure
+        /// </summary>
+        public int Exposure
+        {
+            get
+            {
+                uint ret = ExternalKApi.GoUniformProfileMsg_Exposure(Handle);
+                GC.KeepAlive(this);
+                return (int)ret;
+            }
+        }
+
+
+
+    }
+}

@@ -1,0 +1,276 @@
+using System;
+using System.Runtime.InteropServices;
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+using Valmerex.Zen.Utils;
+using Valmerex.Zen.Utils.Internal;
+using Valmerex.GoSdk.Messages;
+using Valmerex.GoSdk.Utils;
+using Valmerex.GoSdk.Quality;
+
+// ReSharper disable InconsistentNaming
+// ReSharper disable UnusedMember.Global
+// ReSharper disable RedundantNameQualifier
+// ReSharper disable PolymorphicFieldLikeEventInvocation
+#pragma warning disable 169
+#pragma warning disable 1591
+#pragma warning disable 108
+namespace Valmerex.GoSdk.Tools
+{
+    /// <summary>Extracts profile features (Circle Tool) from a profile.</summary>
+    public partial class GoProfileCircle : GoProfileTool
+    {
+        /// <summary>Used to test if a given KObject class is of this type.</summary>
+        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileCircle_type());
+        /// <summary>The defaultStyle</summary>
+        public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
+
+        /// <summary>Called when KCloneable.Clone produces a KRefStyle.Value instance.</summary>
+        protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
+
+        /// <summary>PRIVATE: Implements the internal proxy kobject constructor.</summary>
+        public GoProfileCircle(IntPtr handle) : base(handle)
+        {
+        }
+
+        /// <summary>
+        /// Region used by the circle fit. Edit it through the returned object, since there is no
+        /// setter.
+        /// </summary>
+        public GoProfileRegion Region
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(GoSdkModule.InteropHelper.GoProfileCircle_Region(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the circle tool uses its region. True is sent as 1 and false as 0, and a native
+        /// failure throws through Check.
+        /// </summary>
+        public bool RegionEnabled
+        {
+            [return: MarshalAs(UnmanagedType.U1)] get
+            {
+                // The handle is copied first so the unsafe block only deals with the raw pointer.
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileCircle_RegionEnabled(selfHandle));
+                    
+                    // Keeps this object alive until the native read has finished, so the handle
+                    // cannot be finalized in the middle of the call.
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+
+            [param: MarshalAs(UnmanagedType.U1)] set
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    // A rejected state throws here instead of being ignored.
+                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileCircle_EnableRegion(selfHandle, value ? 1 : 0));
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        /// <summary>X-location</summary>
+        public GoProfileCircleX XMeasurement
+        {
+            // Each read asks native code again and wraps the returned handle. Cache the wrapper if
+            // it is read in a loop.
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleX>(GoSdkModule.InteropHelper.GoProfileCircle_XMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Z-location</summary>
+        public GoProfileCircleZ ZMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleZ>(GoSdkModule.InteropHelper.GoProfileCircle_ZMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Radius of the best fit circle.</summary>
+        public GoProfileCircleRadius RadiusMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    // The radius output object belongs to the native tool. Only the managed
+                    // wrapper is created here.
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleRadius>(GoSdkModule.InteropHelper.GoProfileCircle_RadiusMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Standard deviation of profile points from best fit circle.</summary>
+        public GoProfileCircleStdDev StdDevMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleStdDev>(GoSdkModule.InteropHelper.GoProfileCircle_StdDevMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Minimum distance between profile points and the best fit circle.</summary>
+        public GoProfileCircleMinError MinErrorMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    // The min and max error outputs come paired with their X and Z position
+                    // outputs. Each output is fetched separately.
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinError>(GoSdkModule.InteropHelper.GoProfileCircle_MinErrorMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>X-position of point with minimal error.</summary>
+        public GoProfileCircleMinErrorX MinErrorXMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinErrorX>(GoSdkModule.InteropHelper.GoProfileCircle_MinErrorXMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Z-position of point with minimal error.</summary>
+        public GoProfileCircleMinErrorZ MinErrorZMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinErrorZ>(GoSdkModule.InteropHelper.GoProfileCircle_MinErrorZMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Maximum distance between profile points and the best fit circle.</summary>
+        public GoProfileCircleMaxError MaxErrorMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxError>(GoSdkModule.InteropHelper.GoProfileCircle_MaxErrorMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>X-position of point with maximal error.</summary>
+        public GoProfileCircleMaxErrorX MaxErrorXMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxErrorX>(GoSdkModule.InteropHelper.GoProfileCircle_MaxErrorXMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>Z-position of point with maximal error.</summary>
+        public GoProfileCircleMaxErrorZ MaxErrorZMeasurement
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxErrorZ>(GoSdkModule.InteropHelper.GoProfileCircle_MaxErrorZMeasurement(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Center point feature of the fitted circle. It is a feature, not a measurement, and is
+        /// read-only.
+        /// </summary>
+        public GoProfileCircleCenterPoint CenterPoint
+        {
+            get
+            {
+                IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
+                unsafe
+                {
+                    // Converts the native handle to a typed wrapper with KInternalUtils.ToObject.
+                    // The type here must match the native object.
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleCenterPoint>(GoSdkModule.InteropHelper.GoProfileCircle_CenterPoint(selfHandle));
+                    
+                    GC.KeepAlive(this);
+                    return __ret;
+                }
+            }
+        }
+    
+    }
+}

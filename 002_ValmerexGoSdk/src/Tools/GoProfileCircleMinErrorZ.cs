@@ -1,0 +1,33 @@
+namespace Valmerex.GoSdk.Tools {
+/// <summary>
+/// Typed wrapper for the profile circle MinErrorZ measurement; it adds only its own native type id
+/// to the base.
+/// </summary>
+public class GoProfileCircleMinErrorZ : GoMeasurement {
+  protected override Valmerex.Zen.KRefStyle InternalDefaultRefStyle {
+    get {
+      Valmerex.Zen.KRefStyle ret = DefaultRefStyle;
+      global::System.GC.KeepAlive(this);
+      return ret;
+    }
+  }
+
+
+  public GoProfileCircleMinErrorZ(global::System.IntPtr handle) : base(handle) {
+  }
+
+  public new static Valmerex.Zen.KType KTypeId {
+    get {
+      global::System.IntPtr cPtr = Module1.GoProfileCircleMinErrorZ_type();
+      return new Valmerex.Zen.KType(cPtr);
+    }
+  }
+
+  public static new Valmerex.Zen.KRefStyle DefaultRefStyle {
+    get {
+      return Valmerex.Zen.KRefStyle.Auto;
+    }
+  }
+}
+
+}

@@ -1,0 +1,66 @@
+using System;
+using Valmerex.Zen;
+using Valmerex.Zen.Utils.Internal;
+#pragma warning disable
+
+namespace Valmerex.GoSdk.Tools
+{
+    /// <summary>
+    /// The max error point of the feature.
+    /// </summary>
+    public class GoProfileLineMaxErrorPoint : GoFeature
+    {
+        /// <summary>
+        /// Called by KRefObject constructor to set the DefaultRefStyle.
+        /// </summary>
+        protected override KRefStyle InternalDefaultRefStyle
+        {
+            get
+            {
+                // Forwards the static DefaultRefStyle so that the instance style and the class
+                // style stay the same.
+                var returnValue = DefaultRefStyle;
+
+                GC.KeepAlive(this);
+
+                return returnValue;
+            }
+        }
+
+        /// <summary>
+        /// Returns the type of this class.
+        /// </summary>
+        public static unsafe KType KTypeId
+        {
+            get
+            {
+                // A new KType wraps the native type descriptor of this feature class on each
+                // access.
+                var returnValue = new KType(Module1.GetGoProfileLineMaxErrorPoint_type());
+
+                return returnValue;
+            }
+        }
+
+        /// <summary>
+        /// Gets DefaultRefStyle for reference counted objects of this class.
+        /// </summary>
+        public static KRefStyle DefaultRefStyle
+        {
+            get
+            {
+                // Features of this class are held by reference.
+                return KRefStyle.Reference;
+            }
+        }
+
+        /// <summary>
+        /// Creates an instance of the <c>GoProfileLineMaxErrorPoint</c> class.
+        /// </summary>
+        /// <param name="handle">The object handle.</param>
+        public GoProfileLineMaxErrorPoint(nint handle)
+            : base(handle)
+        {
+        }
+    }
+}

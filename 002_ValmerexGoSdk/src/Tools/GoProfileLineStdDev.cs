@@ -1,0 +1,37 @@
+using System;
+using System.Runtime.CompilerServices;
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+using Valmerex.Zen.Utils;
+using Valmerex.Zen.Utils.Internal;
+using Module1 = Valmerex.Zen.Utils.Internal.Extern.Module1;
+
+namespace Valmerex.GoSdk.Tools
+{
+	/// <summary>
+	/// Wraps a native line standard deviation measurement; this wrapper adds only the type identity
+	/// and reference style.
+	/// </summary>
+	public class GoProfileLineStdDev : GoMeasurement
+	{
+		protected override KRefStyle InternalDefaultRefStyle => GoProfileLineStdDev.DefaultRefStyle;
+
+		public static unsafe KType KTypeId
+		{
+			get
+			{
+				// Dereferences the import slot as a 64-bit pointer, which only holds in a 64-bit
+				// process.
+				IntPtr ptr = new IntPtr(*(long*)(void*)Module1.__imp_xxGoProfileLineStdDev_type);
+				return new KType(ptr);
+			}
+		}
+
+		public static KRefStyle DefaultRefStyle => KRefStyle.KObject;
+
+		public GoProfileLineStdDev(IntPtr handle)
+			: base(handle)
+		{
+		}
+	}
+}

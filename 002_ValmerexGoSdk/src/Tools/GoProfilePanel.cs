@@ -1,0 +1,302 @@
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+using Valmerex.Zen.Utils.Internal;
+using Valmerex.Zen.Utils.Internal.Wrappers;
+
+namespace Valmerex.GoSdk.Tools
+{
+    /// <summary>
+    /// Represents the GoProfilePanel tool.
+    /// </summary>
+    public class GoProfilePanel : GoProfileTool
+    {
+        /// <summary>K-Api default ref style</summary>
+        protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
+
+        /// <summary>K-Api type identifier</summary>
+        public static KType KTypeId => new KType(InternalNativeMethods.GoProfilePanel_Type());
+
+        /// <summary>Default ref style</summary>
+        public static KRefStyle DefaultRefStyle => KRefStyle.None;
+
+        /// <summary>
+        /// Creates the wrapper for a native handle.
+        /// </summary>
+        /// <param name="handle">Native handle</param>
+        public GoProfilePanel(System.IntPtr handle) : base(handle)
+        {
+        }
+
+        #region Getter/Setter
+
+        /// <summary>
+        /// Indicates max. gap width in a profile panel.
+        /// </summary>
+        public double MaxGapWidth
+        {
+            get
+            {
+                // The double comes straight from the native call with no status check, so the
+                // getter has no way to report an error.
+                double val = InternalNativeMethods.GoProfilePanel_MaxGapWidth(Handle);
+                System.GC.KeepAlive(this);
+                return val;
+            }
+            set
+            {
+                // The status goes through Check, so a width the native tool refuses is reported
+                // rather than ignored.
+                KInternalUtils.Check(InternalNativeMethods.GoProfilePanel_SetMaxGapWidth(Handle,value));
+                System.GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Indicates reference edge side.
+        /// </summary>
+        public GoProfilePanelSide RefEdgeSide
+        {
+            get
+            {
+                // GoProfilePanelSide carries the native integer in Value; a new instance is filled
+                // from the raw int so that it matches what the sensor holds.
+                var result = new GoProfilePanelSide();
+                int temp = InternalNativeMethods.GoProfilePanel_RefEdgeSide(Handle);
+                result.Value = temp;
+                System.GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                // The setter takes only the integer Value out of the side wrapper, because the
+                // native setter accepts a plain int.
+                int tempValue;
+                {
+                    GoProfilePanelSide val = value;
+                    tempValue = val.Value;
+                }
+                // The status goes through Check, so an integer that is not a valid side is
+                // reported back to the caller.
+                KInternalUtils.Check(InternalNativeMethods.GoProfilePanel_SetRefEdgeSide(Handle,tempValue));
+                System.GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Left edge
+        /// </summary>
+        public GoProfileEdge LeftEdge
+        {
+            get
+            {
+                // The left and right edges come from separate native getters but are wrapped as
+                // the same GoProfileEdge type.
+                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(InternalNativeMethods.GoProfilePanel_LeftEdge(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Right edge
+        /// </summary>
+        public GoProfileEdge Right
+        {
+            get
+            {
+                // This reads the right edge from GoProfilePanel_RightEdge, even though the
+                // property is named Right.
+                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(InternalNativeMethods.GoProfilePanel_RightEdge(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Gap measurement
+        /// </summary>
+        public GoProfilePanelGap GapMeasurement
+        {
+            get
+            {
+                // Gap and flush are the panel's two main results; the left and right X, Z and
+                // surface angle values below are read from their own native measurement objects.
+                GoProfilePanelGap val = KInternalUtils.ToObject<GoProfilePanelGap>(InternalNativeMethods.GoProfilePanel_GapMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Flush measurement
+        /// </summary>
+        public GoProfilePanelFlush FlushMeasurement
+        {
+            get
+            {
+                GoProfilePanelFlush val = KInternalUtils.ToObject<GoProfilePanelFlush>(InternalNativeMethods.GoProfilePanel_FlushMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Left flush X measurement
+        /// </summary>
+        public GoProfilePanelLeftFlushX LeftFlushXMeasurement
+        {
+            get
+            {
+                GoProfilePanelLeftFlushX val = KInternalUtils.ToObject<GoProfilePanelLeftFlushX>(InternalNativeMethods.GoProfilePanel_LeftFlushXMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Left flush Z measurement
+        /// </summary>
+        public GoProfilePanelLeftFlushZ LeftFlushZMeasurement
+        {
+            get
+            {
+                GoProfilePanelLeftFlushZ val = KInternalUtils.ToObject<GoProfilePanelLeftFlushZ>(InternalNativeMethods.GoProfilePanel_LeftFlushZMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Left gap X measurement
+        /// </summary>
+        public GoProfilePanelLeftGapX LeftGapXMeasurement
+        {
+            get
+            {
+                GoProfilePanelLeftGapX val = KInternalUtils.ToObject<GoProfilePanelLeftGapX>(InternalNativeMethods.GoProfilePanel_LeftGapXMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Left gap Z measurement
+        /// </summary>
+        public GoProfilePanelLeftGapZ LeftGapZMeasurement
+        {
+            get
+            {
+                GoProfilePanelLeftGapZ val = KInternalUtils.ToObject<GoProfilePanelLeftGapZ>(InternalNativeMethods.GoProfilePanel_LeftGapZMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Left surface angle measurement
+        /// </summary>
+        public GoProfilePanelLeftSurfaceAngle LeftSurfaceAngleMeasurement
+        {
+            get
+            {
+                GoProfilePanelLeftSurfaceAngle val = KInternalUtils.ToObject<GoProfilePanelLeftSurfaceAngle>(InternalNativeMethods.GoProfilePanel_LeftSurfaceAngleMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Right flush Z measurement
+        /// </summary>
+        public GoProfilePanelRightFlushZ RightFlushZMeasurement
+        {
+            get
+            {
+                // There is a right flush Z getter but no right flush X getter in this class, so
+                // the left and right sides are not symmetric here.
+                GoProfilePanelRightFlushZ val = KInternalUtils.ToObject<GoProfilePanelRightFlushZ>(InternalNativeMethods.GoProfilePanel_RightFlushZMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Right gap X measurement
+        /// </summary>
+        public GoProfilePanelRightGapX RightGapXMeasurement
+        {
+            get
+            {
+                GoProfilePanelRightGapX val = KInternalUtils.ToObject<GoProfilePanelRightGapX>(InternalNativeMethods.GoProfilePanel_RightGapXMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Right gap Z measurement
+        /// </summary>
+        public GoProfilePanelRightGapZ RightGapZMeasurement
+        {
+            get
+            {
+                GoProfilePanelRightGapZ val = KInternalUtils.ToObject<GoProfilePanelRightGapZ>(InternalNativeMethods.GoProfilePanel_RightGapZMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Right surface angle measurement
+        /// </summary>
+        public GoProfilePanelRightSurfaceAngle RightSurfaceAngleMeasurement
+        {
+            get
+            {
+                GoProfilePanelRightSurfaceAngle val = KInternalUtils.ToObject<GoProfilePanelRightSurfaceAngle>(InternalNativeMethods.GoProfilePanel_RightSurfaceAngleMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+        #endregion Getter/Setter
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+
+namespace Valmerex.GoSdk.Tools
+{
+    /// <summary>
+    /// Represents the GoProfilePanelLeftGapPoint reference feature for a GoProfilePanel tool.
+    /// </summary>
+    public class GoProfilePanelLeftGapPoint : GoFeature
+    {
+        protected override KRefStyle InternalDefaultRefStyle
+        {
+            get
+            {
+                KRefStyle ret = DefaultRefStyle;
+
+                // Keeps the wrapper reachable until the getter returns, following the common
+                // pattern of these wrappers.
+                GC.KeepAlive(this);
+
+                return ret;
+            }
+        }
+
+        public static KType KTypeId
+        {
+            get
+            {
+                // Each read builds a new KType from the native left-gap-point type identifier.
+                return new KType(Module1.xxGoProfilePanelLeftGapPoint_type);
+            }
+        }
+
+        public static KRefStyle DefaultRefStyle { get { return default(KRefStyle); } }
+
+        /// <summary>
+        /// Wraps a left-gap-point handle that already exists. The constructor allocates no native
+        /// object.
+        /// </summary>
+        public GoProfilePanelLeftGapPoint(IntPtr handle) : base(handle){}
+    }
+}

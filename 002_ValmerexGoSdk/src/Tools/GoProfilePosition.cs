@@ -1,0 +1,123 @@
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+using Valmerex.Zen.Utils.Internal;
+using Valmerex.Zen.Utils.Internal.Wrappers;
+
+namespace Valmerex.GoSdk.Tools
+{
+    /// <summary>
+    /// Represents the GoProfilePosition tool.
+    /// </summary>
+    public class GoProfilePosition : GoProfileTool
+    {
+        /// <summary>K-Api default ref style</summary>
+        protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
+
+        /// <summary>K-Api type identifier</summary>
+        public static KType KTypeId => new KType(InternalNativeMethods.GoProfilePosition_Type());
+
+        /// <summary>Default ref style</summary>
+        public static KRefStyle DefaultRefStyle => KRefStyle.None;
+
+        /// <summary>
+        /// Creates the wrapper for a native handle.
+        /// </summary>
+        /// <param name="handle">Native handle</param>
+        public GoProfilePosition(System.IntPtr handle) : base(handle)
+        {
+        }
+
+        #region Getter/Setter
+
+        /// <summary>
+        /// Profile feature
+        /// </summary>
+        public GoProfileFeature Feature
+        {
+            get
+            {
+                // The feature is a child object of the tool, so its settings are changed through
+                // the returned wrapper.
+                GoProfileFeature val = KInternalUtils.ToObject<GoProfileFeature>(InternalNativeMethods.GoProfilePosition_Feature(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Indicates if the region is enabled or disabled for GoProfilePosition
+        /// </summary>
+        public bool RegionEnabled
+        {
+            get
+            {
+                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfilePosition_RegionEnabled(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+            set
+            {
+                // The value is sent as 1 or 0 and the status goes through Check.
+                KInternalUtils.Check(InternalNativeMethods.GoProfilePosition_EnableRegion(Handle, value ? 1 : 0));
+                System.GC.KeepAlive(this);
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// X measurement
+        /// </summary>
+        public GoProfilePositionX XMeasurement
+        {
+            get
+            {
+                // X and Z are separate native measurements of the same feature point.
+                GoProfilePositionX val = KInternalUtils.ToObject<GoProfilePositionX>(InternalNativeMethods.GoProfilePosition_XMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Z measurement
+        /// </summary>
+        public GoProfilePositionZ ZMeasurement
+        {
+            get
+            {
+                GoProfilePositionZ val = KInternalUtils.ToObject<GoProfilePositionZ>(InternalNativeMethods.GoProfilePosition_ZMeasurement(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Feature point output
+        /// </summary>
+        public GoProfilePositionPoint Point
+        {
+            get
+            {
+                // The point output is read separately from the X and Z measurements.
+                GoProfilePositionPoint val = KInternalUtils.ToObject<GoProfilePositionPoint>(InternalNativeMethods.GoProfilePosition_Point(Handle));
+                System.GC.KeepAlive(this);
+                return val;
+            }
+        }
+
+
+
+        #endregion Getter/Setter
+    }
+}

@@ -1,0 +1,33 @@
+namespace Valmerex.GoSdk.Tools {
+/// <summary>
+/// Typed wrapper for the range position Z measurement; it adds only its own native type id to the
+/// GoMeasurement members.
+/// </summary>
+public class GoRangePositionZ : GoMeasurement {
+  protected override Valmerex.Zen.KRefStyle InternalDefaultRefStyle {
+    get {
+      Valmerex.Zen.KRefStyle ret = DefaultRefStyle;
+      global::System.GC.KeepAlive(this);
+      return ret;
+    }
+  }
+
+
+  public GoRangePositionZ(global::System.IntPtr handle) : base(handle) {
+  }
+
+  public new static Valmerex.Zen.KType KTypeId {
+    get {
+      global::System.IntPtr cPtr = Module1.GoRangePositionZ_type();
+      return new Valmerex.Zen.KType(cPtr);
+    }
+  }
+
+  public static new Valmerex.Zen.KRefStyle DefaultRefStyle {
+    get {
+      return Valmerex.Zen.KRefStyle.Auto;
+    }
+  }
+}
+
+}

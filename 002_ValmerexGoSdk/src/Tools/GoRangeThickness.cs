@@ -1,0 +1,93 @@
+using System;
+using System.Runtime.InteropServices;
+using Valmerex.Zen;
+using Valmerex.Zen.Utils.Internal;
+
+namespace Valmerex.GoSdk.Tools
+{ // gen: class namespace
+
+  /// <summary>
+  /// Range tool measuring thickness, with an option to report it as an absolute value.
+  /// </summary>
+  public class GoRangeThickness : GoRangeTool
+  {
+    // gen: class class_type_info kGOSDK_KMAKE xxGoRangeThickness Controller
+    // gen: class_props
+
+    // gen: class protected_constructors GoRangeTool
+    public GoRangeThickness(IntPtr handle) : base(handle) { }
+
+    // gen: class class_type_method
+
+    protected override Valmerex.Zen.KRefStyle InternalDefaultRefStyle
+    {
+      get
+      {
+        Valmerex.Zen.KRefStyle result = DefaultRefStyle;
+        GC.KeepAlive(this);
+        return result;
+      }
+    }
+
+    public static Valmerex.Zen.KType KTypeId
+    {
+      get
+      {
+        unsafe
+        {
+          IntPtr handle = new IntPtr(*(long*)Module1.__imp_xxGoRangeThickness_type);
+          return new Valmerex.Zen.KType(handle);
+        }
+      }
+    }
+
+    public static Valmerex.Zen.KRefStyle DefaultRefStyle
+    {
+      get
+      {
+        return unchecked((Valmerex.Zen.KRefStyle)(0));
+      }
+    }
+
+    public bool AbsoluteEnabled
+    {
+      // U1 marshals the bool as a single byte across the native boundary.
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        unsafe
+        {
+          // ToBool converts the native integer flag to a managed bool.
+          bool result = KInternalUtils.ToBool(Module1.GoRangeThickness_AbsoluteEnabled(Handle));
+          GC.KeepAlive(this);
+          return result;
+        }
+      }
+      [param: MarshalAs(UnmanagedType.U1)]
+      set
+      {
+        unsafe
+        {
+          // Native code takes the flag as an int: true becomes 1, false becomes 0.
+          KInternalUtils.Check(Module1.GoRangeThickness_EnableAbsolute(Handle, value ? 1 : 0)); // gen: bool_to_int
+          GC.KeepAlive(this);
+        }
+      }
+    }
+
+    public GoRangeThickness ThicknessMeasurement
+    {
+      get
+      {
+        unsafe
+        {
+          // The measurement is wrapped as GoRangeThickness, the tool type itself, not a
+          // measurement type.
+          var refResult = KInternalUtils.ToObject<GoRangeThickness>(Module1.GoRangeThickness_ThicknessMeasurement(Handle));
+          GC.KeepAlive(this);
+          return refResult;
+        }
+      }
+    }
+  }
+}

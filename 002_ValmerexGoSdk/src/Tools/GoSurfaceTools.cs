@@ -1,0 +1,64 @@
+using Valmerex.Zen;
+using Valmerex.Zen.Utils;
+using Valmerex.Zen.Utils.Internal;
+
+namespace Valmerex.GoSdk.Tools
+{
+    /// <summary>
+    /// Maps a native surface tool handle to the matching managed wrapper type.
+    /// </summary>
+    internal static class GoSurfaceTools
+    {
+        /// <summary>
+        /// The checks run in order and the first kind-of match wins, so a type that derives from
+        /// another listed type must be tested before its base. An unlisted surface type yields
+        /// null.
+        /// </summary>
+        internal static unsafe GoSurfaceTool GetSurfaceToolInstance(void* tool)
+        {
+            if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceBox_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceBox>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceCountersunkHole_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceCountersunkHole>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceDim_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceDim>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceEllipse_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceEllipse>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceHole_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceHole>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceOpening_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceOpening>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfacePlane_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfacePlane>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfacePosition_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfacePosition>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceStud_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceStud>(tool);
+            }
+            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceVolume_type()) != 0)
+            {
+                return KInternalUtils.ToObject<GoSurfaceVolume>(tool);
+            }
+
+            // Reached when the handle matches none of the listed surface tool types.
+            return null;
+        }
+    }
+}
