@@ -10,6 +10,18 @@ namespace Valmerex.Zen
         /// </summary>
         Manual = 0,
         Auto = 1,
-        None = 2
+        None = 2,
+        Absolute = 3,
+        KObject = 4,
+        Reference = 5,
+        Default = 6,
+        Shared = 7,
+        Internal = 8,
+        Unmanaged = 9,
+        Weak = 10,
+        New = 11,
+        Copy = 12,
+        Release = 13,
+        Value = 14
     }
 }

@@ -197,3 +197,27 @@ namespace Valmerex.Zen
         unsafe static public KType KTypeId { get { return new KType((long)*__imp_xxkValue_type); } }
     }
 }
+
+namespace Valmerex.Zen
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KApiLib
+    {
+        internal static unsafe long* __imp_xkApiLib_leaksDetected = (long*)Module1.Export("xkApiLib_leaksDetected");
+    }
+}
+
+namespace Valmerex.Zen
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct KValue
+    {
+        internal static unsafe void** __imp_xxkValue_type = (void**)Module1.Export("xxkValue_type");
+    }
+}

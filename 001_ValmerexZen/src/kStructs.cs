@@ -194,6 +194,14 @@ struct kImageClass
 struct kIpAddress
 {
     int  _dummy_member;
+
+    /// <summary>
+    /// The native form of an address, which has the same 20-byte layout.
+    /// </summary>
+    public static unsafe explicit operator kIpAddress(Valmerex.Zen.Io.KIpAddress address)
+    {
+        return *(kIpAddress*)&address;
+    }
 };
 
 /// <summary>

@@ -1,4 +1,5 @@
 using Valmerex.Zen.Io;
+using Valmerex.Zen.Utils.Internal;
 
 namespace Valmerex.Zen.Crypto
 {
@@ -43,8 +44,31 @@ namespace Valmerex.Zen.Crypto
         {
             // Reads the size from the native cipher. KeepAlive holds this object until the call
             // returns, so the handle stays valid throughout.
-            get { unsafe { var returnVal = Crypto.KApiCryptoDll.kCipher_GetBlocksize(Handle); System.GC.KeepAlive(this); return (long)returnVal; } }
+            get { unsafe { var returnVal = Module1.kCipher_GetBlocksize(Handle); System.GC.KeepAlive(this); return (long)returnVal; } }
         }
 
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kCipher_GetBlocksize(IntPtr self);
+    }
+}
+
+namespace Valmerex.Zen.Crypto
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KCipher
+    {
+        internal static unsafe void** __imp_xxkCipher_type = (void**)Module1.Export("xxkCipher_type");
     }
 }

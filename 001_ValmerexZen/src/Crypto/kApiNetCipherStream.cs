@@ -1,4 +1,5 @@
 using Valmerex.Zen.Io;
+using Valmerex.Zen.Utils.Internal;
 
 namespace Valmerex.Zen.Crypto
 {
@@ -28,7 +29,7 @@ namespace Valmerex.Zen.Crypto
             {
                 // After this call, the summary states that no more writes are allowed. Write must
                 // not be called again after FlushFinal.
-                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Crypto.KApiCryptoDll.kCipherStream_FlushFinal(Handle));
+                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kCipherStream_FlushFinal(Handle));
             }
             // Keeps this stream reachable until the native finalization returns.
             System.GC.KeepAlive(this);
@@ -73,5 +74,52 @@ namespace Valmerex.Zen.Crypto
         /// Gets the default reference style for this instance.
         /// </summary>
         protected override KRefStyle InternalDefaultRefStyle { get { System.GC.KeepAlive(this); return KRefStyle.Auto; } }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kCipherStream_FlushFinal(IntPtr self);
+    }
+}
+
+namespace Valmerex.Zen.Crypto
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KBlowfishCipher
+    {
+        internal static unsafe void** __imp_xxkBlowfishCipher_type = (void**)Module1.Export("xxkBlowfishCipher_type");
+    }
+}
+
+namespace Valmerex.Zen.Crypto
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KCipherStream
+    {
+        internal static unsafe void** __imp_xxkCipherStream_type = (void**)Module1.Export("xxkCipherStream_type");
+    }
+}
+
+namespace Valmerex.Zen.Crypto
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KSha1Hash
+    {
+        internal static unsafe void** __imp_xxkSha1Hash_type = (void**)Module1.Export("xxkSha1Hash_type");
     }
 }

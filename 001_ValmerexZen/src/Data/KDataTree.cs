@@ -612,3 +612,51 @@ namespace Valmerex.Zen.Data
         }
     }
 }
+
+namespace Valmerex.Zen.Data
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KDataTree
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_ChildAt(IntPtr self, void* arg1, uint arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint kDataTree_ChildCount(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_Delete(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_FirstChild(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_ItemContent(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kDataTree_ItemName(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_LastChild(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_Move(IntPtr self, void* arg1, void* arg2, void* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_NextSibling(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_Parent(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_PreviousSibling(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_PutChildData(IntPtr self, void* arg1, sbyte* arg2, void* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_PutItemData(IntPtr self, void* arg1, void* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kDataTree_Root(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChild32f(IntPtr self, void* arg1, sbyte* arg2, float arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChild32s(IntPtr self, void* arg1, sbyte* arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChild32u(IntPtr self, void* arg1, sbyte* arg2, uint arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChild64f(IntPtr self, void* arg1, sbyte* arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChild64s(IntPtr self, void* arg1, sbyte* arg2, long arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChild64u(IntPtr self, void* arg1, sbyte* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChildBool(IntPtr self, void* arg1, sbyte* arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChildData(IntPtr self, void* arg1, sbyte* arg2, void* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChildSSize(IntPtr self, void* arg1, sbyte* arg2, long arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetChildText(IntPtr self, void* arg1, sbyte* arg2, sbyte* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItem32f(IntPtr self, void* arg1, float arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItem32s(IntPtr self, void* arg1, int arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItem32u(IntPtr self, void* arg1, uint arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItem64f(IntPtr self, void* arg1, double arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItem64s(IntPtr self, void* arg1, long arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItem64u(IntPtr self, void* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemBool(IntPtr self, void* arg1, int arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemData(IntPtr self, void* arg1, void* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemName(IntPtr self, void* arg1, sbyte* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemSSize(IntPtr self, void* arg1, long arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemText(IntPtr self, void* arg1, sbyte* arg2);
+        internal static unsafe void** __imp_xxkDataTree_type = (void**)Module1.Export("xxkDataTree_type");
+    }
+}

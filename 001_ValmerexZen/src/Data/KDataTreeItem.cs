@@ -66,3 +66,15 @@ public class KDataTreeItem : KObject
 
 }
 #pragma warning restore 1591
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kDataTreeItem_GetData(IntPtr self);
+        internal static unsafe void** __imp_xxkDataTreeItem_type = (void**)-1;
+    }
+}

@@ -88,7 +88,7 @@ namespace Valmerex.Zen.Data
                 var result = kMap_First(Handle);
                 // The item keeps this map as its root so the map outlives any item obtained from
                 // it.
-                var result_ = result == null ? null : new KMapItem(this, Handle, result);
+                var result_ = result == null ? null : new KMapItem(this, (void*)Handle, result);
                 System.GC.KeepAlive(this);
                 return result_;
             }
@@ -110,5 +110,95 @@ namespace Valmerex.Zen.Data
 
         private void RemoveRefAll(KRefStyle? refStyle) => AdjustRefAll(0U, refStyle);
 
+
+        public unsafe TValue Find<TKey, TValue>(TKey key, KRefStyle? refStyle)
+        {
+            byte* k = stackalloc byte[ItemSize<TKey>()];
+            WriteItem(key, k);
+            void* item;
+            Check(kMap_FindItem(Handle, k, &item));
+            void* value = kMap_Value(Handle, item);
+            // The returned wrapper holds a reference of its own, beside the map's.
+            AdjustRefMapValue(value, 1U, refStyle);
+            TValue result = ReadItem<TValue>(value);
+            System.GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe void Add<TKey, TValue>(TKey key, TValue value, KRefStyle? refStyle)
+        {
+            byte* k = stackalloc byte[ItemSize<TKey>()];
+            byte* v = stackalloc byte[ItemSize<TValue>()];
+            WriteItem(key, k);
+            WriteItem(value, v);
+            void* item;
+            Check(kMap_Add(Handle, k, v));
+            Check(kMap_FindItem(Handle, k, &item));
+            AdjustRefMapItem(item, 1U, refStyle);
+            System.GC.KeepAlive(this);
+        }
+
+        public unsafe void Remove<TKey, TValue>(TKey key, KRefStyle? refStyle)
+        {
+            byte* k = stackalloc byte[ItemSize<TKey>()];
+            WriteItem(key, k);
+            void* item;
+            Check(kMap_FindItem(Handle, k, &item));
+            AdjustRefMapItem(item, 0U, refStyle);
+            Check(kMap_RemoveItem(Handle, item));
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Adds (1) or releases (0) the references that the map's entries hold, where the key or
+        /// value type is an object type.
+        /// </summary>
+        private unsafe void AdjustRefAll(uint adjustment, KRefStyle? refStyle)
+        {
+            for (void* item = kMap_First(Handle); item != null; item = kMap_Next((void*)Handle, item))
+            {
+                AdjustRefMapItem(item, adjustment, refStyle);
+            }
+        }
+
+        private unsafe void AdjustRefMapItem(void* item, uint adjustment, KRefStyle? refStyle)
+        {
+            if (kType_IsReference(kMap_KeyType(Handle)) != 0)
+            {
+                AdjustRef(*(void**)kMap_Key(Handle, item), (int)adjustment, refStyle);
+            }
+            AdjustRefMapValue(kMap_Value(Handle, item), adjustment, refStyle);
+        }
+
+        private unsafe void AdjustRefMapValue(void* value, uint adjustment, KRefStyle? refStyle)
+        {
+            if (kType_IsReference(kMap_ValueType(Handle)) != 0)
+            {
+                AdjustRef(*(void**)value, (int)adjustment, refStyle);
+            }
+        }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_Allocate(IntPtr self, void* arg1, void* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_Assign(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kMap_First(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_RemoveItem(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_Reserve(IntPtr self, ulong value);
+        internal static KType kMap_type;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_FindItem(IntPtr self, void* key, void** item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_Add(IntPtr self, void* key, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kMap_Key(IntPtr self, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kMap_Value(IntPtr self, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kMap_KeyType(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kMap_ValueType(IntPtr self);
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace Valmerex.Zen.Data
 {
-    using static Module1;
+    using static Valmerex.Zen.Utils.Internal.Module1;
     public partial class KMapItem
     {
         /// <summary>
@@ -48,6 +48,22 @@ namespace Valmerex.Zen.Data
         }
         #endregion
 
+
+        internal static unsafe void* ToHandle(KMapItem item)
+        {
+            return item == null ? null : item.m_item;
+        }
     }
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kMap_Next(void* self, void* value);
+    }
 }

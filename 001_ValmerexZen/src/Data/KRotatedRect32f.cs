@@ -4,6 +4,7 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Threads;
 using Valmerex.Zen.Utils;
+using Valmerex.Zen.Utils.Internal;
 
 namespace Valmerex.Zen.Data
 {
@@ -62,7 +63,7 @@ namespace Valmerex.Zen.Data
             {
                 // The zero offset keeps the native type pointer unchanged; it is only
                 // reinterpreted as a KType handle.
-                return (KType)System.IntPtr.Add(new System.IntPtr((void*)KApiDataNetVersion.xxkRotatedRect32f_type), 0);
+                return (KType)System.IntPtr.Add(new System.IntPtr((void*)Module1.xxkRotatedRect32f_type), 0);
             }//get
         }//KTypeId
 
@@ -115,5 +116,25 @@ namespace Valmerex.Zen.Data
             Height = height;
             Angle = angle;
         }//ctor
+
+        /// <summary>
+        /// Compares the centre, the size and the angle.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public System.Boolean Equals(KRotatedRect32f other)
+        {
+            return Xc == other.Xc && Yc == other.Yc && Width == other.Width && Height == other.Height && Angle == other.Angle;
+        }
     }//KRotatedRect32f
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr xxkRotatedRect32f_type;
+    }
 }

@@ -4,6 +4,7 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Threads;
 using Valmerex.Zen.Utils;
+using Valmerex.Zen.Utils.Internal;
 
 namespace Valmerex.Zen.Data
 {
@@ -63,7 +64,7 @@ namespace Valmerex.Zen.Data
             {
                 // Adding an offset of 0 leaves the address unchanged, so the id is the native type
                 // pointer exposed by KApiDataNetVersion, reinterpreted as KType.
-                return (KType)System.IntPtr.Add(new System.IntPtr((void*)KApiDataNetVersion.xxkRotatedRect32s_type), 0);
+                return (KType)System.IntPtr.Add(new System.IntPtr((void*)Module1.xxkRotatedRect32s_type), 0);
             }//get
         }//KTypeId
 
@@ -116,5 +117,25 @@ namespace Valmerex.Zen.Data
             Height = height;
             Angle = angle;
         }//ctor
+
+        /// <summary>
+        /// Compares the centre, the size and the angle.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public System.Boolean Equals(KRotatedRect32s other)
+        {
+            return Xc == other.Xc && Yc == other.Yc && Width == other.Width && Height == other.Height && Angle == other.Angle;
+        }
     }//KRotatedRect32s
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr xxkRotatedRect32s_type;
+    }
 }

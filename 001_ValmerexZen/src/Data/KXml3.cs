@@ -155,7 +155,7 @@ public partial class KXml : KObject
 	{
 		get {
 			void* retVal = Valmerex.Zen.Utils.Internal.Module1.kXml_Root(Handle);
-			void* hParent = Handle;
+			void* hParent = (void*)Handle;
 			// Passing this KXml as the root ties every element reached from Root to the document's
 			// lifetime.
 			KXmlElement result =  ((retVal==null) ? null : new KXmlElement(this, hParent, retVal));
@@ -458,7 +458,59 @@ public partial class KXml : KObject
 	}
 
 
+
+	///<summary>Creates an xml object given a path to an xml file, using the given allocator (null for the default).</summary>
+	public static unsafe KXml Load(string fileName, KAlloc allocator)
+	{
+		IntPtr handle;
+		KInternalUtils.Check(Valmerex.Zen.Utils.Internal.Module1.kXml_Load(&handle, KInternalUtils.StringToChar(fileName), (IntPtr)KInternalUtils.ToHandle(allocator)));
+		return new KXml(handle);
+	}
+
+	///<summary>Constructs an xml document by parsing the text, using the given allocator (null for the default).</summary>
+	public static unsafe KXml Parse(string content, KAlloc allocator)
+	{
+		IntPtr handle;
+		KInternalUtils.Check(Valmerex.Zen.Utils.Internal.Module1.kXml_Parse(&handle, KInternalUtils.StringToChar(content), (IntPtr)KInternalUtils.ToHandle(allocator)));
+		return new KXml(handle);
+	}
 }
 
 }
 #pragma warning restore 1591
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Assign(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kXml_ChildExists(IntPtr self, void* arg1, sbyte* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_ChildString(IntPtr self, void* arg1, sbyte* arg2, void* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_ClearItem(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Compact(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_DeleteChildren(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_DeleteItem(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_OverwriteItem(IntPtr self, void* arg1, void* arg2, void* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kXml_Root(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Save(IntPtr self, sbyte* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild16s(IntPtr self, void* arg1, sbyte* arg2, short arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild16u(IntPtr self, void* arg1, sbyte* arg2, ushort arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild32f(IntPtr self, void* arg1, sbyte* arg2, float arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild32s(IntPtr self, void* arg1, sbyte* arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild32u(IntPtr self, void* arg1, sbyte* arg2, uint arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild64f(IntPtr self, void* arg1, sbyte* arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild64s(IntPtr self, void* arg1, sbyte* arg2, long arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChild64u(IntPtr self, void* arg1, sbyte* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChildBool(IntPtr self, void* arg1, sbyte* arg2, byte arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetChildText(IntPtr self, void* arg1, sbyte* arg2, sbyte* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_ToString(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Write(IntPtr self, void* value);
+        internal static unsafe void** __imp_xxkXml_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Load(IntPtr* xml, sbyte* fileName, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_Parse(IntPtr* xml, sbyte* text, IntPtr allocator);
+    }
+}

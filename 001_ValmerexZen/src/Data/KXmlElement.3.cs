@@ -489,3 +489,42 @@ public partial class KXmlElement
 
 }
 #pragma warning restore 1591
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kXml_AttrCount(void* self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kXml_AttrExists(void* self, void* arg1, sbyte* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kXml_AttrNameAt(void* self, void* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_AttrString(void* self, void* arg1, sbyte* arg2, void* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_DeleteAttr(void* self, void* arg1, sbyte* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_DeleteAttrs(void* self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kXml_ItemName(void* self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_ItemString(void* self, void* arg1, void* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr16s(void* self, void* arg1, sbyte* arg2, short arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr16u(void* self, void* arg1, sbyte* arg2, ushort arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr32f(void* self, void* arg1, sbyte* arg2, float arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr32s(void* self, void* arg1, sbyte* arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr32u(void* self, void* arg1, sbyte* arg2, uint arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr64f(void* self, void* arg1, sbyte* arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr64s(void* self, void* arg1, sbyte* arg2, long arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttr64u(void* self, void* arg1, sbyte* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttrBool(void* self, void* arg1, sbyte* arg2, byte arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetAttrText(void* self, void* arg1, sbyte* arg2, sbyte* arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem16s(void* self, void* arg1, short arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem16u(void* self, void* arg1, ushort arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem32f(void* self, void* arg1, float arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem32s(void* self, void* arg1, int arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem32u(void* self, void* arg1, uint arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem64f(void* self, void* arg1, double arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem64s(void* self, void* arg1, long arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItem64u(void* self, void* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItemBool(void* self, void* arg1, byte arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItemName(void* self, void* arg1, sbyte* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kXml_SetItemText(void* self, void* arg1, sbyte* arg2);
+    }
+}

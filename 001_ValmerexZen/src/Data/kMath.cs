@@ -386,3 +386,50 @@ namespace Valmerex.Zen.Data
         }
     }
 }
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kMath_NearlyEquals32f")] internal static extern int cu(float arg0, float value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kMath_NearlyEquals64f")] internal static extern int cv(double arg0, double value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Abs32s(int* arg0, int* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Abs64f(double* arg0, double* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Add32s(int* arg0, int* arg1, int* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Add64f(double* arg0, double* arg1, double* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_AddC32s(int* arg0, int* arg1, ulong arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_AddC64f(double* arg0, double* arg1, ulong arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_ClampC32s(int* arg0, int* arg1, ulong arg2, int arg3, int arg4);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_ClampC64f(double* arg0, double* arg1, ulong arg2, double arg3, double arg4);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_CompareC32s(int* arg0, int* arg1, ulong arg2, int arg3, int arg4);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_CompareC64f(double* arg0, int* arg1, ulong arg2, int arg3, double arg4);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Div32s(int* arg0, int* arg1, int* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Div64f(double* arg0, double* arg1, double* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_DivC32s(int* arg0, int* arg1, ulong arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_DivC64f(double* arg0, double* arg1, ulong arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Log2Ceil32u(uint value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_MovingAvg32s(int* arg0, int* arg1, ulong arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_MovingAvg64f(double* arg0, double* arg1, ulong arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Mul32s(int* arg0, int* arg1, int* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Mul64f(double* arg0, double* arg1, double* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_MulC32s(int* arg0, int* arg1, ulong arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_MulC64f(double* arg0, double* arg1, ulong arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_ReplaceC32s(int* arg0, int* arg1, ulong arg2, int arg3, int arg4, int arg5);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_ReplaceC64f(double* arg0, double* arg1, ulong arg2, int arg3, double arg4, double arg5);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double kMath_Round64f(double value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Set32s(int* arg0, ulong arg1, int arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Set64f(double* arg0, ulong arg1, double arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Span32s(int* arg0, ulong arg1, int arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Span64f(double* arg0, ulong arg1, double arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Step32s(int* arg0, ulong arg1, int arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Step64f(double* arg0, ulong arg1, double arg2, double arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Sub32s(int* arg0, int* arg1, int* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Sub64f(double* arg0, double* arg1, double* arg2, ulong arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_SubC32s(int* arg0, int* arg1, ulong arg2, int arg3);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_SubC64f(double* arg0, double* arg1, ulong arg2, double arg3);
+        internal static unsafe void** __imp_xxkMath_type = (void**)-1;
+    }
+}

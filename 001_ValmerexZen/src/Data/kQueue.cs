@@ -196,5 +196,110 @@ namespace Valmerex.Zen.Data
         {
             AdjustRefRange(start, count, 0, refStyle);
         }
+        /// <summary>
+        /// The number of elements.<br/>
+        /// </summary>
+        public unsafe long Count
+        {
+            get
+            {
+                long result = (long)Module1.kQueue_Count(Handle);
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+        /// <summary>
+        /// Removes all elements from the container.<br/>
+        /// </summary>
+        /// <param name="refStyle">The reference handling style.</param>
+        public unsafe void Clear(KRefStyle? refStyle)
+        {
+            AdjustRefRange(0, Count, 0, refStyle);
+            KInternalUtils.Check(Module1.kQueue_Clear(Handle));
+            GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Adds an element at the end of the queue.<br/>
+        /// </summary>
+        public unsafe void Add<T>(T item, KRefStyle? refStyle)
+        {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.WriteItem(item, data);
+            KInternalUtils.Check(Module1.kQueue_Add(Handle, data));
+            AdjustRefRange(Count - 1, 1, 1, refStyle);
+            GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Removes the first element from the queue; its reference passes to the result.<br/>
+        /// </summary>
+        public unsafe T Remove<T>(KRefStyle? refStyle)
+        {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.Check(Module1.kQueue_Remove(Handle, data));
+            T result = KInternalUtils.ReadItem<T>(data);
+            GC.KeepAlive(this);
+            return result;
+        }
+        /// <summary>
+        /// Sets an element value.<br/>
+        /// </summary>
+        public unsafe void Set<T>(long index, T item, KRefStyle? refStyle)
+        {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.WriteItem(item, data);
+            AdjustRefRange(index, 1, 0, refStyle);
+            KInternalUtils.Check(Module1.kQueue_SetItem(Handle, (ulong)index, data));
+            AdjustRefRange(index, 1, 1, refStyle);
+            GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Gets an element value; an object element gets a reference for the result.<br/>
+        /// </summary>
+        public unsafe T Get<T>(long index, KRefStyle? refStyle)
+        {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.Check(Module1.kQueue_Item(Handle, (ulong)index, data));
+            AdjustRefRange(index, 1, 1, refStyle);
+            T result = KInternalUtils.ReadItem<T>(data);
+            GC.KeepAlive(this);
+            return result;
+        }
+        /// <summary>
+        /// Adds (1) or releases (0) the references held by a range of elements, where the element
+        /// type is an object type.
+        /// </summary>
+        private unsafe void AdjustRefRange(long start, long count, int adjustment, KRefStyle? refStyle)
+        {
+            if (Module1.kType_IsReference(Module1.kQueue_ItemType(Handle)) == 0)
+            {
+                return;
+            }
+            for (long i = start; i < start + count; i++)
+            {
+                KInternalUtils.AdjustRef(*(void**)Module1.cw(Handle, (ulong)i), adjustment, refStyle);
+            }
+        }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kQueue_GetDataAt")] internal static extern void* cw(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Allocate(IntPtr self, void* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Assign(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Reserve(IntPtr self, ulong value);
+        internal static unsafe void** __imp_xxkQueue_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kQueue_Count(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kQueue_ItemType(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Add(IntPtr self, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Remove(IntPtr self, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_SetItem(IntPtr self, ulong index, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Item(IntPtr self, ulong index, void* item);
     }
 }

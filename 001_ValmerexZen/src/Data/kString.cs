@@ -55,6 +55,78 @@ namespace Valmerex.Zen.Data
         {
         }
         /// <summary>
+        /// Constructor.<br/>
+        /// Creates a native string holding a copy of the text.<br/>
+        /// </summary>
+        /// <param name="text">The text.</param>
+        public unsafe KString(string text) : base(KRefStyle.Auto)
+        {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kString_Construct(&handle, KInternalUtils.StringToChar(text), IntPtr.Zero));
+            Handle = handle;
+        }
+        /// <summary>
+        /// Constructor.<br/>
+        /// Creates an empty native string.<br/>
+        /// </summary>
+        public KString() : this(string.Empty)
+        {
+        }
+        /// <summary>
+        /// Pointer to the null-terminated characters.<br/>
+        /// </summary>
+        public unsafe sbyte* CharPtr
+        {
+            get
+            {
+                sbyte* result = Module1.kString_Chars(Handle);
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+        /// <summary>
+        /// The number of characters.<br/>
+        /// </summary>
+        public unsafe long Length
+        {
+            get
+            {
+                long result = (long)Module1.kString_Length(Handle);
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+        /// <summary>
+        /// Replaces the content with a copy of the text.<br/>
+        /// </summary>
+        /// <param name="text">The text.</param>
+        public unsafe void Set(string text)
+        {
+            KInternalUtils.Check(Module1.kString_Set(Handle, KInternalUtils.StringToChar(text)));
+            GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// The native handle.<br/>
+        /// </summary>
+        public IntPtr ToHandle()
+        {
+            return Handle;
+        }
+        /// <summary>
+        /// The characters, for native calls that take text.<br/>
+        /// </summary>
+        public static unsafe implicit operator sbyte*(KString text)
+        {
+            return text.CharPtr;
+        }
+        /// <summary>
+        /// The text.<br/>
+        /// </summary>
+        public override unsafe string ToString()
+        {
+            return KInternalUtils.TextToString(CharPtr);
+        }
+        /// <summary>
         /// Assigns by copying.<br/>
         /// </summary>
         /// <param name="source">The source string.</param>
@@ -139,5 +211,26 @@ namespace Valmerex.Zen.Data
             GC.KeepAlive(this);
             return false;
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kString_Equals")] internal static extern byte bm(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Assign(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Reserve(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_SetLength(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Trim(IntPtr self);
+        internal static unsafe void** __imp_xxkString_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Construct(IntPtr* str, sbyte* text, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kString_Chars(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kString_Length(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Set(IntPtr self, sbyte* text);
     }
 }

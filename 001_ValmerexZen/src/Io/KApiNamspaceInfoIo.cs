@@ -54,7 +54,7 @@ namespace Valmerex.Zen.Io
             {
                 // The type id is the native address from KApiNetVersion, unchanged by the zero
                 // offset.
-                return (KType)System.IntPtr.Add(new System.IntPtr((void*)KApiNetVersion.xxkCompressionType_type), 0);
+                return (KType)System.IntPtr.Add(new System.IntPtr((void*)Module1.xxkCompressionType_type), 0);
             }
         }
 
@@ -189,7 +189,7 @@ namespace Valmerex.Zen.Io
             get
             {
                 // The zero offset leaves the native type pointer from KApiNetVersion unchanged.
-                return (KType)System.IntPtr.Add(new System.IntPtr((void*)KApiNetVersion.xxkCompressionPreset_type), 0);
+                return (KType)System.IntPtr.Add(new System.IntPtr((void*)Module1.xxkCompressionPreset_type), 0);
             }
         }
 
@@ -347,7 +347,7 @@ namespace Valmerex.Zen.Io
             get
             {
                 // The zero offset keeps the native type pointer from KApiNetVersion as it is.
-                return (KType)System.IntPtr.Add(new System.IntPtr((void*)KApiNetVersion.xxkMemoryAlignment_type), 0);
+                return (KType)System.IntPtr.Add(new System.IntPtr((void*)Module1.xxkMemoryAlignment_type), 0);
             }
         }
 
@@ -435,4 +435,17 @@ namespace Valmerex.Zen.Io
             return !a.Equals(b);
         }//!=
     }//KMemoryAlignment
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr xxkCompressionPreset_type;
+        internal static IntPtr xxkCompressionType_type;
+        internal static IntPtr xxkMemoryAlignment_type;
+    }
 }

@@ -4,10 +4,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -194,7 +191,40 @@ public unsafe class KFile : KStream {
       return (long)(return_);
      }
   }
+
+  /// <summary>
+  /// Opens the file at the path in the given mode.
+  /// </summary>
+  public KFile(string path, KFileMode mode) : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kFile_Construct(&handle, KInternalUtils.StringToChar(path), mode.Value, IntPtr.Zero));
+    Handle = handle;
+  }
 }
 
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  unsafe partial class Module1
+  {
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_Close(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_Copy(sbyte* arg0, sbyte* value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_Delete(sbyte* value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kFile_Exists(sbyte* value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kFile_Length(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_Move(sbyte* arg0, sbyte* value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kFile_Position(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_Save(sbyte* arg0, void* arg1, ulong arg2);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_SetReadBuffer(IntPtr self, ulong value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_SetWriteBuffer(IntPtr self, ulong value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kFile_Size(sbyte* value);
+    internal static IntPtr __Global_NET_xxkFile_type;
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kFile_Construct(IntPtr* file, sbyte* path, int mode, IntPtr allocator);
+  }
 }

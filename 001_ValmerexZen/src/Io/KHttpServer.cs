@@ -3,7 +3,6 @@ namespace Valmerex.Zen.Io;
 using System;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
-using Valmerex.Zen.Foundation;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 
@@ -63,5 +62,13 @@ public partial class KHttpServer : KObject
     // cleared.
     KInternalUtils.Check(Module1.kHttpServer_Stop(Handle));
     ClearHandler();
+  }
+
+  /// <summary>Removes the request handler.
+  /// </summary>
+  public unsafe void ClearHandler()
+  {
+    KInternalUtils.Check(Module1.kHttpServer_SetHandler(Handle, IntPtr.Zero, IntPtr.Zero));
+    GC.KeepAlive(this);
   }
 }

@@ -3,7 +3,6 @@ namespace Valmerex.Zen.Io;
 using System;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
-using Valmerex.Zen.Foundation;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 

@@ -4,10 +4,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -120,7 +117,7 @@ public unsafe class KHttpServerRequest : KObject {
       {
         void* ret_ = Module1.kHttpServerRequest_FirstHeader(Handle);
         // The request handle travels with each header so Next can keep walking the same list.
-        void* arg0_ = Handle;
+        void* arg0_ = (void*)Handle;
         if ((ret_ == null))
         {
           return_ = null;
@@ -211,4 +208,26 @@ public unsafe class KHttpServerRequest : KObject {
 }
 
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  unsafe partial class Module1
+  {
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern long kHttpServerRequest_ContentLength(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kHttpServerRequest_FindHeaderValue(IntPtr self, sbyte* value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kHttpServerRequest_FirstHeader(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kHttpServerRequest_HasBody(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint kHttpServerRequest_HeaderCount(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kHttpServerRequest_IsChunkCoded(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kHttpServerRequest_IsWebSocketUpgrade(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kHttpServerRequest_Method(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kHttpServerRequest_Uri(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kHttpServerRequest_UriPath(IntPtr self);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint kHttpServerRequest_Version(IntPtr self);
+    internal static IntPtr __Global_NET_xxkHttpServerRequest_type;
+  }
 }

@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -74,4 +71,17 @@ internal static KHttpServerRequestHeader ToObject(void* request, void* header)
   return (header == null) ? null : new KHttpServerRequestHeader(request, header);
 }
 }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kHttpServerRequest_HeaderName(void* self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* kHttpServerRequest_HeaderValue(void* self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kHttpServerRequest_NextHeader(void* self, void* value);
+    }
 }

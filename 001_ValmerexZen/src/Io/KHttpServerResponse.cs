@@ -4,10 +4,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -135,4 +132,21 @@ public unsafe class KHttpServerResponse : KObject {
 }
 
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  unsafe partial class Module1
+  {
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServerResponse_AddHeader(IntPtr self, sbyte* arg1, sbyte* arg2);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServerResponse_SetClosed(IntPtr self, int value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServerResponse_SetHeader(IntPtr self, sbyte* arg1, sbyte* arg2);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServerResponse_SetReason(IntPtr self, sbyte* value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServerResponse_SetStatus(IntPtr self, int value);
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServerResponse_SetVersion(IntPtr self, uint value);
+    internal static IntPtr __Global_NET_xxkHttpServerResponse_type;
+  }
 }

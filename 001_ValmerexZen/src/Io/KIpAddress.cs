@@ -4,10 +4,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -81,7 +78,28 @@ public unsafe partial struct KIpAddress {
   {
     return !a.Equals(b);
   }
+
+  /// <summary>
+  /// Compares the version and the address bytes.
+  /// </summary>
+[return: MarshalAs(UnmanagedType.U1)]
+  public bool Equals(KIpAddress other)
+  {
+    KIpAddress self = this;
+    return new ReadOnlySpan<byte>(&self, 20).SequenceEqual(new ReadOnlySpan<byte>(&other, 20));
+  }
 }
 
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  unsafe partial class Module1
+  {
+    internal static IntPtr __Global_NET_xxkIpAddress_type;
+  }
 }

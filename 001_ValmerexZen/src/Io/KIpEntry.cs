@@ -4,10 +4,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -76,7 +73,27 @@ public unsafe partial struct KIpEntry {
   {
     return !a.Equals(b);
   }
+
+  /// <summary>
+  /// Compares the address and the name.
+  /// </summary>
+[return: MarshalAs(UnmanagedType.U1)]
+  public bool Equals(KIpEntry other)
+  {
+    return Address.Equals(other.Address) && Name.ToString() == other.Name.ToString();
+  }
 }
 
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  unsafe partial class Module1
+  {
+    internal static IntPtr __Global_NET_xxkIpEntry_type;
+  }
 }

@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Reflection;
-using Valmerex.Zen.Utils.Delegates;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Io.Internal;
 
 
 #pragma warning disable 0108, 0414, 1591
@@ -49,4 +46,15 @@ public class KNetwork : KObject {
 }
 
 
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  unsafe partial class Module1
+  {
+    internal static IntPtr __Global_NET_xxkNetwork_type;
+  }
 }

@@ -4,7 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
-using Valmerex.Zen.Foundation;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 

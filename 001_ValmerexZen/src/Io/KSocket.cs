@@ -4,7 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
-using Valmerex.Zen.Foundation;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 
@@ -294,5 +293,16 @@ public partial class KSocket : KObject
       GC.KeepAlive(this);
       return local2;
     }
+  }
+
+  /// <summary>Accepts a connection on this listening socket, allocating with the given allocator (null for the default).
+  /// </summary>
+  /// <returns>The new KSocket or null if no pending connection is available.</returns>
+  public unsafe @KSocket? Accept(KAlloc allocator)
+  {
+    IntPtr connection;
+    KInternalUtils.Check(Module1.kSocket_Accept(Handle, &connection, (IntPtr)KInternalUtils.ToHandle(allocator)));
+    GC.KeepAlive(this);
+    return connection == IntPtr.Zero ? null : new KSocket(connection);
   }
 }

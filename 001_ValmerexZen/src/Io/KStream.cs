@@ -1,3 +1,5 @@
+using Valmerex.Zen.Utils.Internal;
+
 namespace Valmerex.Zen.Io
 {
     /// <summary>
@@ -33,7 +35,7 @@ namespace Valmerex.Zen.Io
                 var _buffer = buffer.ToPointer();
                 // A negative count becomes a huge ulong through this cast. A failing status from
                 // the native call is passed to Check.
-                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Io.KApiIoDll.kStream_Read(Handle, _buffer, (ulong)count));
+                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kStream_Read(Handle, _buffer, (ulong)count));
             }
             // Keeps this stream reachable until the native call is done, so the handle cannot be
             // finalized mid-read.
@@ -52,7 +54,7 @@ namespace Valmerex.Zen.Io
                 var _buffer = buffer.ToPointer();
                 // A negative count wraps to a huge ulong here. Any failing native status is passed
                 // to Check.
-                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Io.KApiIoDll.kStream_Write(Handle, _buffer, (ulong)count));
+                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kStream_Write(Handle, _buffer, (ulong)count));
             }
             System.GC.KeepAlive(this);
         }
@@ -69,7 +71,7 @@ namespace Valmerex.Zen.Io
                 // accepted depends on ToHandle.
                 void* _source = Utils.Internal.KInternalUtils.ToHandle(source);
                 // The two trailing zeros are passed unchanged to kStream_CopyEx.
-                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Io.KApiIoDll.kStream_CopyEx(Handle, _source, (ulong)count, 0, 0));
+                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kStream_CopyEx(Handle, _source, (ulong)count, 0, 0));
             }
             System.GC.KeepAlive(this);
         }
@@ -88,7 +90,7 @@ namespace Valmerex.Zen.Io
                 { var _enum = origin; _origin = _enum.Value; }
                 // The offset is passed through as signed, so negative offsets are left for the
                 // native seek to accept or reject.
-                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Io.KApiIoDll.kStream_Seek(Handle, offset, _origin));
+                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kStream_Seek(Handle, offset, _origin));
             }
             System.GC.KeepAlive(this);
         }
@@ -100,7 +102,7 @@ namespace Valmerex.Zen.Io
             {
                 // Any failing native status is passed to Check, the same as the other stream
                 // calls.
-                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Io.KApiIoDll.kStream_Flush(Handle));
+                Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kStream_Flush(Handle));
             }
             System.GC.KeepAlive(this);
         }
@@ -121,5 +123,45 @@ namespace Valmerex.Zen.Io
             : base(handle, refStyle)
         {
         }
+
+        /// <summary>Reads count bytes into the array, starting at offset.</summary>
+        public void Read(byte[] buffer, int offset, int count)
+        {
+            unsafe
+            {
+                fixed (byte* data = buffer)
+                {
+                    Valmerex.Zen.Utils.Internal.KInternalUtils.Check(Module1.kStream_Read(Handle, data + offset, (ulong)count));
+                }
+            }
+            System.GC.KeepAlive(this);
+        }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStream_CopyEx(IntPtr self, void* arg1, ulong arg2, int arg3, int arg4);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStream_Flush(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStream_Read(IntPtr self, void* arg1, ulong arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStream_Seek(IntPtr self, long arg1, int arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStream_Write(IntPtr self, void* arg1, ulong arg2);
+    }
+}
+
+namespace Valmerex.Zen.Io
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class KStream
+    {
+        internal static unsafe void** __imp_xxkStream_type = (void**)Module1.Export("xxkStream_type");
     }
 }

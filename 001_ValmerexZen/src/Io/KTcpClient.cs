@@ -4,7 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
-using Valmerex.Zen.Foundation;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 
@@ -220,5 +219,11 @@ public class KTcpClient : KStream
       GC.KeepAlive(this);
       return local2;
     }
+  }
+
+  /// <summary>Wraps a client handle, such as one that KTcpServer.Accept gets.
+  /// </summary>
+  public KTcpClient(IntPtr handle) : base(handle, KRefStyle.Manual)
+  {
   }
 }

@@ -4,7 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 using Valmerex.Zen;
 using Valmerex.Zen.Data;
-using Valmerex.Zen.Foundation;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 
@@ -150,5 +149,16 @@ public partial class KTcpServer : KObject
       GC.KeepAlive(this);
       return local2;
     }
+  }
+
+  /// <summary>Waits for an incoming connection, allocating with the given allocator (null for the default).
+  /// </summary>
+  /// <returns>The new client, or <b>null</b> if no connection came within the timeout.</returns>
+  public unsafe @KTcpClient? Accept(long timeout, KAlloc allocator)
+  {
+    IntPtr client;
+    KInternalUtils.Check(Module1.kTcpServer_Accept(Handle, (ulong)timeout, &client, (IntPtr)KInternalUtils.ToHandle(allocator)));
+    GC.KeepAlive(this);
+    return client == IntPtr.Zero ? null : new KTcpClient(client);
   }
 }

@@ -43,7 +43,7 @@ namespace Valmerex.Zen.Io {
         /// unchecked.
         /// </summary>
         public unsafe void Bind(KIpAddress address, int port) {
-            kIpAddress address_native = KIpAddress.op_Explicit(address);
+            kIpAddress address_native = (kIpAddress)address;
             KInternalUtils.Check(Module1.kUdpClient_Bind(this.Handle, address_native, ((uint)(port))));
             GC.KeepAlive(this);
         }
@@ -54,7 +54,7 @@ namespace Valmerex.Zen.Io {
         /// </summary>
         public unsafe void WriteTo(KIpAddress address, int port, IntPtr buffer, int size, long timeout) {
             void* buffer_native;
-            kIpAddress address_native = KIpAddress.op_Explicit(address);
+            kIpAddress address_native = (kIpAddress)address;
             buffer_native = ((void*)(buffer));
             KInternalUtils.Check(Module1.kUdpClient_WriteTo(this.Handle, buffer_native, ((ulong)(size)), address_native, ((uint)(port)), ((ulong)(timeout))));
             GC.KeepAlive(this);
@@ -65,7 +65,7 @@ namespace Valmerex.Zen.Io {
         /// 0.
         /// </summary>
         public unsafe void Send(KIpAddress address, int port, long timeout, [MarshalAs(UnmanagedType.U1)] bool clear) {
-            kIpAddress address_native = KIpAddress.op_Explicit(address);
+            kIpAddress address_native = (kIpAddress)address;
             KInternalUtils.Check(Module1.kUdpClient_Send(this.Handle, address_native, ((uint)(port)), ((ulong)(timeout)), ((int)(clear ? 1 : 0))));
             GC.KeepAlive(this);
         }
@@ -133,5 +133,25 @@ namespace Valmerex.Zen.Io {
                 return returnValue;
             }
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_Bind(IntPtr self, kIpAddress arg1, uint arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_EnableBroadcast(IntPtr self, int value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_EnableReuseAddress(IntPtr self, int value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_Send(IntPtr self, kIpAddress arg1, uint arg2, ulong arg3, int arg4);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_SetReadBuffers(IntPtr self, long arg1, long arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_SetWriteBuffers(IntPtr self, long arg1, long arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kUdpClient_Socket(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_WriteTo(IntPtr self, void* arg1, ulong arg2, kIpAddress arg3, uint arg4, ulong arg5);
+        internal static unsafe void** __imp_xxkUdpClient_type = (void**)-1;
     }
 }

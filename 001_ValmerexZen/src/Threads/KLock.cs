@@ -61,3 +61,17 @@ namespace Valmerex.Zen.Threads {
         }
     }
 }
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kLock_Enter(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kLock_EnterEx(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kLock_Exit(IntPtr self);
+        internal static unsafe void** __imp_xxkLock_type = (void**)-1;
+    }
+}

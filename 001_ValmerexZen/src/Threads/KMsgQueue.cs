@@ -152,6 +152,44 @@ namespace Valmerex.Zen.Threads {
         protected override void OnDisposing() {
             this.ClearDropHandler();
         }
+
+        /// <summary>
+        /// Adds an item; an object item gets a reference for the queue.
+        /// </summary>
+        public unsafe void Add<T>(T item, Nullable<KRefStyle> itemRefType) {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.WriteItem(item, data);
+            if (item is KObject) {
+                KInternalUtils.AdjustRef(*(void**)data, 1, itemRefType);
+            }
+            KInternalUtils.Check(Module1.kMsgQueue_Add(this.Handle, data));
+            GC.KeepAlive(this);
+        }
+        
+        /// <summary>
+        /// Removes the oldest item, waiting up to the timeout (microseconds); an object item's
+        /// reference passes to the result.
+        /// </summary>
+        public unsafe T Remove<T>(long timeout, Nullable<KRefStyle> itemRefType) {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.Check(Module1.kMsgQueue_Remove(this.Handle, data, (ulong)timeout));
+            T result = KInternalUtils.ReadItem<T>(data);
+            GC.KeepAlive(this);
+            return result;
+        }
+        
+        public unsafe void Clear(Nullable<KRefStyle> itemRefType) {
+            KInternalUtils.Check(Module1.kMsgQueue_Clear(this.Handle));
+            GC.KeepAlive(this);
+        }
+        
+        /// <summary>
+        /// Removes the native drop handler.
+        /// </summary>
+        public unsafe void ClearDropHandler() {
+            KInternalUtils.Check(Module1.kMsgQueue_SetDropHandler(this.Handle, IntPtr.Zero, IntPtr.Zero));
+            GC.KeepAlive(this);
+        }
     }
     
     public class KParallel : KObject {
@@ -191,5 +229,31 @@ namespace Valmerex.Zen.Threads {
         public unsafe static int EndExecute(KPointer transaction) {
             return Module1.kParallel_EndExecute(KPointer.op_Explicit(transaction));
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kMsgQueue_Count(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kMsgQueue_DataSize(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kMsgQueue_DropCount(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kMsgQueue_ItemType(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kMsgQueue_MaxCount(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kMsgQueue_MaxSize(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Reserve(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_SetMaxCount(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_SetMaxSize(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kParallel_EndExecute(void* self);
+        internal static unsafe void** __imp_xxkMsgQueue_type = (void**)-1;
+        internal static unsafe void** __imp_xxkParallel_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Add(IntPtr self, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Remove(IntPtr self, void* item, ulong timeout);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_SetDropHandler(IntPtr self, IntPtr function, IntPtr receiver);
     }
 }

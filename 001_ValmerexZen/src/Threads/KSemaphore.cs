@@ -65,3 +65,16 @@ namespace Valmerex.Zen.Threads {
         }
     }
 }
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSemaphore_Post(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSemaphore_Wait(IntPtr self, ulong value);
+        internal static unsafe void** __imp_xxkSemaphore_type = (void**)-1;
+    }
+}

@@ -90,6 +90,18 @@ namespace Valmerex.Zen.Threads {
         protected override void OnDisposing() {
             this.Join(-1);
         }
+        
+        /// <summary>
+        /// Waits up to the timeout (microseconds) for the thread to end; returns the status of the
+        /// wait and gives the thread's own result as exitCode.
+        /// </summary>
+        public unsafe KStatus JoinEx(long timeout, out KStatus exitCode) {
+            int exitCode_native = 0;
+            int status = Module1.kThread_Join(this.Handle, (ulong)timeout, &exitCode_native);
+            GC.KeepAlive(this);
+            exitCode = new KStatus(exitCode_native);
+            return new KStatus(status);
+        }
     }
     
     public class KThreadPool : KObject {
@@ -233,5 +245,30 @@ namespace Valmerex.Zen.Threads {
                 return ((long)(native_returnValue));
             }
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kTimer_Now")] internal static extern ulong dl();
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kThreadPool_Count(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kThreadPool_Default();
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_Sleep(ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_SleepAtLeast(ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kTimer_Elapsed(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kTimer_IsExpired(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kTimer_IsStarted(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kTimer_Remaining(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTimer_Start(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTimer_Stop(IntPtr self);
+        internal static unsafe void** __imp_xxkThread_type = (void**)-1;
+        internal static unsafe void** __imp_xxkThreadPool_type = (void**)-1;
+        internal static unsafe void** __imp_xxkTimer_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_Join(IntPtr self, ulong timeout, int* exitCode);
     }
 }

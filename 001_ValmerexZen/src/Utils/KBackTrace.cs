@@ -64,3 +64,16 @@ namespace Valmerex.Zen.Utils {
         }
     }
 }
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kBackTrace_Capture(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kBackTrace_Depth(IntPtr self);
+        internal static unsafe void** __imp_xxkBackTrace_type = (void**)-1;
+    }
+}

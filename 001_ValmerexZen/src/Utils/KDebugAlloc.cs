@@ -101,6 +101,13 @@ namespace Valmerex.Zen.Utils {
                 return returnValue;
             }
         }
+
+        /// <summary>
+        /// Compares the block, its size, its index and its trace.
+        /// </summary>
+        public unsafe bool Equals(KDebugAllocation other) {
+            return m_data == other.m_data && m_size == other.m_size && m_index == other.m_index && m_trace == other.m_trace;
+        }
     }
     
     /// <summary>
@@ -175,5 +182,23 @@ namespace Valmerex.Zen.Utils {
             KInternalUtils.Check(Module1.kDebugAlloc_DetectLeakedAssemblyObjects(this.Handle, ((ulong)(since)), assembly_native));
             global::System.GC.KeepAlive(this);
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kDebugAlloc_Allocated(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kDebugAlloc_Checkpoint(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDebugAlloc_Clear(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDebugAlloc_DetectLeakedAssemblyObjects(IntPtr self, ulong arg1, void* arg2);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDebugAlloc_DetectLeakedObjects(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDebugAlloc_LogAllocations(IntPtr self, ulong value);
+        internal static unsafe void** __imp_xxkDebugAlloc_type = (void**)-1;
+        internal static unsafe void** __imp_xxkDebugAllocation_type = (void**)-1;
     }
 }

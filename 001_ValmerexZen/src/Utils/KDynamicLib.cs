@@ -44,3 +44,14 @@ namespace Valmerex.Zen.Utils {
         }
     }
 }
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxkDynamicLib_type = (void**)-1;
+    }
+}

@@ -51,5 +51,26 @@ namespace Valmerex.Zen.Utils {
         protected override void OnDisposing() {
             this.Clear();
         }
+        
+        /// <summary>
+        /// Removes every listener.
+        /// </summary>
+        public unsafe void Clear() {
+            KInternalUtils.Check(Module1.kEvent_Clear(this.Handle));
+            GC.KeepAlive(this);
+        }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kEvent_Notify(IntPtr self, void* arg1, void* arg2);
+        internal static unsafe void** __imp_xxkEvent_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kEvent_Clear(IntPtr self);
     }
 }

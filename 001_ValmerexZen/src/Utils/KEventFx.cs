@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.TargetedPatching;
 
 namespace Valmerex.Zen.Utils
 {

@@ -1,7 +1,6 @@
 namespace Valmerex.Zen.Utils {
     using System;
     using Valmerex.Zen;
-    using Valmerex.Zen.Core;
     using Valmerex.Zen.Data;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
@@ -35,5 +34,16 @@ namespace Valmerex.Zen.Utils {
         private KObjectPool() :
                 base(KRefStyle.Manual) {
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxkObjectPool_type = (void**)-1;
     }
 }

@@ -1,7 +1,6 @@
 namespace Valmerex.Zen.Utils {
     using System;
     using Valmerex.Zen;
-    using Valmerex.Zen.Core;
     using Valmerex.Zen.Data;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
@@ -48,5 +47,16 @@ namespace Valmerex.Zen.Utils {
         public KPlugin(IntPtr handle) : 
                 base(handle, KRefStyle.Manual) {
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxkPlugin_type = (void**)-1;
     }
 }

@@ -58,3 +58,14 @@ namespace Valmerex.Zen.Utils
         }
     }
 }
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr xxkSymbolInfo_type;
+    }
+}
