@@ -120,4 +120,23 @@ kDeclareType(kString);
 kStatus kString_Construct(kObject* string, const kChar* text, kAlloc allocator);
 const kChar* kString_Chars(kObject string);
 
+/* Streams: every stream object starts with this block; kStream_Read/Write/Seek/Flush/CopyEx dispatch
+ * to it. */
+typedef struct kStreamObject
+{
+    kObjectHeader header;
+    /* Reads up to capacity bytes; a count of 0 means the end of the stream. */
+    kStatus (*readSome)(void* stream, void* buffer, kSize capacity, kSize* count);
+    kStatus (*write)(void* stream, const void* buffer, kSize size);
+    /* origin 0: begin, 1: current, 2: end (KSeekOrigin); NULL when the stream cannot seek. */
+    kStatus (*seek)(void* stream, k64s offset, k32s origin);
+    /* NULL when there is nothing to flush. */
+    kStatus (*flush)(void* stream);
+} kStreamObject;
+
+kDeclareType(kStream);
+
+kStatus kStream_Read(kObject stream, void* buffer, kSize size);
+kStatus kStream_Write(kObject stream, const void* buffer, kSize size);
+
 #endif
