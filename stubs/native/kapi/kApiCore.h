@@ -139,4 +139,18 @@ kDeclareType(kStream);
 kStatus kStream_Read(kObject stream, void* buffer, kSize size);
 kStatus kStream_Write(kObject stream, const void* buffer, kSize size);
 
+/* Object kinds that kSerializer writes and reads back. The file that owns a kind registers it from a
+ * constructor function, if the serializer is there: `if (kSerializer_AddKind) kSerializer_AddKind(&kind);`.
+ * The kind's functions write and read the object's content with the two primitives below. */
+typedef struct kSerialKind
+{
+    kType type;
+    kStatus (*write)(kObject serializer, kObject object);
+    kStatus (*read)(kObject serializer, kObject* object, kAlloc allocator);
+} kSerialKind;
+
+void kSerializer_AddKind(const kSerialKind* kind) __attribute__((weak));
+kStatus kSerializer_WriteBytes(kObject serializer, const void* data, kSize size) __attribute__((weak));
+kStatus kSerializer_ReadBytes(kObject serializer, void* data, kSize size) __attribute__((weak));
+
 #endif
