@@ -2,7 +2,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using System;
 using System.Runtime.InteropServices;
-using Valmerex.Zen.Attributes;
 
 #region WARNING: Generated code. Do not modify.
 namespace Valmerex.GoSdk

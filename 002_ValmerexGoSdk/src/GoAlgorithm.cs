@@ -1,7 +1,6 @@
 namespace Valmerex.GoSdk
 {
 	using Valmerex.Zen;
-	using Valmerex.Zen.Xml;
 	using Valmerex.Zen.Utils.Internal;
 
 	using Valmerex.GoSdk;

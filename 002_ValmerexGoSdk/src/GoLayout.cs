@@ -4,7 +4,6 @@ namespace Valmerex.GoSdk
 	using System.Runtime.InteropServices;
 
 	using Valmerex.Zen;
-	using Valmerex.Zen.Xml;
 	using Valmerex.Zen.Utils.Internal;
 
 	using Valmerex.GoSdk;

@@ -1,7 +1,6 @@
 using System;
 
 using Valmerex.Zen;
-using Valmerex.Zen.Internal;
 using Valmerex.Zen.Utils.Internal;
 
 #if KZEN

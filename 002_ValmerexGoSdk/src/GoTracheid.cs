@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 
 using Valmerex.Zen;
-using Valmerex.Zen.Internal;
 using Valmerex.Zen.Utils.Internal;
 
 #if KZEN

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Valmerex.Zen;
-using Valmerex.Zen.Internal;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.Zen.Data;

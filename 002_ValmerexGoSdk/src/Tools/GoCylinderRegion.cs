@@ -4,20 +4,7 @@ namespace Valmerex.GoSdk.Tools
     using System.Runtime.CompilerServices;
     using Valmerex.Zen;
     using Valmerex.Zen.Data;
-    using Valmerex.Zen.Data.Managed;
-    using Valmerex.Zen.Geom;
-    using Valmerex.Zen.Geom.Managed;
-    using Valmerex.Zen.Gpio;
-    using Valmerex.Zen.Gpio.Managed;
-    using Valmerex.Zen.Gui;
     using Valmerex.Zen.Io;
-    using Valmerex.Zen.IO.Managed;
-    using Valmerex.Zen.Io.Serial;
-    using Valmerex.Zen.Io.Serial.Managed;
-    using Valmerex.Zen.Managed;
-    using Valmerex.Zen.MarshalTypes;
-    using Valmerex.Zen.Sgs;
-    using Valmerex.Zen.Sgs.Managed;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
 

@@ -1,7 +1,5 @@
 using Valmerex.Zen;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Io.Internal;
-using Valmerex.Zen.Internal;
 using Valmerex.Zen.Utils.Internal;
 namespace Valmerex.GoSdk.Tools {
 /// <summary>

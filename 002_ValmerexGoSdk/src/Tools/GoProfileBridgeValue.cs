@@ -5,8 +5,6 @@ using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.GoSdk.Messages;
-using Valmerex.GoSdk.Utils;
-using Valmerex.GoSdk.Quality;
 using System.CodeDom.Compiler;
 
 // ReSharper disable InconsistentNaming

@@ -5,8 +5,6 @@ using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.GoSdk.Messages;
-using Valmerex.GoSdk.Utils;
-using Valmerex.GoSdk.Quality;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable UnusedMember.Global

@@ -1,7 +1,6 @@
 using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Utils.Internal.Wrappers;
 
 namespace Valmerex.GoSdk.Tools
 {

@@ -4,9 +4,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.GoSdk;
-using Valmerex.GoSdk.Internal;
-using Valmerex.GoSdk.Messaging;
-using Valmerex.GoSdk.Tools.Internal;
 
 namespace Valmerex.GoSdk.Tools
 {

@@ -3,9 +3,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 
 using Valmerex.Zen;
-using Valmerex.Zen.Foreign;
 using Valmerex.Zen.Io;
-using Valmerex.Zen.Os;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 

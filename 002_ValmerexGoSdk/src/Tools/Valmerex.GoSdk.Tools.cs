@@ -1,15 +1,6 @@
 namespace Valmerex.GoSdk.Tools
 {
-	using Buffers;
-	using Collections;
-	using Geometry;
-	using Profiles;
-	using Surfaces;
 	using Zen;
-	using Zen.Annotations;
-	using Zen.Geometry;
-	using Zen.Internal;
-	using Zen.Math;
 	using Zen.Utils.Internal;
 	using global::System;
 	
