@@ -34,7 +34,7 @@ namespace Valmerex.GoSdk
         unsafe {
           // The native type descriptor is exported as data, not as a function, so its address is
           // taken and wrapped; each access builds a new KType around the same pointer.
-          IntPtr kType = new IntPtr(NativeMethods.__imp_xxGoAdvanced_type);
+          IntPtr kType = new IntPtr(Module1.__imp_xxGoAdvanced_type);
           return new KType(kType);
         }
       }
@@ -72,7 +72,7 @@ namespace Valmerex.GoSdk
           int __result;
           // The native getter returns a raw int, which is wrapped as GoAdvancedType without a
           // range check, so an unlisted native value still comes through as a GoAdvancedType.
-          __result = NativeMethods.GoAdvanced_Type(Handle);
+          __result = Module1.GoAdvanced_Type(Handle);
           __result0 = new GoAdvancedType(__result);
           GoAdvancedType r = __result0;
           // KeepAlive comes after the native call so the garbage collector cannot reclaim this
@@ -89,7 +89,7 @@ namespace Valmerex.GoSdk
             // value is a valid type.
             int value_ = value.Value;
 
-        int __result = NativeMethods.GoAdvanced_SetType(Handle, value_);
+        int __result = Module1.GoAdvanced_SetType(Handle, value_);
             // Check turns a nonzero-failure status from the native setter into a managed
             // exception, so a rejected value never fails silently.
             KInternalUtils.Check(__result);
@@ -112,7 +112,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsTypeUsed(Handle);
+          __result = Module1.GoAdvanced_IsTypeUsed(Handle);
           // ToBool turns the raw byte into bool; any nonzero byte reading as true is the usual C
           // convention.
           __result0 = KInternalUtils.ToBool(__result);
@@ -135,7 +135,7 @@ namespace Valmerex.GoSdk
         {
           GoAdvancedType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_TypeSystemValue(Handle);
+          __result = Module1.GoAdvanced_TypeSystemValue(Handle);
           __result0 = new GoAdvancedType(__result);
           GoAdvancedType r = __result0;
           GC.KeepAlive(this);
@@ -159,7 +159,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThreshold(Handle);
+          __result = Module1.GoAdvanced_SpotThreshold(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -171,7 +171,7 @@ namespace Valmerex.GoSdk
 
         // The uint is passed as is; range against SpotThresholdLimitMin/LimitMax is enforced only
         // by the native setter, whose failure status Check raises.
-        int __result = NativeMethods.GoAdvanced_SetSpotThreshold(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotThreshold(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -189,7 +189,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThresholdLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotThresholdLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -207,7 +207,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThresholdLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotThresholdLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -228,7 +228,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotThresholdUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotThresholdUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -247,7 +247,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThresholdSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotThresholdSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -269,7 +269,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMax(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -281,7 +281,7 @@ namespace Valmerex.GoSdk
 
         // Like SpotThreshold, range checking against SpotWidthMaxLimitMin/LimitMax happens
         // natively and surfaces through Check.
-        int __result = NativeMethods.GoAdvanced_SetSpotWidthMax(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotWidthMax(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -295,7 +295,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMaxLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMaxLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -310,7 +310,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMaxLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMaxLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -327,7 +327,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotWidthMaxUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotWidthMaxUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -343,7 +343,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMaxSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMaxSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -363,7 +363,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_SpotSelectionTypeOptionCount(Handle);
+          __result = Module1.GoAdvanced_SpotSelectionTypeOptionCount(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -384,7 +384,7 @@ namespace Valmerex.GoSdk
         int __result;
         // A negative index cast to ulong becomes a very large value, e.g. -1 becomes
         // 18446744073709551615, so callers should keep index in 0..SpotSelectionTypeOptionCount-1.
-        __result = NativeMethods.GoAdvanced_SpotSelectionTypeOptionAt(Handle, (ulong)index);
+        __result = Module1.GoAdvanced_SpotSelectionTypeOptionAt(Handle, (ulong)index);
         // The returned int is wrapped without checking it against the option list.
         __result0 = new GoSpotSelectionType(__result);
         GoSpotSelectionType r = __result0;
@@ -409,7 +409,7 @@ namespace Valmerex.GoSdk
         {
           GoSpotSelectionType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotSelectionType(Handle);
+          __result = Module1.GoAdvanced_SpotSelectionType(Handle);
           __result0 = new GoSpotSelectionType(__result);
           GoSpotSelectionType r = __result0;
           GC.KeepAlive(this);
@@ -424,7 +424,7 @@ namespace Valmerex.GoSdk
 
         // Whether the value is among the listed options is left to the native setter; a rejection
         // raises through Check.
-        int __result = NativeMethods.GoAdvanced_SetSpotSelectionType(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSpotSelectionType(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -441,7 +441,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotSelectionTypeUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotSelectionTypeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -461,7 +461,7 @@ namespace Valmerex.GoSdk
         {
           GoSpotSelectionType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotSelectionTypeSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotSelectionTypeSystemValue(Handle);
           __result0 = new GoSpotSelectionType(__result);
           GoSpotSelectionType r = __result0;
           GC.KeepAlive(this);
@@ -486,7 +486,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotContinuityMinimumSegmentSize(Handle);
+          __result = Module1.GoAdvanced_SpotContinuityMinimumSegmentSize(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -498,7 +498,7 @@ namespace Valmerex.GoSdk
 
         // No limits or Used flag are exposed for this setting, so the native setter's status is
         // the only range check.
-        int __result = NativeMethods.GoAdvanced_SetSpotContinuityMinimumSegmentSize(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotContinuityMinimumSegmentSize(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -519,7 +519,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotContinuitySearchWindowX(Handle);
+          __result = Module1.GoAdvanced_SpotContinuitySearchWindowX(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -531,7 +531,7 @@ namespace Valmerex.GoSdk
 
         // As with the minimum segment size, validity of the search window width is decided only
         // natively.
-        int __result = NativeMethods.GoAdvanced_SetSpotContinuitySearchWindowX(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotContinuitySearchWindowX(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -552,7 +552,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotContinuitySearchWindowY(Handle);
+          __result = Module1.GoAdvanced_SpotContinuitySearchWindowY(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -564,7 +564,7 @@ namespace Valmerex.GoSdk
 
         // Same pattern for the vertical search window; each axis is set through its own native
         // call.
-        int __result = NativeMethods.GoAdvanced_SetSpotContinuitySearchWindowY(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotContinuitySearchWindowY(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -585,7 +585,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidth(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidth(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -597,7 +597,7 @@ namespace Valmerex.GoSdk
 
         // Range is bounded by SpotTranslucentOpaqueWidthLimitMin/LimitMax and enforced by the
         // native setter.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentOpaqueWidth(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentOpaqueWidth(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -611,7 +611,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidthSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -626,7 +626,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidthLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -641,7 +641,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidthLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -658,7 +658,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentOpaqueWidthUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentOpaqueWidthUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -681,7 +681,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidth(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidth(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -693,7 +693,7 @@ namespace Valmerex.GoSdk
 
         // Bounded by SpotTranslucentTranslucentWidthLimitMin/LimitMax natively; a failure status
         // throws through Check.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentTranslucentWidth(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentTranslucentWidth(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -707,7 +707,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidthSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -722,7 +722,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidthLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -737,7 +737,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidthLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -754,7 +754,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentTranslucentWidthUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentTranslucentWidthUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -777,7 +777,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLength(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLength(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -788,7 +788,7 @@ namespace Valmerex.GoSdk
       {
 
         // Bounded by SpotTranslucentMinimumLengthLimitMin/LimitMax natively.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentMinimumLength(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentMinimumLength(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -802,7 +802,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLengthSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -817,7 +817,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLengthLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -832,7 +832,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLengthLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -849,7 +849,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentMinimumLengthUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentMinimumLengthUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -866,7 +866,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeOptionCount(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentThreadingModeOptionCount(Handle);
           // Same ulong-to-long cast as the other option counts; a realistic count is unaffected.
           __result0 = (long) __result;
           long r = __result0;
@@ -888,7 +888,7 @@ namespace Valmerex.GoSdk
         int __result;
         // The long index is cast to ulong, so a negative index turns into a huge one; keep it
         // below SpotTranslucentThreadingModeOptionCount.
-        __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeOptionAt(Handle, (ulong)index);
+        __result = Module1.GoAdvanced_SpotTranslucentThreadingModeOptionAt(Handle, (ulong)index);
         __result0 = new GoTranslucentThreadingMode(__result);
         GoTranslucentThreadingMode r = __result0;
         GC.KeepAlive(this);
@@ -912,7 +912,7 @@ namespace Valmerex.GoSdk
         {
           GoTranslucentThreadingMode __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingMode(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentThreadingMode(Handle);
           __result0 = new GoTranslucentThreadingMode(__result);
           GoTranslucentThreadingMode r = __result0;
           GC.KeepAlive(this);
@@ -926,7 +926,7 @@ namespace Valmerex.GoSdk
             int value_ = value.Value;
 
         // Option membership is checked only by the native setter.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentThreadingMode(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentThreadingMode(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -942,7 +942,7 @@ namespace Valmerex.GoSdk
         {
           GoTranslucentThreadingMode __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentThreadingModeSystemValue(Handle);
           __result0 = new GoTranslucentThreadingMode(__result);
           GoTranslucentThreadingMode r = __result0;
           GC.KeepAlive(this);
@@ -960,7 +960,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentThreadingModeUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentThreadingModeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -983,7 +983,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalog(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalog(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -995,7 +995,7 @@ namespace Valmerex.GoSdk
 
         // Gain is a double passed through as is; NaN or out-of-range values are left to the native
         // setter and CameraGainAnalogLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetCameraGainAnalog(Handle, value);
+        int __result = Module1.GoAdvanced_SetCameraGainAnalog(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1009,7 +1009,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalogLimitMin(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalogLimitMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1024,7 +1024,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalogLimitMax(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalogLimitMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1041,7 +1041,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsCameraGainAnalogUsed(Handle);
+          __result = Module1.GoAdvanced_IsCameraGainAnalogUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1057,7 +1057,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalogSystemValue(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalogSystemValue(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1079,7 +1079,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigital(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigital(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1090,7 +1090,7 @@ namespace Valmerex.GoSdk
       {
 
         // Digital gain is set separately from analog gain, each with its own limits and Used flag.
-        int __result = NativeMethods.GoAdvanced_SetCameraGainDigital(Handle, value);
+        int __result = Module1.GoAdvanced_SetCameraGainDigital(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1104,7 +1104,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigitalLimitMin(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigitalLimitMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1119,7 +1119,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigitalLimitMax(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigitalLimitMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1136,7 +1136,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsCameraGainDigitalUsed(Handle);
+          __result = Module1.GoAdvanced_IsCameraGainDigitalUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1152,7 +1152,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigitalSystemValue(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigitalSystemValue(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1174,7 +1174,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivity(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivity(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1185,7 +1185,7 @@ namespace Valmerex.GoSdk
       {
 
         // Checked natively against DynamicSensitivityLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetDynamicSensitivity(Handle, value);
+        int __result = Module1.GoAdvanced_SetDynamicSensitivity(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1199,7 +1199,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivityLimitMin(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivityLimitMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1214,7 +1214,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivityLimitMax(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivityLimitMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1231,7 +1231,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsDynamicSensitivityUsed(Handle);
+          __result = Module1.GoAdvanced_IsDynamicSensitivityUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1247,7 +1247,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivitySystemValue(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivitySystemValue(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1269,7 +1269,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThreshold(Handle);
+          __result = Module1.GoAdvanced_DynamicThreshold(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1280,7 +1280,7 @@ namespace Valmerex.GoSdk
       {
 
         // Checked natively against DynamicThresholdLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetDynamicThreshold(Handle, value);
+        int __result = Module1.GoAdvanced_SetDynamicThreshold(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1294,7 +1294,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThresholdLimitMin(Handle);
+          __result = Module1.GoAdvanced_DynamicThresholdLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1309,7 +1309,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThresholdLimitMax(Handle);
+          __result = Module1.GoAdvanced_DynamicThresholdLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1326,7 +1326,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsDynamicThresholdUsed(Handle);
+          __result = Module1.GoAdvanced_IsDynamicThresholdUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1342,7 +1342,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThresholdSystemValue(Handle);
+          __result = Module1.GoAdvanced_DynamicThresholdSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1366,7 +1366,7 @@ namespace Valmerex.GoSdk
         {
           GoGammaType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_GammaType(Handle);
+          __result = Module1.GoAdvanced_GammaType(Handle);
           __result0 = new GoGammaType(__result);
           GoGammaType r = __result0;
           GC.KeepAlive(this);
@@ -1380,7 +1380,7 @@ namespace Valmerex.GoSdk
             int value_ = value.Value;
 
         // The wrapped int is sent unvalidated; the native side accepts or rejects it.
-        int __result = NativeMethods.GoAdvanced_SetGammaType(Handle, value_);
+        int __result = Module1.GoAdvanced_SetGammaType(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -1397,7 +1397,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsGammaTypeUsed(Handle);
+          __result = Module1.GoAdvanced_IsGammaTypeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1414,7 +1414,7 @@ namespace Valmerex.GoSdk
         {
           GoGammaType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_GammaTypeSystemValue(Handle);
+          __result = Module1.GoAdvanced_GammaTypeSystemValue(Handle);
           __result0 = new GoGammaType(__result);
           GoGammaType r = __result0;
           GC.KeepAlive(this);
@@ -1440,7 +1440,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_SensitivityCompensationEnabled(Handle);
+          __result = Module1.GoAdvanced_SensitivityCompensationEnabled(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1456,7 +1456,7 @@ namespace Valmerex.GoSdk
 
         // The bool is turned into an explicit 1 or 0 byte, since the native setter takes a byte,
         // not a managed bool.
-        int __result = NativeMethods.GoAdvanced_EnableSensitivityCompensation(Handle, value ? (byte)1 : (byte)0);
+        int __result = Module1.GoAdvanced_EnableSensitivityCompensation(Handle, value ? (byte)1 : (byte)0);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1472,7 +1472,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSensitivityCompensationEnabledUsed(Handle);
+          __result = Module1.GoAdvanced_IsSensitivityCompensationEnabledUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1493,7 +1493,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_SensitivityCompensationEnabledSystemValue(Handle);
+          __result = Module1.GoAdvanced_SensitivityCompensationEnabledSystemValue(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1518,7 +1518,7 @@ namespace Valmerex.GoSdk
         {
           GoSurfaceEncoding __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SurfaceEncoding(Handle);
+          __result = Module1.GoAdvanced_SurfaceEncoding(Handle);
           __result0 = new GoSurfaceEncoding(__result);
           GoSurfaceEncoding r = __result0;
           GC.KeepAlive(this);
@@ -1533,7 +1533,7 @@ namespace Valmerex.GoSdk
 
         // The encoding is passed as its raw int; any setting it disables shows up through the
         // related IsXxxUsed flags only if the native side reports it.
-        int __result = NativeMethods.GoAdvanced_SetSurfaceEncoding(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSurfaceEncoding(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -1550,7 +1550,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSurfaceEncodingUsed(Handle);
+          __result = Module1.GoAdvanced_IsSurfaceEncodingUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1567,7 +1567,7 @@ namespace Valmerex.GoSdk
         {
           GoSurfaceEncoding __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SurfaceEncodingSystemValue(Handle);
+          __result = Module1.GoAdvanced_SurfaceEncodingSystemValue(Handle);
           __result0 = new GoSurfaceEncoding(__result);
           GoSurfaceEncoding r = __result0;
           GC.KeepAlive(this);
@@ -1592,7 +1592,7 @@ namespace Valmerex.GoSdk
         {
           GoSurfacePhaseFilter __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SurfacePhaseFilter(Handle);
+          __result = Module1.GoAdvanced_SurfacePhaseFilter(Handle);
           __result0 = new GoSurfacePhaseFilter(__result);
           GoSurfacePhaseFilter r = __result0;
           GC.KeepAlive(this);
@@ -1607,7 +1607,7 @@ namespace Valmerex.GoSdk
 
         // This setting has no Used flag, limits or system value here; only the native setter
         // status reports a bad value.
-        int __result = NativeMethods.GoAdvanced_SetSurfacePhaseFilter(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSurfacePhaseFilter(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -1629,7 +1629,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThreshold(Handle);
+          __result = Module1.GoAdvanced_ContrastThreshold(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1640,7 +1640,7 @@ namespace Valmerex.GoSdk
       {
 
         // Checked natively against ContrastThresholdLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetContrastThreshold(Handle, value);
+        int __result = Module1.GoAdvanced_SetContrastThreshold(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1654,7 +1654,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThresholdLimitMin(Handle);
+          __result = Module1.GoAdvanced_ContrastThresholdLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1669,7 +1669,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThresholdLimitMax(Handle);
+          __result = Module1.GoAdvanced_ContrastThresholdLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1686,7 +1686,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsContrastThresholdUsed(Handle);
+          __result = Module1.GoAdvanced_IsContrastThresholdUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1702,7 +1702,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThresholdSystemValue(Handle);
+          __result = Module1.GoAdvanced_ContrastThresholdSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1724,7 +1724,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           int __result;
-          __result = NativeMethods.GoAdvanced_HdrMode(Handle);
+          __result = Module1.GoAdvanced_HdrMode(Handle);
           int r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1736,7 +1736,7 @@ namespace Valmerex.GoSdk
 
         // HdrMode is a plain int, not a wrapped enum; valid values are not listed by a typed
         // option accessor, only counted by HdrModeOptionCount.
-        int __result = NativeMethods.GoAdvanced_SetHdrMode(Handle, value);
+        int __result = Module1.GoAdvanced_SetHdrMode(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1752,7 +1752,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsHdrModeUsed(Handle);
+          __result = Module1.GoAdvanced_IsHdrModeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1769,7 +1769,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrModeOptionCount(Handle);
+          __result = Module1.GoAdvanced_HdrModeOptionCount(Handle);
           // Same ulong-to-long cast as the other counts.
           __result0 = (long) __result;
           long r = __result0;
@@ -1789,7 +1789,7 @@ namespace Valmerex.GoSdk
         double __result;
         // The native getter returns only a double and no status, so an index at or beyond
         // HdrParameterCount cannot be told apart from a real value here.
-        __result = NativeMethods.GoAdvanced_HdrParameters(Handle, index);
+        __result = Module1.GoAdvanced_HdrParameters(Handle, index);
         double r = __result;
         GC.KeepAlive(this);
         return r;
@@ -1806,7 +1806,7 @@ namespace Valmerex.GoSdk
 
         // Each element is written separately by index; values are bounded natively by
         // HdrParametersValueMin/ValueMax.
-        int __result = NativeMethods.GoAdvanced_SetHdrParameters(Handle, index, hdrParameter);
+        int __result = Module1.GoAdvanced_SetHdrParameters(Handle, index, hdrParameter);
         // Unlike the property setters, no KeepAlive follows this call, so the object is not held
         // alive explicitly past the native call.
         KInternalUtils.Check(__result);
@@ -1823,7 +1823,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsHdrParametersUsed(Handle);
+          __result = Module1.GoAdvanced_IsHdrParametersUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1844,7 +1844,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersCount(Handle);
+          __result = Module1.GoAdvanced_HdrParametersCount(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -1864,7 +1864,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersCountMin(Handle);
+          __result = Module1.GoAdvanced_HdrParametersCountMin(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -1884,7 +1884,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersCountMax(Handle);
+          __result = Module1.GoAdvanced_HdrParametersCountMax(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -1903,7 +1903,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersValueMin(Handle);
+          __result = Module1.GoAdvanced_HdrParametersValueMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1921,7 +1921,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersValueMax(Handle);
+          __result = Module1.GoAdvanced_HdrParametersValueMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1945,7 +1945,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IntensityCompatibilityMode(Handle);
+          __result = Module1.GoAdvanced_IntensityCompatibilityMode(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1958,7 +1958,7 @@ namespace Valmerex.GoSdk
       {
 
         // Sent as an explicit 1 or 0 byte like the other boolean setters.
-        int __result = NativeMethods.GoAdvanced_SetIntensityCompatibilityMode(Handle, value ? (byte)1 : (byte)0);
+        int __result = Module1.GoAdvanced_SetIntensityCompatibilityMode(Handle, value ? (byte)1 : (byte)0);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1978,7 +1978,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IntensityCompatibilityModeEnabled(Handle);
+          __result = Module1.GoAdvanced_IntensityCompatibilityModeEnabled(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);

@@ -22,7 +22,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoBrandingType"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoBrandingType_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoBrandingType_type));
 
     /// <summary>Gets or sets a value indicating whether the branding type is EVDARIA, unbranded, or custom.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }

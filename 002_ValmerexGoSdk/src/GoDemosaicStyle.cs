@@ -24,7 +24,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoDemosaicStyle"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoDemosaicStyle_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoDemosaicStyle_type));
 
     /// <summary>Gets or sets a value indicating whether the specified texture components are red or blue.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }

@@ -22,7 +22,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoDiscoveryOpMode"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoDiscoveryOpMode_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoDiscoveryOpMode_type));
 
     /// <summary>Gets or sets a value indicating whether the mode is not available, standalone, virtual, or is discovered exclusively by an accelerator.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }

@@ -23,7 +23,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoExtParamType"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoExtParamType_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoExtParamType_type));
 
     /// <summary>Gets or sets a value indicating the parameter name.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }

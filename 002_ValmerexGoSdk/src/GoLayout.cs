@@ -40,7 +40,7 @@ namespace Valmerex.GoSdk
 				// The exported symbol is read as a 64-bit pointer and dereferenced to get the type
 				// handle, so this assumes a 64-bit process; a 32-bit build would read past a
 				// 4-byte slot.
-				var tmp = (IntPtr) Marshal.ReadInt64(ModuleMethods.xxGoLayout_type);
+				var tmp = (IntPtr) Marshal.ReadInt64(Module1.xxGoLayout_type);
 				return new KType(tmp);
 			}
 		}
@@ -80,7 +80,7 @@ namespace Valmerex.GoSdk
 				// fresh snapshot and changing it does not change the layout until it is assigned
 				// back.
 				GoOrientation goOrientation = new GoOrientation();
-				int orientation = ModuleMethods.GoLayout_Orientation(Handle);
+				int orientation = Module1.GoLayout_Orientation(Handle);
 				goOrientation.Value = orientation;
 				var tmp = goOrientation;
 				System.GC.KeepAlive(this);
@@ -91,7 +91,7 @@ namespace Valmerex.GoSdk
 				int orientation = value.Value;
 				// Check turns a failing native status into an exception, so a rejected orientation
 				// leaves the layout unchanged instead of failing silently.
-				KInternalUtils.Check(ModuleMethods.GoLayout_SetOrientation(Handle, orientation));
+				KInternalUtils.Check(Module1.GoLayout_SetOrientation(Handle, orientation));
 				System.GC.KeepAlive(this);
 			}
 		}
@@ -104,7 +104,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_TransformedDataRegionX(Handle);
+				var tmp = Module1.GoLayout_TransformedDataRegionX(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -118,7 +118,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_TransformedDataRegionY(Handle);
+				var tmp = Module1.GoLayout_TransformedDataRegionY(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -132,7 +132,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_TransformedDataRegionZ(Handle);
+				var tmp = Module1.GoLayout_TransformedDataRegionZ(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -146,7 +146,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_TransformedDataRegionWidth(Handle);
+				var tmp = Module1.GoLayout_TransformedDataRegionWidth(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -161,7 +161,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_TransformedDataRegionLength(Handle);
+				var tmp = Module1.GoLayout_TransformedDataRegionLength(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -176,7 +176,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_TransformedDataRegionHeight(Handle);
+				var tmp = Module1.GoLayout_TransformedDataRegionHeight(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -192,7 +192,7 @@ namespace Valmerex.GoSdk
 			get
 			{
 				// Returned as a double although it is described as a count of sections.
-				var tmp = ModuleMethods.GoLayout_XSpacingCount(Handle);
+				var tmp = Module1.GoLayout_XSpacingCount(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -207,7 +207,7 @@ namespace Valmerex.GoSdk
 		{
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_YSpacingCount(Handle);
+				var tmp = Module1.GoLayout_YSpacingCount(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -223,7 +223,7 @@ namespace Valmerex.GoSdk
 			set
 			{
 				// The native side takes an integer flag, so true is passed as 1 and false as 0.
-				KInternalUtils.Check(ModuleMethods.GoLayout_EnableMultiplexBuddy(Handle, value ? 1 : 0));
+				KInternalUtils.Check(Module1.GoLayout_EnableMultiplexBuddy(Handle, value ? 1 : 0));
 				System.GC.KeepAlive(this);
 			}
 			
@@ -231,7 +231,7 @@ namespace Valmerex.GoSdk
 			{
 				// The native flag is read back through ToBool rather than compared with 1, so any
 				// nonzero value reads as true.
-				var tmp = KInternalUtils.ToBool(ModuleMethods.GoLayout_MultiplexBuddyEnabled(Handle));
+				var tmp = KInternalUtils.ToBool(Module1.GoLayout_MultiplexBuddyEnabled(Handle));
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -246,13 +246,13 @@ namespace Valmerex.GoSdk
 		{
 			set
 			{
-				KInternalUtils.Check(ModuleMethods.GoLayout_EnableMultiplexSingle(Handle, value ? 1 : 0));
+				KInternalUtils.Check(Module1.GoLayout_EnableMultiplexSingle(Handle, value ? 1 : 0));
 				System.GC.KeepAlive(this);
 			}
 			
 			get
 			{
-				var tmp = KInternalUtils.ToBool(ModuleMethods.GoLayout_MultiplexSingleEnabled(Handle));
+				var tmp = KInternalUtils.ToBool(Module1.GoLayout_MultiplexSingleEnabled(Handle));
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -269,13 +269,13 @@ namespace Valmerex.GoSdk
 			{
 				// The delay is passed unchanged in microseconds; any range limit is applied by the
 				// native library and surfaces through Check as an exception.
-				KInternalUtils.Check(ModuleMethods.GoLayout_SetMultiplexSingleDelay(Handle, value));
+				KInternalUtils.Check(Module1.GoLayout_SetMultiplexSingleDelay(Handle, value));
 				System.GC.KeepAlive(this);
 			}
 			
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_MultiplexSingleDelay(Handle);
+				var tmp = Module1.GoLayout_MultiplexSingleDelay(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -292,13 +292,13 @@ namespace Valmerex.GoSdk
 			{
 				// Compare with MultiplexSinglePeriodMin before setting, since that property
 				// reports the lower bound the native side exposes for this period.
-				KInternalUtils.Check(ModuleMethods.GoLayout_SetMultiplexSinglePeriod(Handle, value));
+				KInternalUtils.Check(Module1.GoLayout_SetMultiplexSinglePeriod(Handle, value));
 				System.GC.KeepAlive(this);
 			}
 			
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_MultiplexSinglePeriod(Handle);
+				var tmp = Module1.GoLayout_MultiplexSinglePeriod(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -315,7 +315,7 @@ namespace Valmerex.GoSdk
 			{
 				// Read-only and derived by the native library, so it can change after other
 				// multiplex settings are written.
-				var tmp = ModuleMethods.GoLayout_MultiplexSinglePeriodMin(Handle);
+				var tmp = Module1.GoLayout_MultiplexSinglePeriodMin(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -332,7 +332,7 @@ namespace Valmerex.GoSdk
 			{
 				// Read-only; the exposure duration is reported in microseconds and cannot be set
 				// through this wrapper.
-				var tmp = ModuleMethods.GoLayout_MultiplexSingleExposureDuration(Handle);
+				var tmp = Module1.GoLayout_MultiplexSingleExposureDuration(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -349,13 +349,13 @@ namespace Valmerex.GoSdk
 			{
 				// The column count is unsigned, so negative values are impossible here; zero and
 				// upper limits are left to the native check.
-				KInternalUtils.Check(ModuleMethods.GoLayout_SetGridColumnCount(Handle, value));
+				KInternalUtils.Check(Module1.GoLayout_SetGridColumnCount(Handle, value));
 				System.GC.KeepAlive(this);
 			}
 			
 			get
 			{
-				var tmp = ModuleMethods.GoLayout_GridColumnCount(Handle);
+				var tmp = Module1.GoLayout_GridColumnCount(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}
@@ -371,7 +371,7 @@ namespace Valmerex.GoSdk
 			{
 				// Read-only counterpart to GridColumnCount, read through a separate native call,
 				// so it may differ from the value last written.
-				var tmp = ModuleMethods.GoLayout_GridColumnCountSystemValue(Handle);
+				var tmp = Module1.GoLayout_GridColumnCountSystemValue(Handle);
 				System.GC.KeepAlive(this);
 				return tmp;
 			}

@@ -27,7 +27,7 @@ namespace Valmerex.GoSdk
     }
 
     /// <summary>Runtime type handle for <see cref="GoPolygonCornerParameters"/>.</summary>
-    public unsafe static KType KTypeId { get { return new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoPolygonCornerParameters_type)); } }
+    public unsafe static KType KTypeId { get { return new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoPolygonCornerParameters_type)); } }
     /// <summary>Corner point (x,z).</summary>
     [FieldOffset(0)]
     public KPoint64f Point;

@@ -33,7 +33,7 @@ namespace Valmerex.GoSdk
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoReplayAnyData_type());
+        public static KType KTypeId => new KType(Module1.xxGoReplayAnyData_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -68,7 +68,7 @@ namespace Valmerex.GoSdk
                 // value passes through unchanged.
                 GoReplayRangeCountCase retval = default(GoReplayRangeCountCase);
                 // The native side holds the case as a plain integer.
-                int ret = GoSdkModule.Instance().GoReplayAnyData_RangeCountCase(Handle);
+                int ret = Module1.GoReplayAnyData_RangeCountCase(Handle);
                 retval.Value = ret;
 
                 GC.KeepAlive(this);
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk
                 // Only the integer behind the case is sent to the native side.
                 int value_value = value.Value;
                 // Check raises if the native side rejects the case value.
-                KInternalUtils.Check(GoSdkModule.Instance().GoReplayAnyData_SetRangeCountCase(Handle, value_value));
+                KInternalUtils.Check(Module1.GoReplayAnyData_SetRangeCountCase(Handle, value_value));
                 GC.KeepAlive(this);
             }
         }
@@ -97,7 +97,7 @@ namespace Valmerex.GoSdk
             // kept when the count is greater than or equal to it.
             get
             {
-                var ret = GoSdkModule.Instance().GoReplayAnyData_RangeCountThreshold(Handle);
+                var ret = Module1.GoReplayAnyData_RangeCountThreshold(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -105,7 +105,7 @@ namespace Valmerex.GoSdk
             {
                 // Per the remarks, 0 turns the threshold off rather than requiring zero points.
                 // Check raises on a failing status.
-                KInternalUtils.Check(GoSdkModule.Instance().GoReplayAnyData_SetRangeCountThreshold(Handle, value));
+                KInternalUtils.Check(Module1.GoReplayAnyData_SetRangeCountThreshold(Handle, value));
                 GC.KeepAlive(this);
             }
         }

@@ -29,7 +29,7 @@ namespace Valmerex.GoSdk
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoReplayAnyMeasurement_type());
+        public static KType KTypeId => new KType(Module1.xxGoReplayAnyMeasurement_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -68,7 +68,7 @@ namespace Valmerex.GoSdk
                 // so any value the native side returns passes through without a range check.
                 GoReplayMeasurementResult retval = default(GoReplayMeasurementResult);
                 // The native side holds the result state as a plain integer.
-                int ret = GoSdkModule.Instance().GoReplayAnyMeasurement_Result(Handle);
+                int ret = Module1.GoReplayAnyMeasurement_Result(Handle);
                 retval.Value = ret;
 
                 GC.KeepAlive(this);
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk
                 // Only the integer behind the state is sent to the native side.
                 int value_value = value.Value;
                 // Check raises if the native side rejects the integer.
-                KInternalUtils.Check(GoSdkModule.Instance().GoReplayAnyMeasurement_SetResult(Handle, value_value));
+                KInternalUtils.Check(Module1.GoReplayAnyMeasurement_SetResult(Handle, value_value));
                 GC.KeepAlive(this);
             }
         }

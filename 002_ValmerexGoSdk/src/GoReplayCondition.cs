@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoReplayCondition_type());
+        public static KType KTypeId => new KType(Module1.xxGoReplayCondition_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -53,14 +53,14 @@ namespace Valmerex.GoSdk
             get
             {
                 // Converts the native integer flag to bool.
-                var ret = KInternalUtils.ToBool(GoSdkModule.Instance().GoReplayCondition_Enabled(Handle));
+                var ret = KInternalUtils.ToBool(Module1.GoReplayCondition_Enabled(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // The native setter takes 1 to enable and 0 to disable; Check raises on failure.
-                KInternalUtils.Check(GoSdkModule.Instance().GoReplayCondition_Enable(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoReplayCondition_Enable(Handle, value ? 1 : 0));
                 GC.KeepAlive(this);
             }
         }

@@ -24,7 +24,7 @@ namespace Valmerex.GoSdk
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoReplayMeasurement_type());
+        public static KType KTypeId => new KType(Module1.xxGoReplayMeasurement_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -63,7 +63,7 @@ namespace Valmerex.GoSdk
             {
                 // Built from the default and then given the native integer without a range check.
                 GoReplayMeasurementResult retval = default(GoReplayMeasurementResult);
-                int ret = GoSdkModule.Instance().GoReplayMeasurement_Result(Handle);
+                int ret = Module1.GoReplayMeasurement_Result(Handle);
                 retval.Value = ret;
 
                 GC.KeepAlive(this);
@@ -74,7 +74,7 @@ namespace Valmerex.GoSdk
                 // Only the integer behind the state is sent to the native side.
                 int value_value = value.Value;
                 // Check raises if the native side rejects the integer.
-                KInternalUtils.Check(GoSdkModule.Instance().GoReplayMeasurement_SetResult(Handle, value_value));
+                KInternalUtils.Check(Module1.GoReplayMeasurement_SetResult(Handle, value_value));
                 GC.KeepAlive(this);
             }
         }
@@ -88,7 +88,7 @@ namespace Valmerex.GoSdk
             get
             {
                 // The native unsigned count is cast to long.
-                var ret = GoSdkModule.Instance().GoReplayMeasurement_IdCount(Handle);
+                var ret = Module1.GoReplayMeasurement_IdCount(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -103,7 +103,7 @@ namespace Valmerex.GoSdk
         {
             // The index is cast to ulong, so a negative index wraps to a huge value; valid indices
             // run from 0 to IdCount minus 1.
-            var ret = GoSdkModule.Instance().GoReplayMeasurement_IdAt(Handle, (ulong)index);
+            var ret = Module1.GoReplayMeasurement_IdAt(Handle, (ulong)index);
             GC.KeepAlive(this);
             return ret;
         }
@@ -117,7 +117,7 @@ namespace Valmerex.GoSdk
         {
             // Overwrites the ID at an existing index and does not grow the collection; Check
             // raises when the index or ID is rejected.
-            KInternalUtils.Check(GoSdkModule.Instance().GoReplayMeasurement_SetIdAt(Handle, (ulong)index, id));
+            KInternalUtils.Check(Module1.GoReplayMeasurement_SetIdAt(Handle, (ulong)index, id));
             GC.KeepAlive(this);
         }
 

@@ -22,7 +22,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoSecurityLevel"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoSecurityLevel_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoSecurityLevel_type));
 
     /// <summary>Gets or sets a value indicating what network security level authentication to utilize.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }

@@ -26,7 +26,7 @@ namespace Valmerex.GoSdk
     }
 
     /// <summary>Runtime type handle for <see cref="GoToolDataOutputOption"/>.</summary>
-    public unsafe static KType KTypeId { get { return new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoToolDataOutputOption_type)); } }
+    public unsafe static KType KTypeId { get { return new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoToolDataOutputOption_type)); } }
     /// <summary>Name of the tool output option.</summary>
     [FieldOffset(0)]
     public KText64 Name;

@@ -22,7 +22,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoVoltageSetting"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoVoltageSetting_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoVoltageSetting_type));
 
     /// <summary>Gets or sets a value indicating which voltage setting that's desired. The default is 48V.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }

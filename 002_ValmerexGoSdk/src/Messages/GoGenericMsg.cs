@@ -22,7 +22,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoGenericMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoGenericMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -56,7 +56,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // UserType is passed through exactly as the native side reports it.
-                uint ret = ExternalKApi.GoGenericMsg_UserType(Handle);
+                uint ret = Module1.GoGenericMsg_UserType(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -70,7 +70,7 @@ namespace Valmerex.GoSdk.Messages
             // The U1 marshaling matches a one-byte boolean, and the native result is converted
             // with ToBool.
             [return: MarshalAs(UnmanagedType.U1)]
-            get { var ret = KInternalUtils.ToBool(ExternalKApi.GoGenericMsg_IsObject(Handle)); GC.KeepAlive(this); return ret; }
+            get { var ret = KInternalUtils.ToBool(Module1.GoGenericMsg_IsObject(Handle)); GC.KeepAlive(this); return ret; }
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // BufferSize is unsigned and returned without conversion, so it can exceed
                 // long.MaxValue with no truncation.
-                ulong ret = ExternalKApi.GoGenericMsg_BufferSize(Handle);
+                ulong ret = Module1.GoGenericMsg_BufferSize(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -94,7 +94,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr BufferData
         {
             // The raw payload pointer is valid only while this message is alive.
-            get { var ret = new System.IntPtr(ExternalKApi.GoGenericMsg_BufferData(Handle)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoGenericMsg_BufferData(Handle)); GC.KeepAlive(this); return ret; }
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Valmerex.GoSdk.Messages
                 // The reference count is adjusted by 1 before wrapping, so the returned KObject
                 // holds its own reference; dropping that line would leave the wrapper sharing the
                 // message's reference.
-                var obj = ExternalKApi.GoGenericMsg_Object(Handle);
+                var obj = Module1.GoGenericMsg_Object(Handle);
                 KInternalUtils.AdjustRef(obj, 1, null);
                 // ToObject converts the native pointer into the managed KObject wrapper.
                 var ret = KInternalUtils.ToObject<KObject>(obj);
@@ -124,7 +124,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // The serializer status is a raw signed int code, passed through unchanged.
-                int ret = ExternalKApi.GoGenericMsg_SerializerStatus(Handle);
+                int ret = Module1.GoGenericMsg_SerializerStatus(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }

@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoMeshMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoMeshMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -49,7 +49,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // The native result is cast straight to KBool with no ToBool conversion.
-                KBool ret = (KBool)ExternalKApi.GoMeshMsg_HasData(Handle);
+                KBool ret = (KBool)Module1.GoMeshMsg_HasData(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -63,7 +63,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // ChannelCount is unsigned and returned unchanged.
-                ulong ret = ExternalKApi.GoMeshMsg_ChannelCount(Handle);
+                ulong ret = Module1.GoMeshMsg_ChannelCount(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk.Messages
             // The channel id travels to native code as its raw int Value.
             int idValue = id.Value;
             // The native channel type is cast to int and wrapped in a new GoMeshMsgChannelType.
-            out_zout = (int)ExternalKApi.GoMeshMsg_ChannelType(Handle, idValue);
+            out_zout = (int)Module1.GoMeshMsg_ChannelType(Handle, idValue);
             ret.Value = out_zout;
             GoMeshMsgChannelType _ret = ret; GC.KeepAlive(this); return _ret;
         }
@@ -93,7 +93,7 @@ namespace Valmerex.GoSdk.Messages
             int out_zout;
             int idValue = id.Value;
             // The state is returned as a raw int wrapped in a new GoMeshMsgChannelState.
-            out_zout = ExternalKApi.GoMeshMsg_ChannelState(Handle, idValue);
+            out_zout = Module1.GoMeshMsg_ChannelState(Handle, idValue);
             ret.Value = out_zout;
             GoMeshMsgChannelState _ret = ret; GC.KeepAlive(this); return _ret;
         }
@@ -105,7 +105,7 @@ namespace Valmerex.GoSdk.Messages
         {
             int idValue = id.Value;
             // Channel flags are reinterpreted as a uint bit pattern.
-            uint ret = (uint)ExternalKApi.GoMeshMsg_ChannelFlag(Handle, idValue);
+            uint ret = (uint)Module1.GoMeshMsg_ChannelFlag(Handle, idValue);
             GC.KeepAlive(this);
             return ret;
         }
@@ -117,7 +117,7 @@ namespace Valmerex.GoSdk.Messages
         {
             int idValue = id.Value;
             // Allocated capacity is reported apart from used count; the two can differ.
-            ulong ret = ExternalKApi.GoMeshMsg_AllocatedChannelDataCount(Handle, idValue);
+            ulong ret = Module1.GoMeshMsg_AllocatedChannelDataCount(Handle, idValue);
             GC.KeepAlive(this);
             return ret;
         }
@@ -129,7 +129,7 @@ namespace Valmerex.GoSdk.Messages
         {
             int idValue = id.Value;
             // The used count is reported apart from allocated capacity.
-            ulong ret = ExternalKApi.GoMeshMsg_UsedChannelDataCount(Handle, idValue);
+            ulong ret = Module1.GoMeshMsg_UsedChannelDataCount(Handle, idValue);
             GC.KeepAlive(this);
             return ret;
         }
@@ -141,7 +141,7 @@ namespace Valmerex.GoSdk.Messages
         {
             int idValue = id.Value;
             // A raw native pointer to the channel's data type is returned without wrapping.
-            void* ret = ExternalKApi.GoMeshMsg_ChannelDataType(Handle, idValue);
+            void* ret = Module1.GoMeshMsg_ChannelDataType(Handle, idValue);
             GC.KeepAlive(this);
             return ret;
         }
@@ -153,7 +153,7 @@ namespace Valmerex.GoSdk.Messages
         {
             int idValue = id.Value;
             // Unlike GoGenericMsg.Object, no AdjustRef happens before the pointer is wrapped.
-            KArray1 ret = KInternalUtils.ToObject<KArray1>(ExternalKApi.GoMeshMsg_ChannelData(Handle, idValue));
+            KArray1 ret = KInternalUtils.ToObject<KArray1>(Module1.GoMeshMsg_ChannelData(Handle, idValue));
             GC.KeepAlive(this);
             return ret;
         }

@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoProfileIntensityMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoProfileIntensityMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -51,7 +51,7 @@ namespace Valmerex.GoSdk.Messages
                 // The native int is wrapped in a new GoDataSource on each read.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoProfileIntensityMsg_Source(Handle);
+                out_zout = Module1.GoProfileIntensityMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -66,7 +66,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // The unsigned count is cast to long; only values above long.MaxValue would turn
                 // negative.
-                ulong ret = ExternalKApi.GoProfileIntensityMsg_Count(Handle);
+                ulong ret = Module1.GoProfileIntensityMsg_Count(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -80,7 +80,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Width is cast to int, so native values above int.MaxValue would be truncated.
-                int ret = (int)ExternalKApi.GoProfileIntensityMsg_Width(Handle);
+                int ret = (int)Module1.GoProfileIntensityMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -95,7 +95,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Casting uint to int wraps values of 2^31 or more to negative; Exposure below is
                 // cast the same way.
-                uint ret = ExternalKApi.GoProfileIntensityMsg_XResolution(Handle);
+                uint ret = Module1.GoProfileIntensityMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -108,7 +108,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoProfileIntensityMsg_XOffset(Handle);
+                int ret = Module1.GoProfileIntensityMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -120,7 +120,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr Data
         {
             // The pointer to element 0 must not be used after this message is collected or freed.
-            get { var ret = new System.IntPtr(ExternalKApi.GoProfileIntensityMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoProfileIntensityMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }        
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoProfileIntensityMsg_Exposure(Handle);
+                uint ret = Module1.GoProfileIntensityMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -144,7 +144,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Camera index is one byte, so it ranges from 0 to 255.
-                byte ret = ExternalKApi.GoProfileIntensityMsg_CameraIndex(Handle);
+                byte ret = Module1.GoProfileIntensityMsg_CameraIndex(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }

@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoProfilePointCloudMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoProfilePointCloudMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -50,7 +50,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // The unsigned native count is cast to long; a value above long.MaxValue would
                 // read as negative.
-                ulong ret = ExternalKApi.GoProfilePointCloudMsg_Count(Handle);
+                ulong ret = Module1.GoProfilePointCloudMsg_Count(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -65,7 +65,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Width is returned as long here, while some other profile messages return it as
                 // int.
-                ulong ret = ExternalKApi.GoProfilePointCloudMsg_Width(Handle);
+                ulong ret = Module1.GoProfilePointCloudMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -81,7 +81,7 @@ namespace Valmerex.GoSdk.Messages
                 // The raw int from native code is wrapped in a new GoDataSource on every read.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoProfilePointCloudMsg_Source(Handle);
+                out_zout = Module1.GoProfilePointCloudMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -96,7 +96,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Values of 2^31 or more wrap negative in the cast from uint to int; XResolution,
                 // ZResolution and Exposure below all cast the same way.
-                uint ret = ExternalKApi.GoProfilePointCloudMsg_XResolution(Handle);
+                uint ret = Module1.GoProfilePointCloudMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -109,7 +109,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoProfilePointCloudMsg_ZResolution(Handle);
+                uint ret = Module1.GoProfilePointCloudMsg_ZResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -124,7 +124,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Offsets come back as signed ints with no conversion, so negative offsets pass
                 // through unchanged.
-                int ret = ExternalKApi.GoProfilePointCloudMsg_XOffset(Handle);
+                int ret = Module1.GoProfilePointCloudMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -137,7 +137,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoProfilePointCloudMsg_ZOffset(Handle);
+                int ret = Module1.GoProfilePointCloudMsg_ZOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -150,7 +150,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // Returns the address of point 0; reading it is valid only while this message stays
             // reachable.
-            get { var ret = new System.IntPtr(ExternalKApi.GoProfilePointCloudMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoProfilePointCloudMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoProfilePointCloudMsg_Exposure(Handle);
+                uint ret = Module1.GoProfilePointCloudMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -195,7 +195,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // CameraIndex is a single byte, so its range is 0 to 255.
-                byte ret = ExternalKApi.GoProfilePointCloudMsg_CameraIndex(Handle);
+                byte ret = Module1.GoProfilePointCloudMsg_CameraIndex(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }

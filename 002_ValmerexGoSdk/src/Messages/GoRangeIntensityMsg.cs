@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoRangeIntensityMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoRangeIntensityMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -52,7 +52,7 @@ namespace Valmerex.GoSdk.Messages
                 int out_zout;
                 // Source arrives as a raw int and is wrapped in a new GoDataSource, so each read
                 // yields a fresh value rather than shared state.
-                out_zout = ExternalKApi.GoRangeIntensityMsg_Source(Handle);
+                out_zout = Module1.GoRangeIntensityMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -67,7 +67,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // The native count is unsigned; the cast to long keeps values up to long.MaxValue,
                 // and anything larger would turn negative.
-                ulong ret = ExternalKApi.GoRangeIntensityMsg_Count(Handle);
+                ulong ret = Module1.GoRangeIntensityMsg_Count(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -78,7 +78,7 @@ namespace Valmerex.GoSdk.Messages
         /// </summary>
         public new void Set(long index, byte value)
         {
-            *ExternalKApi.GoRangeIntensityMsg_At(Handle, (UIntPtr)(ulong)index) = ((byte)(value));
+            *Module1.GoRangeIntensityMsg_At(Handle, (UIntPtr)(ulong)index) = ((byte)(value));
             // KeepAlive runs after the native write so the wrapper, and with it Handle, cannot be
             // collected while the pointer from At is still in use.
             GC.KeepAlive(this);
@@ -91,7 +91,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // No bounds check happens here: index is passed straight to At, and a negative value
             // becomes a huge unsigned offset after the ulong cast.
-            byte ret = *ExternalKApi.GoRangeIntensityMsg_At(Handle, (UIntPtr)(ulong)index);
+            byte ret = *Module1.GoRangeIntensityMsg_At(Handle, (UIntPtr)(ulong)index);
             GC.KeepAlive(this);
             return ret;
         }
@@ -103,7 +103,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // The address of element 0 stays valid only while this message is alive; the KeepAlive
             // protects the call, not later use of the pointer.
-            get { var ret = new System.IntPtr(ExternalKApi.GoRangeIntensityMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoRangeIntensityMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }        
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Exposure is returned unsigned here, unlike the other message types, which cast
                 // it to int.
-                uint ret = ExternalKApi.GoRangeIntensityMsg_Exposure(Handle);
+                uint ret = Module1.GoRangeIntensityMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }

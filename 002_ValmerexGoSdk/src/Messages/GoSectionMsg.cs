@@ -20,7 +20,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoSectionMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoSectionMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -48,7 +48,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // The section Id is passed through unchanged.
-                uint ret = ExternalKApi.GoSectionMsg_Id(Handle);
+                uint ret = Module1.GoSectionMsg_Id(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -64,7 +64,7 @@ namespace Valmerex.GoSdk.Messages
                 // The raw int is wrapped in a new GoDataSource on every read.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoSectionMsg_Source(Handle);
+                out_zout = Module1.GoSectionMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Count is cast from unsigned to long; a value above long.MaxValue would turn
                 // negative.
-                ulong ret = ExternalKApi.GoSectionMsg_Count(Handle);
+                ulong ret = Module1.GoSectionMsg_Count(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -93,7 +93,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Width is unsigned natively and returned as long.
-                ulong ret = ExternalKApi.GoSectionMsg_Width(Handle);
+                ulong ret = Module1.GoSectionMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -108,7 +108,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Casting uint to int wraps values of 2^31 or more to negative; ZResolution below
                 // does the same.
-                uint ret = ExternalKApi.GoSectionMsg_XResolution(Handle);
+                uint ret = Module1.GoSectionMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -121,7 +121,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoSectionMsg_ZResolution(Handle);
+                uint ret = Module1.GoSectionMsg_ZResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -135,7 +135,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // The pose values are signed ints returned without any scaling.
-                int ret = ExternalKApi.GoSectionMsg_XPose(Handle);
+                int ret = Module1.GoSectionMsg_XPose(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -149,7 +149,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // YPose is a signed raw value.
-                int ret = ExternalKApi.GoSectionMsg_YPose(Handle);
+                int ret = Module1.GoSectionMsg_YPose(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -164,7 +164,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // AnglePose is returned as a raw signed int with no unit conversion in this
                 // wrapper.
-                int ret = ExternalKApi.GoSectionMsg_AnglePose(Handle);
+                int ret = Module1.GoSectionMsg_AnglePose(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -178,7 +178,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Offsets are signed values returned unchanged.
-                int ret = ExternalKApi.GoSectionMsg_XOffset(Handle);
+                int ret = Module1.GoSectionMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -191,7 +191,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoSectionMsg_ZOffset(Handle);
+                int ret = Module1.GoSectionMsg_ZOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -202,7 +202,7 @@ namespace Valmerex.GoSdk.Messages
         /// </summary>
         public void Set(long index, short value)
         {
-            *ExternalKApi.GoSectionMsg_At(Handle, (UIntPtr)(ulong)index) = ((short)(value));
+            *Module1.GoSectionMsg_At(Handle, (UIntPtr)(ulong)index) = ((short)(value));
             // KeepAlive runs after the write through the At pointer so Handle stays valid until
             // the store has completed.
             GC.KeepAlive(this);
@@ -215,7 +215,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // No bounds check happens here; a negative index becomes a huge unsigned offset after
             // the ulong cast.
-            short ret = *ExternalKApi.GoSectionMsg_At(Handle, (UIntPtr)(ulong)index);
+            short ret = *Module1.GoSectionMsg_At(Handle, (UIntPtr)(ulong)index);
             GC.KeepAlive(this);
             return ret;
         }
@@ -226,7 +226,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr Data
         {
             // Data is the address of element 0, usable only while this message is alive.
-            get { var ret = new System.IntPtr(ExternalKApi.GoSectionMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoSectionMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }        
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Exposure is cast from uint to int, so values of 2^31 or more wrap negative.
-                uint ret = ExternalKApi.GoSectionMsg_Exposure(Handle);
+                uint ret = Module1.GoSectionMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }

@@ -20,7 +20,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoSurfaceIntensityMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoSurfaceIntensityMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -50,7 +50,7 @@ namespace Valmerex.GoSdk.Messages
                 // Each read wraps the native int in a new GoDataSource.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoSurfaceIntensityMsg_Source(Handle);
+                out_zout = Module1.GoSurfaceIntensityMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -64,7 +64,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Length is the number of rows, cast from unsigned to long.
-                ulong ret = ExternalKApi.GoSurfaceIntensityMsg_Length(Handle);
+                ulong ret = Module1.GoSurfaceIntensityMsg_Length(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -78,7 +78,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Width is the number of samples per row, returned as long.
-                ulong ret = ExternalKApi.GoSurfaceIntensityMsg_Width(Handle);
+                ulong ret = Module1.GoSurfaceIntensityMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -93,7 +93,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Casting uint to int wraps values of 2^31 or more to negative; YResolution below
                 // is cast the same way.
-                uint ret = ExternalKApi.GoSurfaceIntensityMsg_XResolution(Handle);
+                uint ret = Module1.GoSurfaceIntensityMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -106,7 +106,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoSurfaceIntensityMsg_YResolution(Handle);
+                uint ret = Module1.GoSurfaceIntensityMsg_YResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -120,7 +120,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Offsets are signed and pass through unchanged.
-                int ret = ExternalKApi.GoSurfaceIntensityMsg_XOffset(Handle);
+                int ret = Module1.GoSurfaceIntensityMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -133,7 +133,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoSurfaceIntensityMsg_YOffset(Handle);
+                int ret = Module1.GoSurfaceIntensityMsg_YOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -146,7 +146,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // This overload takes y as a long, unlike the other surface messages, and still
             // performs no bounds check.
-            IntPtr ret = new System.IntPtr(ExternalKApi.GoSurfaceIntensityMsg_RowAt(Handle, (UIntPtr)(ulong)y)); GC.KeepAlive(this); return ret;
+            IntPtr ret = new System.IntPtr(Module1.GoSurfaceIntensityMsg_RowAt(Handle, (UIntPtr)(ulong)y)); GC.KeepAlive(this); return ret;
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr Data
         {
             // Data is the same as the start of row 0.
-            get { var ret = new System.IntPtr(ExternalKApi.GoSurfaceIntensityMsg_RowAt(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoSurfaceIntensityMsg_RowAt(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Exposure is cast from uint to int, so values of 2^31 or more wrap negative.
-                uint ret = ExternalKApi.GoSurfaceIntensityMsg_Exposure(Handle);
+                uint ret = Module1.GoSurfaceIntensityMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }

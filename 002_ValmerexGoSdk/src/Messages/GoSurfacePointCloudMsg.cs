@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoSurfacePointCloudMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoSurfacePointCloudMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -51,7 +51,7 @@ namespace Valmerex.GoSdk.Messages
                 // The raw int is wrapped in a new GoDataSource on every read.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoSurfacePointCloudMsg_Source(Handle);
+                out_zout = Module1.GoSurfacePointCloudMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -65,7 +65,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Length is the row count and bounds y in RowAt; it is cast from unsigned to long.
-                ulong ret = ExternalKApi.GoSurfacePointCloudMsg_Length(Handle);
+                ulong ret = Module1.GoSurfacePointCloudMsg_Length(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Width is the number of points per row, converted to long.
-                ulong ret = ExternalKApi.GoSurfacePointCloudMsg_Width(Handle);
+                ulong ret = Module1.GoSurfacePointCloudMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -94,7 +94,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Casting uint to int wraps values of 2^31 or more to negative; the Y and Z
                 // resolutions below do the same.
-                uint ret = ExternalKApi.GoSurfacePointCloudMsg_XResolution(Handle);
+                uint ret = Module1.GoSurfacePointCloudMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -107,7 +107,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoSurfacePointCloudMsg_YResolution(Handle);
+                uint ret = Module1.GoSurfacePointCloudMsg_YResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -120,7 +120,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoSurfacePointCloudMsg_ZResolution(Handle);
+                uint ret = Module1.GoSurfacePointCloudMsg_ZResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -134,7 +134,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Offsets are signed values returned unchanged.
-                int ret = ExternalKApi.GoSurfacePointCloudMsg_XOffset(Handle);
+                int ret = Module1.GoSurfacePointCloudMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -147,7 +147,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoSurfacePointCloudMsg_YOffset(Handle);
+                int ret = Module1.GoSurfacePointCloudMsg_YOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -160,7 +160,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoSurfacePointCloudMsg_ZOffset(Handle);
+                int ret = Module1.GoSurfacePointCloudMsg_ZOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -173,7 +173,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // The int y is cast through ulong, so a negative row turns into a huge index; no range
             // check happens here.
-            IntPtr ret = new System.IntPtr(ExternalKApi.GoSurfacePointCloudMsg_RowAt(Handle, (UIntPtr)(ulong)y)); GC.KeepAlive(this); return ret;
+            IntPtr ret = new System.IntPtr(Module1.GoSurfacePointCloudMsg_RowAt(Handle, (UIntPtr)(ulong)y)); GC.KeepAlive(this); return ret;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr Data
         {
             // Data is the address of row 0, identical to RowAt(0).
-            get { var ret = new System.IntPtr(ExternalKApi.GoSurfacePointCloudMsg_RowAt(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoSurfacePointCloudMsg_RowAt(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Exposure is cast from uint to int, so values of 2^31 or more wrap negative.
-                uint ret = ExternalKApi.GoSurfacePointCloudMsg_Exposure(Handle);
+                uint ret = Module1.GoSurfacePointCloudMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -207,7 +207,7 @@ namespace Valmerex.GoSdk.Messages
             // IsAdjacent comes from a one-byte native boolean, converted with ToBool and marshaled
             // as U1.
             [return: MarshalAs(UnmanagedType.U1)]
-            get { var ret = KInternalUtils.ToBool(ExternalKApi.GoSurfacePointCloudMsg_IsAdjacent(Handle)); GC.KeepAlive(this); return ret; }
+            get { var ret = KInternalUtils.ToBool(Module1.GoSurfacePointCloudMsg_IsAdjacent(Handle)); GC.KeepAlive(this); return ret; }
         }
 
 

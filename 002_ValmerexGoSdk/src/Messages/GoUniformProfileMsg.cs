@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoUniformProfileMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoUniformProfileMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -50,7 +50,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // The unsigned count is converted to long; counts above long.MaxValue would come
                 // back negative.
-                ulong ret = ExternalKApi.GoUniformProfileMsg_Count(Handle);
+                ulong ret = Module1.GoUniformProfileMsg_Count(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -66,7 +66,7 @@ namespace Valmerex.GoSdk.Messages
                 // Each read wraps the raw native int in a new GoDataSource.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoUniformProfileMsg_Source(Handle);
+                out_zout = Module1.GoUniformProfileMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -81,7 +81,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // The native width is cast straight to int, so a width above int.MaxValue would be
                 // truncated.
-                int ret = (int)ExternalKApi.GoUniformProfileMsg_Width(Handle);
+                int ret = (int)Module1.GoUniformProfileMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -96,7 +96,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Casting uint to int wraps values of 2^31 or more to negative; ZResolution and
                 // Exposure below do the same.
-                uint ret = ExternalKApi.GoUniformProfileMsg_XResolution(Handle);
+                uint ret = Module1.GoUniformProfileMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -109,7 +109,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoUniformProfileMsg_ZResolution(Handle);
+                uint ret = Module1.GoUniformProfileMsg_ZResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -123,7 +123,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Signed offsets pass through without conversion.
-                int ret = ExternalKApi.GoUniformProfileMsg_XOffset(Handle);
+                int ret = Module1.GoUniformProfileMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -136,7 +136,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoUniformProfileMsg_ZOffset(Handle);
+                int ret = Module1.GoUniformProfileMsg_ZOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -167,7 +167,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr Data
         {
             // The address of element 0 stays valid only while this message is alive.
-            get { var ret = new System.IntPtr(ExternalKApi.GoUniformProfileMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoUniformProfileMsg_At(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }        
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoUniformProfileMsg_Exposure(Handle);
+                uint ret = Module1.GoUniformProfileMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }

@@ -21,7 +21,7 @@ namespace Valmerex.GoSdk.Messages
         /// Kapi type. If you are extending from a class you need to expose the type of it so that the typing
         /// system can properly detect inheritance tree.
         /// </summary>
-        public static KType KTypeId { get { var ret = ExternalKApi.xxGoUniformSurfaceMsg_type(); return new KType(ret); } }
+        public static KType KTypeId { get { var ret = Module1.xxGoUniformSurfaceMsg_type(); return new KType(ret); } }
 
         /// <summary>
         /// Default reference style for this type.
@@ -51,7 +51,7 @@ namespace Valmerex.GoSdk.Messages
                 // Each read wraps the raw int in a fresh GoDataSource.
                 GoDataSource ret = new GoDataSource();
                 int out_zout;
-                out_zout = ExternalKApi.GoUniformSurfaceMsg_Source(Handle);
+                out_zout = Module1.GoUniformSurfaceMsg_Source(Handle);
                 ret.Value = out_zout;
                 GoDataSource _ret = ret; GC.KeepAlive(this); return _ret;
             }
@@ -66,7 +66,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Length is the row count and the range for RowAt's y; it is unsigned natively and
                 // cast to long.
-                ulong ret = ExternalKApi.GoUniformSurfaceMsg_Length(Handle);
+                ulong ret = Module1.GoUniformSurfaceMsg_Length(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -80,7 +80,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Width is the number of elements per row, unsigned natively and returned as long.
-                ulong ret = ExternalKApi.GoUniformSurfaceMsg_Width(Handle);
+                ulong ret = Module1.GoUniformSurfaceMsg_Width(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -95,7 +95,7 @@ namespace Valmerex.GoSdk.Messages
             {
                 // Casting uint to int wraps values of 2^31 or more to negative; the Y and Z
                 // resolutions below do the same.
-                uint ret = ExternalKApi.GoUniformSurfaceMsg_XResolution(Handle);
+                uint ret = Module1.GoUniformSurfaceMsg_XResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -108,7 +108,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoUniformSurfaceMsg_YResolution(Handle);
+                uint ret = Module1.GoUniformSurfaceMsg_YResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -121,7 +121,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                uint ret = ExternalKApi.GoUniformSurfaceMsg_ZResolution(Handle);
+                uint ret = Module1.GoUniformSurfaceMsg_ZResolution(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }
@@ -135,7 +135,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Offsets are signed and pass through unchanged.
-                int ret = ExternalKApi.GoUniformSurfaceMsg_XOffset(Handle);
+                int ret = Module1.GoUniformSurfaceMsg_XOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -148,7 +148,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoUniformSurfaceMsg_YOffset(Handle);
+                int ret = Module1.GoUniformSurfaceMsg_YOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -161,7 +161,7 @@ namespace Valmerex.GoSdk.Messages
         {
             get
             {
-                int ret = ExternalKApi.GoUniformSurfaceMsg_ZOffset(Handle);
+                int ret = Module1.GoUniformSurfaceMsg_ZOffset(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -174,7 +174,7 @@ namespace Valmerex.GoSdk.Messages
         {
             // Nothing checks y against Length here; a negative y becomes a huge unsigned index
             // after the ulong cast.
-            IntPtr ret = new System.IntPtr(ExternalKApi.GoUniformSurfaceMsg_RowAt(Handle, (UIntPtr)(ulong)y)); GC.KeepAlive(this); return ret;
+            IntPtr ret = new System.IntPtr(Module1.GoUniformSurfaceMsg_RowAt(Handle, (UIntPtr)(ulong)y)); GC.KeepAlive(this); return ret;
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Valmerex.GoSdk.Messages
         public IntPtr Data
         {
             // Data is the same as RowAt(0), the start of the first row.
-            get { var ret = new System.IntPtr(ExternalKApi.GoUniformSurfaceMsg_RowAt(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
+            get { var ret = new System.IntPtr(Module1.GoUniformSurfaceMsg_RowAt(Handle, UIntPtr.Zero)); GC.KeepAlive(this); return ret; }
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Valmerex.GoSdk.Messages
             get
             {
                 // Exposure is cast from uint to int, so values of 2^31 or more wrap negative.
-                uint ret = ExternalKApi.GoUniformSurfaceMsg_Exposure(Handle);
+                uint ret = Module1.GoUniformSurfaceMsg_Exposure(Handle);
                 GC.KeepAlive(this);
                 return (int)ret;
             }

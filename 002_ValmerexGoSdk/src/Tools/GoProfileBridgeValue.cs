@@ -19,7 +19,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileBridgeValue : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileBridgeValue_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileBridgeValue_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -44,7 +44,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileBridgeValue_RegionEnabled(selfHandle));
+                    bool __ret = KInternalUtils.ToBool(Module1.GoProfileBridgeValue_RegionEnabled(selfHandle));
                     
                     // Keeps this wrapper reachable until the native call has returned. Otherwise a
                     // finalizer could release the handle while native code is still using it.
@@ -60,7 +60,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // KInternalUtils.Check turns a failing native status into an exception, so a
                     // rejected value never fails silently.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_EnableRegion(selfHandle, value ? 1 : 0));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_EnableRegion(selfHandle, value ? 1 : 0));
                     GC.KeepAlive(this);
                 }
             }
@@ -77,7 +77,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(GoSdkModule.InteropHelper.GoProfileBridgeValue_Region(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(Module1.GoProfileBridgeValue_Region(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -96,7 +96,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileBridgeValue_NormalizeEnabled(selfHandle));
+                    bool __ret = KInternalUtils.ToBool(Module1.GoProfileBridgeValue_NormalizeEnabled(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -108,7 +108,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_EnableNormalize(selfHandle, value ? 1 : 0));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_EnableNormalize(selfHandle, value ? 1 : 0));
                     GC.KeepAlive(this);
                 }
             }
@@ -125,7 +125,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_WindowSize(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_WindowSize(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -139,7 +139,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // A value the native side rejects throws here, and the stored setting is left
                     // to native code.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetWindowSize(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetWindowSize(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -156,7 +156,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_WindowSkip(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_WindowSkip(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -168,7 +168,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetWindowSkip(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetWindowSkip(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -184,7 +184,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxInvalid(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxInvalid(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -196,7 +196,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetMaxInvalid(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetMaxInvalid(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -213,7 +213,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxDifferential(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxDifferential(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -225,7 +225,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetMaxDifferential(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetMaxDifferential(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -242,7 +242,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxDifferentialLimitMax(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxDifferentialLimitMax(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -260,7 +260,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxDifferentialLimitMin(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxDifferentialLimitMin(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -279,7 +279,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueBridgeValue>(GoSdkModule.InteropHelper.GoProfileBridgeValue_BridgeValueMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueBridgeValue>(Module1.GoProfileBridgeValue_BridgeValueMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -297,7 +297,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueAngle>(GoSdkModule.InteropHelper.GoProfileBridgeValue_AngleMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueAngle>(Module1.GoProfileBridgeValue_AngleMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -315,7 +315,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueWindow>(GoSdkModule.InteropHelper.GoProfileBridgeValue_WindowMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueWindow>(Module1.GoProfileBridgeValue_WindowMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -333,7 +333,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueStdDev>(GoSdkModule.InteropHelper.GoProfileBridgeValue_StdDevMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueStdDev>(Module1.GoProfileBridgeValue_StdDevMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;

@@ -19,7 +19,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileCircle : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileCircle_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileCircle_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -42,7 +42,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(GoSdkModule.InteropHelper.GoProfileCircle_Region(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(Module1.GoProfileCircle_Region(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -62,7 +62,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileCircle_RegionEnabled(selfHandle));
+                    bool __ret = KInternalUtils.ToBool(Module1.GoProfileCircle_RegionEnabled(selfHandle));
                     
                     // Keeps this object alive until the native read has finished, so the handle
                     // cannot be finalized in the middle of the call.
@@ -77,7 +77,7 @@ namespace Valmerex.GoSdk.Tools
                 unsafe
                 {
                     // A rejected state throws here instead of being ignored.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileCircle_EnableRegion(selfHandle, value ? 1 : 0));
+                    KInternalUtils.Check(Module1.GoProfileCircle_EnableRegion(selfHandle, value ? 1 : 0));
                     GC.KeepAlive(this);
                 }
             }
@@ -93,7 +93,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleX>(GoSdkModule.InteropHelper.GoProfileCircle_XMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleX>(Module1.GoProfileCircle_XMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -109,7 +109,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleZ>(GoSdkModule.InteropHelper.GoProfileCircle_ZMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleZ>(Module1.GoProfileCircle_ZMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -127,7 +127,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // The radius output object belongs to the native tool. Only the managed
                     // wrapper is created here.
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleRadius>(GoSdkModule.InteropHelper.GoProfileCircle_RadiusMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleRadius>(Module1.GoProfileCircle_RadiusMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -143,7 +143,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleStdDev>(GoSdkModule.InteropHelper.GoProfileCircle_StdDevMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleStdDev>(Module1.GoProfileCircle_StdDevMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -161,7 +161,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // The min and max error outputs come paired with their X and Z position
                     // outputs. Each output is fetched separately.
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinError>(GoSdkModule.InteropHelper.GoProfileCircle_MinErrorMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinError>(Module1.GoProfileCircle_MinErrorMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -177,7 +177,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinErrorX>(GoSdkModule.InteropHelper.GoProfileCircle_MinErrorXMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinErrorX>(Module1.GoProfileCircle_MinErrorXMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -193,7 +193,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinErrorZ>(GoSdkModule.InteropHelper.GoProfileCircle_MinErrorZMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMinErrorZ>(Module1.GoProfileCircle_MinErrorZMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -209,7 +209,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxError>(GoSdkModule.InteropHelper.GoProfileCircle_MaxErrorMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxError>(Module1.GoProfileCircle_MaxErrorMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -225,7 +225,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxErrorX>(GoSdkModule.InteropHelper.GoProfileCircle_MaxErrorXMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxErrorX>(Module1.GoProfileCircle_MaxErrorXMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -241,7 +241,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxErrorZ>(GoSdkModule.InteropHelper.GoProfileCircle_MaxErrorZMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleMaxErrorZ>(Module1.GoProfileCircle_MaxErrorZMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -262,7 +262,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // Converts the native handle to a typed wrapper with KInternalUtils.ToObject.
                     // The type here must match the native object.
-                    var __ret = KInternalUtils.ToObject<GoProfileCircleCenterPoint>(GoSdkModule.InteropHelper.GoProfileCircle_CenterPoint(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileCircleCenterPoint>(Module1.GoProfileCircle_CenterPoint(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;

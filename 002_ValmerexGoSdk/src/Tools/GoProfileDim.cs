@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileDim : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileDim_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileDim_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -43,7 +43,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // The wrapper type must match the native object, which is GoProfileFeature for
                     // both RefFeature and Feature.
-                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(GoSdkModule.InteropHelper.GoProfileDim_RefFeature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(Module1.GoProfileDim_RefFeature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -62,7 +62,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(GoSdkModule.InteropHelper.GoProfileDim_Feature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(Module1.GoProfileDim_Feature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -80,7 +80,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimWidth>(GoSdkModule.InteropHelper.GoProfileDim_WidthMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimWidth>(Module1.GoProfileDim_WidthMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -95,7 +95,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimHeight>(GoSdkModule.InteropHelper.GoProfileDim_HeightMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimHeight>(Module1.GoProfileDim_HeightMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -113,7 +113,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimDistance>(GoSdkModule.InteropHelper.GoProfileDim_DistanceMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimDistance>(Module1.GoProfileDim_DistanceMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -132,7 +132,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterX>(GoSdkModule.InteropHelper.GoProfileDim_CenterXMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterX>(Module1.GoProfileDim_CenterXMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -147,7 +147,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterZ>(GoSdkModule.InteropHelper.GoProfileDim_CenterZMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterZ>(Module1.GoProfileDim_CenterZMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -166,7 +166,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimensionCenterPoint>(GoSdkModule.InteropHelper.GoProfileDim_CenterPoint(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimensionCenterPoint>(Module1.GoProfileDim_CenterPoint(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;

@@ -19,7 +19,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileGroove : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileGroove_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileGroove_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -43,7 +43,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // A negative index becomes a huge unsigned value when cast, for example -1 becomes
                 // 18446744073709551615. Native code rejects it, and Check throws.
-                KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileGroove_RemoveMeasurement(selfHandle, (ulong)index));
+                KInternalUtils.Check(Module1.GoProfileGroove_RemoveMeasurement(selfHandle, (ulong)index));
                 GC.KeepAlive(this);
             }
         }
@@ -60,7 +60,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // The native count is unsigned and is cast to long. This is exact as long as
                     // the count stays below 2^63.
-                    ulong __ret = GoSdkModule.InteropHelper.GoProfileGroove_MeasurementCount(selfHandle);
+                    ulong __ret = Module1.GoProfileGroove_MeasurementCount(selfHandle);
                     
                     GC.KeepAlive(this);
                     return (long)__ret;
@@ -80,7 +80,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Native code may return null for an index with no measurement. Callers must
                 // handle a null result.
-                var __ret = GoSdkModule.InteropHelper.GoProfileGroove_MeasurementAt(selfHandle, (ulong)index);
+                var __ret = Module1.GoProfileGroove_MeasurementAt(selfHandle, (ulong)index);
                 if (__ret == null)
                 {
                   // Keeps this object alive on the early-return path too, so the handle stays
@@ -109,7 +109,7 @@ namespace Valmerex.GoSdk.Tools
                     var ___ret = default(GoProfileGrooveShape);
                     // The integer is wrapped without checking it, so any code the native side
                     // returns is passed through.
-                    int __ret = GoSdkModule.InteropHelper.GoProfileGroove_Shape(selfHandle);
+                    int __ret = Module1.GoProfileGroove_Shape(selfHandle);
                     
                     ___ret.Value = __ret;
                     GoProfileGrooveShape ret = ___ret;
@@ -128,7 +128,7 @@ namespace Valmerex.GoSdk.Tools
                     // Only the integer Value crosses into native code, and an unsupported shape
                     // fails through Check.
                     int _value_value = __value.Value;
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileGroove_SetShape(selfHandle, _value_value));
+                    KInternalUtils.Check(Module1.GoProfileGroove_SetShape(selfHandle, _value_value));
                     GC.KeepAlive(this);
                 }
             }
@@ -142,7 +142,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileGroove_MinDepth(selfHandle);
+                    double __ret = Module1.GoProfileGroove_MinDepth(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -156,7 +156,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // Any constraint between depth and width limits is enforced natively and
                     // reported through Check.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileGroove_SetMinDepth(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileGroove_SetMinDepth(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -170,7 +170,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileGroove_MaxWidth(selfHandle);
+                    double __ret = Module1.GoProfileGroove_MaxWidth(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -184,7 +184,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // MaxWidth and MinWidth are set independently. Their ordering is checked only
                     // by native code, if at all.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileGroove_SetMaxWidth(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileGroove_SetMaxWidth(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -198,7 +198,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileGroove_MinWidth(selfHandle);
+                    double __ret = Module1.GoProfileGroove_MinWidth(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -210,7 +210,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileGroove_SetMinWidth(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileGroove_SetMinWidth(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -228,7 +228,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // Region used for groove detection. Edit it through the returned object, since
                     // there is no setter.
-                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(GoSdkModule.InteropHelper.GoProfileGroove_Region(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(Module1.GoProfileGroove_Region(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -243,7 +243,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileGroove_RegionEnabled(selfHandle));
+                    bool __ret = KInternalUtils.ToBool(Module1.GoProfileGroove_RegionEnabled(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -256,7 +256,7 @@ namespace Valmerex.GoSdk.Tools
                 unsafe
                 {
                     // True is sent as 1 and false as 0, and a native failure throws through Check.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileGroove_EnableRegion(selfHandle, value ? 1 : 0));
+                    KInternalUtils.Check(Module1.GoProfileGroove_EnableRegion(selfHandle, value ? 1 : 0));
                     GC.KeepAlive(this);
                 }
             }

@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileIntersect : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileIntersect_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileIntersect_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -42,7 +42,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     var ___ret = default(GoProfileBaseline);
                     // The raw integer is copied into the struct without range checking.
-                    int __ret = GoSdkModule.InteropHelper.GoProfileIntersect_RefLineType(selfHandle);
+                    int __ret = Module1.GoProfileIntersect_RefLineType(selfHandle);
                     
                     ___ret.Value = __ret;
                     GoProfileBaseline ret = ___ret;
@@ -61,7 +61,7 @@ namespace Valmerex.GoSdk.Tools
                     // Only the integer Value is passed to native code, and an invalid baseline
                     // type throws through Check.
                     int _value_value = __value.Value;
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileIntersect_SetRefLineType(selfHandle, _value_value));
+                    KInternalUtils.Check(Module1.GoProfileIntersect_SetRefLineType(selfHandle, _value_value));
                     GC.KeepAlive(this);
                 }
             }
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileLineFittingRegion>(GoSdkModule.InteropHelper.GoProfileIntersect_RefLine(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileLineFittingRegion>(Module1.GoProfileIntersect_RefLine(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -98,7 +98,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileLineFittingRegion>(GoSdkModule.InteropHelper.GoProfileIntersect_Line(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileLineFittingRegion>(Module1.GoProfileIntersect_Line(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -116,7 +116,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileIntersectX>(GoSdkModule.InteropHelper.GoProfileIntersect_XMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileIntersectX>(Module1.GoProfileIntersect_XMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -134,7 +134,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileIntersectZ>(GoSdkModule.InteropHelper.GoProfileIntersect_ZMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileIntersectZ>(Module1.GoProfileIntersect_ZMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -152,7 +152,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileIntersectAngle>(GoSdkModule.InteropHelper.GoProfileIntersect_AngleMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileIntersectAngle>(Module1.GoProfileIntersect_AngleMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -171,7 +171,7 @@ namespace Valmerex.GoSdk.Tools
                 unsafe
                 {
                     // The property is named Point but it calls the native PointFeature accessor.
-                    var __ret = KInternalUtils.ToObject<GoProfileIntersectIntersectPoint>(GoSdkModule.InteropHelper.GoProfileIntersect_PointFeature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileIntersectIntersectPoint>(Module1.GoProfileIntersect_PointFeature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -189,7 +189,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileIntersectLineFeature>(GoSdkModule.InteropHelper.GoProfileIntersect_LineFeature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileIntersectLineFeature>(Module1.GoProfileIntersect_LineFeature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -207,7 +207,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileIntersectBaseLineFeature>(GoSdkModule.InteropHelper.GoProfileIntersect_BaseLineFeature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileIntersectBaseLineFeature>(Module1.GoProfileIntersect_BaseLineFeature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;

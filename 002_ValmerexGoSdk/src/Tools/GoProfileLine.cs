@@ -13,7 +13,7 @@ namespace Valmerex.GoSdk.Tools
         protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
 
         /// <summary>K-Api type identifier</summary>
-        public static KType KTypeId => new KType(InternalNativeMethods.GoProfileLine_Type());
+        public static KType KTypeId => new KType(Module1.GoProfileLine_Type());
 
         /// <summary>Default ref style</summary>
         public static KRefStyle DefaultRefStyle => KRefStyle.None;
@@ -37,7 +37,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // ToObject wraps the native child handle in the requested wrapper type; the region
                 // belongs to this tool, so it is read through each call rather than cached here.
-                GoProfileRegion val = KInternalUtils.ToObject<GoProfileRegion>(InternalNativeMethods.GoProfileLine_Region(Handle));
+                GoProfileRegion val = KInternalUtils.ToObject<GoProfileRegion>(Module1.GoProfileLine_Region(Handle));
                 // KeepAlive holds this wrapper reachable until the native call has returned, so a
                 // finalizer cannot release Handle while the region handle is being read from it.
                 System.GC.KeepAlive(this);
@@ -57,7 +57,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The native flag comes back as an integer and ToBool turns it into a .NET bool;
                 // KeepAlive follows so the handle stays valid for the whole read.
-                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfileLine_RegionEnabled(Handle));
+                bool val = KInternalUtils.ToBool(Module1.GoProfileLine_RegionEnabled(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -66,7 +66,7 @@ namespace Valmerex.GoSdk.Tools
                 // The native side takes an integer flag, so true is sent as 1 and false as 0. The
                 // returned status goes to Check instead of being dropped, so a rejected change
                 // reaches the caller.
-                KInternalUtils.Check(InternalNativeMethods.GoProfileLine_EnableRegion(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoProfileLine_EnableRegion(Handle, value ? 1 : 0));
                 // Placed after the native call so that this object, and the handle it owns,
                 // outlive the call that uses it.
                 System.GC.KeepAlive(this);
@@ -85,7 +85,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The fitting regions are a separate native object from Region and have their own
                 // enable flag in FittingRegionsEnabled.
-                GoProfileLineFittingRegion val = KInternalUtils.ToObject<GoProfileLineFittingRegion>(InternalNativeMethods.GoProfileLine_FittingRegions(Handle));
+                GoProfileLineFittingRegion val = KInternalUtils.ToObject<GoProfileLineFittingRegion>(Module1.GoProfileLine_FittingRegions(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -101,7 +101,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfileLine_FittingRegionsEnabled(Handle));
+                bool val = KInternalUtils.ToBool(Module1.GoProfileLine_FittingRegionsEnabled(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -109,7 +109,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The value is sent as 1 or 0 and the status goes through Check, the same way as
                 // RegionEnabled.
-                KInternalUtils.Check(InternalNativeMethods.GoProfileLine_EnableFittingRegions(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoProfileLine_EnableFittingRegions(Handle, value ? 1 : 0));
                 System.GC.KeepAlive(this);
             }
         }
@@ -127,7 +127,7 @@ namespace Valmerex.GoSdk.Tools
                 // Each measurement getter returns a new wrapper around the handle the native tool
                 // owns, so two reads of the same property can give two wrapper objects for one
                 // native measurement.
-                GoProfileLineStdDev val = KInternalUtils.ToObject<GoProfileLineStdDev>(InternalNativeMethods.GoProfileLine_StdDevMeasurement(Handle));
+                GoProfileLineStdDev val = KInternalUtils.ToObject<GoProfileLineStdDev>(Module1.GoProfileLine_StdDevMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -143,7 +143,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMaxError val = KInternalUtils.ToObject<GoProfileLineMaxError>(InternalNativeMethods.GoProfileLine_MaxErrorMeasurement(Handle));
+                GoProfileLineMaxError val = KInternalUtils.ToObject<GoProfileLineMaxError>(Module1.GoProfileLine_MaxErrorMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -159,7 +159,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMinError val = KInternalUtils.ToObject<GoProfileLineMinError>(InternalNativeMethods.GoProfileLine_MinErrorMeasurement(Handle));
+                GoProfileLineMinError val = KInternalUtils.ToObject<GoProfileLineMinError>(Module1.GoProfileLine_MinErrorMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -175,7 +175,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineOffset val = KInternalUtils.ToObject<GoProfileLineOffset>(InternalNativeMethods.GoProfileLine_OffsetMeasurement(Handle));
+                GoProfileLineOffset val = KInternalUtils.ToObject<GoProfileLineOffset>(Module1.GoProfileLine_OffsetMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -191,7 +191,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineAngle val = KInternalUtils.ToObject<GoProfileLineAngle>(InternalNativeMethods.GoProfileLine_AngleMeasurement(Handle));
+                GoProfileLineAngle val = KInternalUtils.ToObject<GoProfileLineAngle>(Module1.GoProfileLine_AngleMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -209,7 +209,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The X and Z measurements of the min and max error points are separate native
                 // objects, each with its own getter, even though they describe the same points.
-                GoProfileLineMinErrorX val = KInternalUtils.ToObject<GoProfileLineMinErrorX>(InternalNativeMethods.GoProfileLine_MinErrorXMeasurement(Handle));
+                GoProfileLineMinErrorX val = KInternalUtils.ToObject<GoProfileLineMinErrorX>(Module1.GoProfileLine_MinErrorXMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -225,7 +225,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMinErrorZ val = KInternalUtils.ToObject<GoProfileLineMinErrorZ>(InternalNativeMethods.GoProfileLine_MinErrorZMeasurement(Handle));
+                GoProfileLineMinErrorZ val = KInternalUtils.ToObject<GoProfileLineMinErrorZ>(Module1.GoProfileLine_MinErrorZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -241,7 +241,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMaxErrorX val = KInternalUtils.ToObject<GoProfileLineMaxErrorX>(InternalNativeMethods.GoProfileLine_MaxErrorXMeasurement(Handle));
+                GoProfileLineMaxErrorX val = KInternalUtils.ToObject<GoProfileLineMaxErrorX>(Module1.GoProfileLine_MaxErrorXMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -257,7 +257,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMaxErrorZ val = KInternalUtils.ToObject<GoProfileLineMaxErrorZ>(InternalNativeMethods.GoProfileLine_MaxErrorZMeasurement(Handle));
+                GoProfileLineMaxErrorZ val = KInternalUtils.ToObject<GoProfileLineMaxErrorZ>(Module1.GoProfileLine_MaxErrorZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -276,7 +276,7 @@ namespace Valmerex.GoSdk.Tools
                 // Every getter in this class has the same order: native call, then KeepAlive, then
                 // return. Reordering it would let the wrapper be collected while the native call
                 // is still running.
-                GoProfileLinePercentile val = KInternalUtils.ToObject<GoProfileLinePercentile>(InternalNativeMethods.GoProfileLine_PercentileMeasurement(Handle));
+                GoProfileLinePercentile val = KInternalUtils.ToObject<GoProfileLinePercentile>(Module1.GoProfileLine_PercentileMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -294,7 +294,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The fitted line, min-error point and max-error point below are outputs, not
                 // measurements, and are read the same way.
-                GoProfileLineLine val = KInternalUtils.ToObject<GoProfileLineLine>(InternalNativeMethods.GoProfileLine_Line(Handle));
+                GoProfileLineLine val = KInternalUtils.ToObject<GoProfileLineLine>(Module1.GoProfileLine_Line(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -310,7 +310,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMinErrorPoint val = KInternalUtils.ToObject<GoProfileLineMinErrorPoint>(InternalNativeMethods.GoProfileLine_MinErrorPoint(Handle));
+                GoProfileLineMinErrorPoint val = KInternalUtils.ToObject<GoProfileLineMinErrorPoint>(Module1.GoProfileLine_MinErrorPoint(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -326,7 +326,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileLineMaxErrorPoint val = KInternalUtils.ToObject<GoProfileLineMaxErrorPoint>(InternalNativeMethods.GoProfileLine_MaxErrorPoint(Handle));
+                GoProfileLineMaxErrorPoint val = KInternalUtils.ToObject<GoProfileLineMaxErrorPoint>(Module1.GoProfileLine_MaxErrorPoint(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }

@@ -13,7 +13,7 @@ namespace Valmerex.GoSdk.Tools
         protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
 
         /// <summary>K-Api type identifier</summary>
-        public static KType KTypeId => new KType(InternalNativeMethods.GoProfilePanel_Type());
+        public static KType KTypeId => new KType(Module1.GoProfilePanel_Type());
 
         /// <summary>Default ref style</summary>
         public static KRefStyle DefaultRefStyle => KRefStyle.None;
@@ -37,7 +37,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The double comes straight from the native call with no status check, so the
                 // getter has no way to report an error.
-                double val = InternalNativeMethods.GoProfilePanel_MaxGapWidth(Handle);
+                double val = Module1.GoProfilePanel_MaxGapWidth(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -45,7 +45,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The status goes through Check, so a width the native tool refuses is reported
                 // rather than ignored.
-                KInternalUtils.Check(InternalNativeMethods.GoProfilePanel_SetMaxGapWidth(Handle,value));
+                KInternalUtils.Check(Module1.GoProfilePanel_SetMaxGapWidth(Handle,value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -60,7 +60,7 @@ namespace Valmerex.GoSdk.Tools
                 // GoProfilePanelSide carries the native integer in Value; a new instance is filled
                 // from the raw int so that it matches what the sensor holds.
                 var result = new GoProfilePanelSide();
-                int temp = InternalNativeMethods.GoProfilePanel_RefEdgeSide(Handle);
+                int temp = Module1.GoProfilePanel_RefEdgeSide(Handle);
                 result.Value = temp;
                 System.GC.KeepAlive(this);
                 return result;
@@ -76,7 +76,7 @@ namespace Valmerex.GoSdk.Tools
                 }
                 // The status goes through Check, so an integer that is not a valid side is
                 // reported back to the caller.
-                KInternalUtils.Check(InternalNativeMethods.GoProfilePanel_SetRefEdgeSide(Handle,tempValue));
+                KInternalUtils.Check(Module1.GoProfilePanel_SetRefEdgeSide(Handle,tempValue));
                 System.GC.KeepAlive(this);
             }
         }
@@ -90,7 +90,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The left and right edges come from separate native getters but are wrapped as
                 // the same GoProfileEdge type.
-                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(InternalNativeMethods.GoProfilePanel_LeftEdge(Handle));
+                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(Module1.GoProfilePanel_LeftEdge(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -108,7 +108,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // This reads the right edge from GoProfilePanel_RightEdge, even though the
                 // property is named Right.
-                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(InternalNativeMethods.GoProfilePanel_RightEdge(Handle));
+                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(Module1.GoProfilePanel_RightEdge(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -126,7 +126,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Gap and flush are the panel's two main results; the left and right X, Z and
                 // surface angle values below are read from their own native measurement objects.
-                GoProfilePanelGap val = KInternalUtils.ToObject<GoProfilePanelGap>(InternalNativeMethods.GoProfilePanel_GapMeasurement(Handle));
+                GoProfilePanelGap val = KInternalUtils.ToObject<GoProfilePanelGap>(Module1.GoProfilePanel_GapMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -142,7 +142,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelFlush val = KInternalUtils.ToObject<GoProfilePanelFlush>(InternalNativeMethods.GoProfilePanel_FlushMeasurement(Handle));
+                GoProfilePanelFlush val = KInternalUtils.ToObject<GoProfilePanelFlush>(Module1.GoProfilePanel_FlushMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -158,7 +158,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelLeftFlushX val = KInternalUtils.ToObject<GoProfilePanelLeftFlushX>(InternalNativeMethods.GoProfilePanel_LeftFlushXMeasurement(Handle));
+                GoProfilePanelLeftFlushX val = KInternalUtils.ToObject<GoProfilePanelLeftFlushX>(Module1.GoProfilePanel_LeftFlushXMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -174,7 +174,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelLeftFlushZ val = KInternalUtils.ToObject<GoProfilePanelLeftFlushZ>(InternalNativeMethods.GoProfilePanel_LeftFlushZMeasurement(Handle));
+                GoProfilePanelLeftFlushZ val = KInternalUtils.ToObject<GoProfilePanelLeftFlushZ>(Module1.GoProfilePanel_LeftFlushZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -190,7 +190,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelLeftGapX val = KInternalUtils.ToObject<GoProfilePanelLeftGapX>(InternalNativeMethods.GoProfilePanel_LeftGapXMeasurement(Handle));
+                GoProfilePanelLeftGapX val = KInternalUtils.ToObject<GoProfilePanelLeftGapX>(Module1.GoProfilePanel_LeftGapXMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -206,7 +206,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelLeftGapZ val = KInternalUtils.ToObject<GoProfilePanelLeftGapZ>(InternalNativeMethods.GoProfilePanel_LeftGapZMeasurement(Handle));
+                GoProfilePanelLeftGapZ val = KInternalUtils.ToObject<GoProfilePanelLeftGapZ>(Module1.GoProfilePanel_LeftGapZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -222,7 +222,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelLeftSurfaceAngle val = KInternalUtils.ToObject<GoProfilePanelLeftSurfaceAngle>(InternalNativeMethods.GoProfilePanel_LeftSurfaceAngleMeasurement(Handle));
+                GoProfilePanelLeftSurfaceAngle val = KInternalUtils.ToObject<GoProfilePanelLeftSurfaceAngle>(Module1.GoProfilePanel_LeftSurfaceAngleMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -240,7 +240,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // There is a right flush Z getter but no right flush X getter in this class, so
                 // the left and right sides are not symmetric here.
-                GoProfilePanelRightFlushZ val = KInternalUtils.ToObject<GoProfilePanelRightFlushZ>(InternalNativeMethods.GoProfilePanel_RightFlushZMeasurement(Handle));
+                GoProfilePanelRightFlushZ val = KInternalUtils.ToObject<GoProfilePanelRightFlushZ>(Module1.GoProfilePanel_RightFlushZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -256,7 +256,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelRightGapX val = KInternalUtils.ToObject<GoProfilePanelRightGapX>(InternalNativeMethods.GoProfilePanel_RightGapXMeasurement(Handle));
+                GoProfilePanelRightGapX val = KInternalUtils.ToObject<GoProfilePanelRightGapX>(Module1.GoProfilePanel_RightGapXMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -272,7 +272,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelRightGapZ val = KInternalUtils.ToObject<GoProfilePanelRightGapZ>(InternalNativeMethods.GoProfilePanel_RightGapZMeasurement(Handle));
+                GoProfilePanelRightGapZ val = KInternalUtils.ToObject<GoProfilePanelRightGapZ>(Module1.GoProfilePanel_RightGapZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -288,7 +288,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePanelRightSurfaceAngle val = KInternalUtils.ToObject<GoProfilePanelRightSurfaceAngle>(InternalNativeMethods.GoProfilePanel_RightSurfaceAngleMeasurement(Handle));
+                GoProfilePanelRightSurfaceAngle val = KInternalUtils.ToObject<GoProfilePanelRightSurfaceAngle>(Module1.GoProfilePanel_RightSurfaceAngleMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }

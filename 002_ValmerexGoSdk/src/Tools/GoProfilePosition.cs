@@ -13,7 +13,7 @@ namespace Valmerex.GoSdk.Tools
         protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
 
         /// <summary>K-Api type identifier</summary>
-        public static KType KTypeId => new KType(InternalNativeMethods.GoProfilePosition_Type());
+        public static KType KTypeId => new KType(Module1.GoProfilePosition_Type());
 
         /// <summary>Default ref style</summary>
         public static KRefStyle DefaultRefStyle => KRefStyle.None;
@@ -37,7 +37,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The feature is a child object of the tool, so its settings are changed through
                 // the returned wrapper.
-                GoProfileFeature val = KInternalUtils.ToObject<GoProfileFeature>(InternalNativeMethods.GoProfilePosition_Feature(Handle));
+                GoProfileFeature val = KInternalUtils.ToObject<GoProfileFeature>(Module1.GoProfilePosition_Feature(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -53,14 +53,14 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfilePosition_RegionEnabled(Handle));
+                bool val = KInternalUtils.ToBool(Module1.GoProfilePosition_RegionEnabled(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
                 // The value is sent as 1 or 0 and the status goes through Check.
-                KInternalUtils.Check(InternalNativeMethods.GoProfilePosition_EnableRegion(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoProfilePosition_EnableRegion(Handle, value ? 1 : 0));
                 System.GC.KeepAlive(this);
             }
         }
@@ -76,7 +76,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // X and Z are separate native measurements of the same feature point.
-                GoProfilePositionX val = KInternalUtils.ToObject<GoProfilePositionX>(InternalNativeMethods.GoProfilePosition_XMeasurement(Handle));
+                GoProfilePositionX val = KInternalUtils.ToObject<GoProfilePositionX>(Module1.GoProfilePosition_XMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -92,7 +92,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePositionZ val = KInternalUtils.ToObject<GoProfilePositionZ>(InternalNativeMethods.GoProfilePosition_ZMeasurement(Handle));
+                GoProfilePositionZ val = KInternalUtils.ToObject<GoProfilePositionZ>(Module1.GoProfilePosition_ZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -109,7 +109,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The point output is read separately from the X and Z measurements.
-                GoProfilePositionPoint val = KInternalUtils.ToObject<GoProfilePositionPoint>(InternalNativeMethods.GoProfilePosition_Point(Handle));
+                GoProfilePositionPoint val = KInternalUtils.ToObject<GoProfilePositionPoint>(Module1.GoProfilePosition_Point(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }

@@ -13,7 +13,7 @@ namespace Valmerex.GoSdk.Tools
         protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
 
         /// <summary>K-Api type identifier</summary>
-        public static KType KTypeId => new KType(InternalNativeMethods.GoProfileRoundCorner_Type());
+        public static KType KTypeId => new KType(Module1.GoProfileRoundCorner_Type());
 
         /// <summary>Default ref style</summary>
         public static KRefStyle DefaultRefStyle => KRefStyle.None;
@@ -37,7 +37,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The X, Z and angle measurements are separate native objects, each wrapped again
                 // on every read.
-                GoProfileRoundCornerX val = KInternalUtils.ToObject<GoProfileRoundCornerX>(InternalNativeMethods.GoProfileRoundCorner_XMeasurement(Handle));
+                GoProfileRoundCornerX val = KInternalUtils.ToObject<GoProfileRoundCornerX>(Module1.GoProfileRoundCorner_XMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -53,7 +53,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileRoundCornerZ val = KInternalUtils.ToObject<GoProfileRoundCornerZ>(InternalNativeMethods.GoProfileRoundCorner_ZMeasurement(Handle));
+                GoProfileRoundCornerZ val = KInternalUtils.ToObject<GoProfileRoundCornerZ>(Module1.GoProfileRoundCorner_ZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -69,7 +69,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileRoundCornerAngle val = KInternalUtils.ToObject<GoProfileRoundCornerAngle>(InternalNativeMethods.GoProfileRoundCorner_AngleMeasurement(Handle));
+                GoProfileRoundCornerAngle val = KInternalUtils.ToObject<GoProfileRoundCornerAngle>(Module1.GoProfileRoundCorner_AngleMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -87,7 +87,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The edge is a child object of the tool; ToObject wraps its handle so it can be
                 // changed in place.
-                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(InternalNativeMethods.GoProfileRoundCorner_Edge(Handle));
+                GoProfileEdge val = KInternalUtils.ToObject<GoProfileEdge>(Module1.GoProfileRoundCorner_Edge(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -99,7 +99,7 @@ namespace Valmerex.GoSdk.Tools
                 System.IntPtr tempValue1 = KInternalUtils.ToHandle(tempValue);
                 // The native call's result is not passed to Check, so this setter does not report
                 // a failure the way the other setters do.
-                InternalNativeMethods.GoProfileRoundCorner_SetEdge(Handle,tempValue1);
+                Module1.GoProfileRoundCorner_SetEdge(Handle,tempValue1);
                 System.GC.KeepAlive(this);
             }
         }
@@ -117,7 +117,7 @@ namespace Valmerex.GoSdk.Tools
                 // The direction is kept as a native int and wrapped into
                 // GoProfileRoundCornerDirection through Value.
                 var result = new GoProfileRoundCornerDirection();
-                int temp = InternalNativeMethods.GoProfileRoundCorner_RefDirection(Handle);
+                int temp = Module1.GoProfileRoundCorner_RefDirection(Handle);
                 result.Value = temp;
                 System.GC.KeepAlive(this);
                 return result;
@@ -130,7 +130,7 @@ namespace Valmerex.GoSdk.Tools
                     tempValue = val.Value;
                 }
                 // As with Edge, the result of SetRefDirection is not passed to Check.
-                InternalNativeMethods.GoProfileRoundCorner_SetRefDirection(Handle,tempValue);
+                Module1.GoProfileRoundCorner_SetRefDirection(Handle,tempValue);
                 System.GC.KeepAlive(this);
             }
         }
@@ -144,7 +144,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Point and EdgePoint share the GoProfileRoundCornerPoint type but come from
                 // different native outputs.
-                GoProfileRoundCornerPoint val = KInternalUtils.ToObject<GoProfileRoundCornerPoint>(InternalNativeMethods.GoProfileRoundCorner_Point(Handle));
+                GoProfileRoundCornerPoint val = KInternalUtils.ToObject<GoProfileRoundCornerPoint>(Module1.GoProfileRoundCorner_Point(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -160,7 +160,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileRoundCornerPoint val = KInternalUtils.ToObject<GoProfileRoundCornerPoint>(InternalNativeMethods.GoProfileRoundCorner_EdgePoint(Handle));
+                GoProfileRoundCornerPoint val = KInternalUtils.ToObject<GoProfileRoundCornerPoint>(Module1.GoProfileRoundCorner_EdgePoint(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -176,7 +176,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileRoundCornerCenterPoint val = KInternalUtils.ToObject<GoProfileRoundCornerCenterPoint>(InternalNativeMethods.GoProfileRoundCorner_CenterPoint(Handle));
+                GoProfileRoundCornerCenterPoint val = KInternalUtils.ToObject<GoProfileRoundCornerCenterPoint>(Module1.GoProfileRoundCorner_CenterPoint(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }

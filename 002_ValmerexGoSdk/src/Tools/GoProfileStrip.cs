@@ -13,7 +13,7 @@ namespace Valmerex.GoSdk.Tools
         protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
 
         /// <summary>K-Api type identifier</summary>
-        public static KType KTypeId => new KType(InternalNativeMethods.GoProfileStrip_Type());
+        public static KType KTypeId => new KType(Module1.GoProfileStrip_Type());
 
         /// <summary>Default ref style</summary>
         public static KRefStyle DefaultRefStyle => KRefStyle.None;
@@ -38,7 +38,7 @@ namespace Valmerex.GoSdk.Tools
                 // The enum wrapper is filled from the raw native int through Value, so an integer
                 // with no named value is passed through unchanged.
                 var result = new GoProfileStripBaseType();
-                int temp = InternalNativeMethods.GoProfileStrip_BaseType(Handle);
+                int temp = Module1.GoProfileStrip_BaseType(Handle);
                 result.Value = temp;
                 System.GC.KeepAlive(this);
                 return result;
@@ -52,7 +52,7 @@ namespace Valmerex.GoSdk.Tools
                     GoProfileStripBaseType val = value;
                     tempValue = val.Value;
                 }
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetBaseType(Handle,tempValue));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetBaseType(Handle,tempValue));
                 System.GC.KeepAlive(this);
             }
         }
@@ -67,7 +67,7 @@ namespace Valmerex.GoSdk.Tools
                 var result = new GoProfileStripEdgeType();
                 // The left and right edge types have separate native getters and setters but share
                 // GoProfileStripEdgeType.
-                int temp = InternalNativeMethods.GoProfileStrip_LeftEdge(Handle);
+                int temp = Module1.GoProfileStrip_LeftEdge(Handle);
                 result.Value = temp;
                 System.GC.KeepAlive(this);
                 return result;
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk.Tools
                     GoProfileStripEdgeType val = value;
                     tempValue = val.Value;
                 }
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetLeftEdge(Handle,tempValue));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetLeftEdge(Handle,tempValue));
                 System.GC.KeepAlive(this);
             }
         }
@@ -92,7 +92,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 var result = new GoProfileStripEdgeType();
-                int temp = InternalNativeMethods.GoProfileStrip_RightEdge(Handle);
+                int temp = Module1.GoProfileStrip_RightEdge(Handle);
                 result.Value = temp;
                 System.GC.KeepAlive(this);
                 return result;
@@ -104,7 +104,7 @@ namespace Valmerex.GoSdk.Tools
                     GoProfileStripEdgeType val = value;
                     tempValue = val.Value;
                 }
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetRightEdge(Handle,tempValue));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetRightEdge(Handle,tempValue));
                 System.GC.KeepAlive(this);
             }
         }
@@ -117,14 +117,14 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfileStrip_TiltEnabled(Handle));
+                bool val = KInternalUtils.ToBool(Module1.GoProfileStrip_TiltEnabled(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
                 // The value is sent as 1 or 0, and Check reports a failed change.
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_EnableTilt(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoProfileStrip_EnableTilt(Handle, value ? 1 : 0));
                 System.GC.KeepAlive(this);
             }
         }
@@ -138,13 +138,13 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Per its summary this width is in z units, while the transition, min width and
                 // void width values are in x units.
-                double val = InternalNativeMethods.GoProfileStrip_SupportWidth(Handle);
+                double val = Module1.GoProfileStrip_SupportWidth(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetSupportWidth(Handle,value));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetSupportWidth(Handle,value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -158,7 +158,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The min and max limits can only be read; TransitionWidth is the value that gets
                 // set, and the native side can refuse a value outside these limits through Check.
-                double val = InternalNativeMethods.GoProfileStrip_TransitionWidthLimitMin(Handle);
+                double val = Module1.GoProfileStrip_TransitionWidthLimitMin(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -171,7 +171,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                double val = InternalNativeMethods.GoProfileStrip_TransitionWidthLimitMax(Handle);
+                double val = Module1.GoProfileStrip_TransitionWidthLimitMax(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -184,7 +184,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                double val = InternalNativeMethods.GoProfileStrip_TransitionWidth(Handle);
+                double val = Module1.GoProfileStrip_TransitionWidth(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -192,7 +192,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // A failure status, for example for a width outside the limits, is passed to Check
                 // instead of being dropped.
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetTransitionWidth(Handle,value));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetTransitionWidth(Handle,value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -204,13 +204,13 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                double val = InternalNativeMethods.GoProfileStrip_MinWidth(Handle);
+                double val = Module1.GoProfileStrip_MinWidth(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetMinWidth(Handle,value));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetMinWidth(Handle,value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -222,13 +222,13 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                double val = InternalNativeMethods.GoProfileStrip_MinHeight(Handle);
+                double val = Module1.GoProfileStrip_MinHeight(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetMinHeight(Handle,value));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetMinHeight(Handle,value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -241,13 +241,13 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                double val = InternalNativeMethods.GoProfileStrip_MaxVoidWidth(Handle);
+                double val = Module1.GoProfileStrip_MaxVoidWidth(Handle);
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_SetMaxVoidWidth(Handle,value));
+                KInternalUtils.Check(Module1.GoProfileStrip_SetMaxVoidWidth(Handle,value));
                 System.GC.KeepAlive(this);
             }
         }
@@ -259,7 +259,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfileRegion val = KInternalUtils.ToObject<GoProfileRegion>(InternalNativeMethods.GoProfileStrip_Region(Handle));
+                GoProfileRegion val = KInternalUtils.ToObject<GoProfileRegion>(Module1.GoProfileStrip_Region(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -275,13 +275,13 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfileStrip_RegionEnabled(Handle));
+                bool val = KInternalUtils.ToBool(Module1.GoProfileStrip_RegionEnabled(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
-                KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_EnableRegion(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoProfileStrip_EnableRegion(Handle, value ? 1 : 0));
                 System.GC.KeepAlive(this);
             }
         }
@@ -300,7 +300,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // A negative index is cast to ulong without a check: -1 becomes 18446744073709551615,
             // so the native side sees a very large index rather than a negative one.
-            KInternalUtils.Check(InternalNativeMethods.GoProfileStrip_RemoveMeasurement(Handle,(ulong) index));
+            KInternalUtils.Check(Module1.GoProfileStrip_RemoveMeasurement(Handle,(ulong) index));
             // KeepAlive comes after Check, so the handle stays valid even when Check raises.
             System.GC.KeepAlive(this);
         }
@@ -317,7 +317,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The native count is unsigned; casting it to long would make any value above
                 // long.MaxValue negative.
-                ulong val = InternalNativeMethods.GoProfileStrip_MeasurementCount(Handle);
+                ulong val = Module1.GoProfileStrip_MeasurementCount(Handle);
                 System.GC.KeepAlive(this);
                 return (long) val;
             }
@@ -338,7 +338,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // The index is cast to ulong the same way as in RemoveMeasurement, so a negative index
             // reaches the native side as a very large one.
-            System.IntPtr val = InternalNativeMethods.GoProfileStrip_MeasurementAt(Handle,(ulong) index);
+            System.IntPtr val = Module1.GoProfileStrip_MeasurementAt(Handle,(ulong) index);
             // A zero handle means there is no measurement at that index, and null is returned
             // instead of wrapping an empty handle.
             if (val == System.IntPtr.Zero)

@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoScript_type());
+        public static KType KTypeId => new KType(Module1.xxGoScript_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -57,7 +57,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // Check raises if the native side rejects the code, for example an empty or
                     // malformed script.
-                    KInternalUtils.Check(GoSdkModule.Instance().GoScript_SetCode(Handle, kstring_value.CharPtr));
+                    KInternalUtils.Check(Module1.GoScript_SetCode(Handle, kstring_value.CharPtr));
                 }
 
                 // Placed after the using block so the wrapper stays reachable through the whole
@@ -73,7 +73,7 @@ namespace Valmerex.GoSdk.Tools
         public void AddOutput(uint id)
         {
             // Check raises on a failing status, such as an ID the native side does not accept.
-            KInternalUtils.Check(GoSdkModule.Instance().GoScript_AddOutput(Handle, id));
+            KInternalUtils.Check(Module1.GoScript_AddOutput(Handle, id));
             GC.KeepAlive(this);
         }
 
@@ -84,7 +84,7 @@ namespace Valmerex.GoSdk.Tools
         public void RemoveOutput(uint id)
         {
             // Check raises on a failing status, for instance when no output has this ID.
-            KInternalUtils.Check(GoSdkModule.Instance().GoScript_RemoveOutput(Handle, id));
+            KInternalUtils.Check(Module1.GoScript_RemoveOutput(Handle, id));
             GC.KeepAlive(this);
         }
 
@@ -97,7 +97,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The native unsigned count is cast to long for the public API.
-                var ret = GoSdkModule.Instance().GoScript_OutputCount(Handle);
+                var ret = Module1.GoScript_OutputCount(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -112,7 +112,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // The index is cast to ulong, so a negative index wraps to a huge value; valid indices
             // run from 0 to OutputCount minus 1.
-            var ret = KInternalUtils.ToObject<GoScriptOutput>(GoSdkModule.Instance().GoScript_OutputAt(Handle, (ulong)index));
+            var ret = KInternalUtils.ToObject<GoScriptOutput>(Module1.GoScript_OutputAt(Handle, (ulong)index));
             GC.KeepAlive(this);
             return ret;
         }

@@ -28,7 +28,7 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoSurfaceStud_type());
+        public static KType KTypeId => new KType(Module1.xxGoSurfaceStud_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -62,7 +62,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Returns the value the native tool holds; no range check is done on the managed
                 // side.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_StudRadius(Handle);
+                var ret = Module1.GoSurfaceStud_StudRadius(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -70,7 +70,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Check turns a failing native status into an exception, so a rejected radius
                 // leaves the tool unchanged and surfaces to the caller.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetStudRadius(Handle, value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetStudRadius(Handle, value));
                 GC.KeepAlive(this);
             }
         }
@@ -84,7 +84,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Read straight from the native tool on each access; nothing is cached here.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_StudHeight(Handle);
+                var ret = Module1.GoSurfaceStud_StudHeight(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -92,7 +92,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Any value the native side refuses fails through Check instead of being silently
                 // ignored.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetStudHeight(Handle, value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetStudHeight(Handle, value));
                 GC.KeepAlive(this);
             }
         }
@@ -107,7 +107,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Fetched fresh on every read, so it reflects any change made by another wrapper
                 // of the same tool.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_BaseHeight(Handle);
+                var ret = Module1.GoSurfaceStud_BaseHeight(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -115,7 +115,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Status is checked so that an out-of-range base height raises rather than being
                 // dropped.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetBaseHeight(Handle, value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetBaseHeight(Handle, value));
                 GC.KeepAlive(this);
             }
         }
@@ -129,7 +129,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // No managed copy is kept; each read goes to the native tool.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_TipHeight(Handle);
+                var ret = Module1.GoSurfaceStud_TipHeight(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -137,7 +137,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Check raises on a failing status, so the caller learns when the tip height was
                 // not applied.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetTipHeight(Handle, value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetTipHeight(Handle, value));
                 GC.KeepAlive(this);
             }
         }
@@ -158,14 +158,14 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The native flag is an integer; ToBool maps it to a bool for callers.
-                var ret = KInternalUtils.ToBool(GoSdkModule.Instance().GoSurfaceStud_RegionEnabled(Handle));
+                var ret = KInternalUtils.ToBool(Module1.GoSurfaceStud_RegionEnabled(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // The native API takes an integer flag, so true is passed as 1 and false as 0.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_EnableRegion(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoSurfaceStud_EnableRegion(Handle, value ? 1 : 0));
                 GC.KeepAlive(this);
             }
         }
@@ -188,7 +188,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Wraps the native region object; the returned wrapper refers to the tool's own
                 // region rather than a detached value.
-                var ret = KInternalUtils.ToObject<GoRegion3d>(GoSdkModule.Instance().GoSurfaceStud_Region(Handle));
+                var ret = KInternalUtils.ToObject<GoRegion3d>(Module1.GoSurfaceStud_Region(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -210,14 +210,14 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Converts the native integer flag to bool.
-                var ret = KInternalUtils.ToBool(GoSdkModule.Instance().GoSurfaceStud_RefRegionsEnabled(Handle));
+                var ret = KInternalUtils.ToBool(Module1.GoSurfaceStud_RefRegionsEnabled(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // Passed as 1 or 0 because the native setter takes an integer flag.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_EnableRefRegions(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoSurfaceStud_EnableRefRegions(Handle, value ? 1 : 0));
                 GC.KeepAlive(this);
             }
         }
@@ -234,7 +234,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The native count is unsigned and is cast to long for the public API.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_RefRegionCount(Handle);
+                var ret = Module1.GoSurfaceStud_RefRegionCount(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -243,7 +243,7 @@ namespace Valmerex.GoSdk.Tools
                 // The long is cast to ulong, so a negative count becomes a very large unsigned
                 // value before reaching the native side, where Check reports any rejection;
                 // MaxRefRegions is 2.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetRefRegionCount(Handle, (ulong)value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetRefRegionCount(Handle, (ulong)value));
                 GC.KeepAlive(this);
             }
         }
@@ -260,7 +260,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // The index is cast to ulong, so a negative index wraps to a huge value instead of
             // being caught here; valid indices run from 0 to RefRegionCount minus 1.
-            var ret = KInternalUtils.ToObject<GoSurfaceRegion2d>(GoSdkModule.Instance().GoSurfaceStud_RefRegionAt(Handle, (ulong)index));
+            var ret = KInternalUtils.ToObject<GoSurfaceRegion2d>(Module1.GoSurfaceStud_RefRegionAt(Handle, (ulong)index));
             GC.KeepAlive(this);
             return ret;
         }
@@ -281,14 +281,14 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Converts the native integer flag to bool.
-                var ret = KInternalUtils.ToBool(GoSdkModule.Instance().GoSurfaceStud_AutoTiltEnabled(Handle));
+                var ret = KInternalUtils.ToBool(Module1.GoSurfaceStud_AutoTiltEnabled(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // The native setter takes 1 for on and 0 for off.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_EnableAutoTilt(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoSurfaceStud_EnableAutoTilt(Handle, value ? 1 : 0));
                 GC.KeepAlive(this);
             }
         }
@@ -302,14 +302,14 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Angle in degrees as held by the native tool.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_TiltXAngle(Handle);
+                var ret = Module1.GoSurfaceStud_TiltXAngle(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // Check raises on a failing status from the native setter.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetTiltXAngle(Handle, value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetTiltXAngle(Handle, value));
                 GC.KeepAlive(this);
             }
         }
@@ -323,14 +323,14 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Angle in degrees as held by the native tool.
-                var ret = GoSdkModule.Instance().GoSurfaceStud_TiltYAngle(Handle);
+                var ret = Module1.GoSurfaceStud_TiltYAngle(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // Check raises on a failing status from the native setter.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceStud_SetTiltYAngle(Handle, value));
+                KInternalUtils.Check(Module1.GoSurfaceStud_SetTiltYAngle(Handle, value));
                 GC.KeepAlive(this);
             }
         }
@@ -347,7 +347,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Each read wraps the native measurement object of this tool in a managed wrapper.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudBaseX>(GoSdkModule.Instance().GoSurfaceStud_BaseXMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudBaseX>(Module1.GoSurfaceStud_BaseXMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -362,7 +362,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the tool's native base Y measurement.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudBaseY>(GoSdkModule.Instance().GoSurfaceStud_BaseYMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudBaseY>(Module1.GoSurfaceStud_BaseYMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -377,7 +377,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the tool's native base Z measurement.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudBaseZ>(GoSdkModule.Instance().GoSurfaceStud_BaseZMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudBaseZ>(Module1.GoSurfaceStud_BaseZMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -392,7 +392,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the tool's native tip X measurement.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudTipX>(GoSdkModule.Instance().GoSurfaceStud_TipXMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudTipX>(Module1.GoSurfaceStud_TipXMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -407,7 +407,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the tool's native tip Y measurement.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudTipY>(GoSdkModule.Instance().GoSurfaceStud_TipYMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudTipY>(Module1.GoSurfaceStud_TipYMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -422,7 +422,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the tool's native tip Z measurement.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudTipZ>(GoSdkModule.Instance().GoSurfaceStud_TipZMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudTipZ>(Module1.GoSurfaceStud_TipZMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -440,7 +440,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the tool's native radius measurement.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudRadius>(GoSdkModule.Instance().GoSurfaceStud_RadiusMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudRadius>(Module1.GoSurfaceStud_RadiusMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -459,7 +459,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Wraps the tool's native tip point, which reports X, Y and Z together in
                 // millimeters.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudTipPoint>(GoSdkModule.Instance().GoSurfaceStud_TipPoint(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudTipPoint>(Module1.GoSurfaceStud_TipPoint(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -478,7 +478,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // Wraps the tool's native base point, which reports X, Y and Z together in
                 // millimeters.
-                var ret = KInternalUtils.ToObject<GoSurfaceStudBasePoint>(GoSdkModule.Instance().GoSurfaceStud_BasePoint(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceStudBasePoint>(Module1.GoSurfaceStud_BasePoint(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }

@@ -16,43 +16,43 @@ namespace Valmerex.GoSdk.Tools
         /// </summary>
         internal static unsafe GoSurfaceTool GetSurfaceToolInstance(void* tool)
         {
-            if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceBox_type()) != 0)
+            if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceBox_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceBox>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceCountersunkHole_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceCountersunkHole_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceCountersunkHole>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceDim_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceDim_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceDim>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceEllipse_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceEllipse_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceEllipse>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceHole_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceHole_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceHole>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceOpening_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceOpening_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceOpening>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfacePlane_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfacePlane_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfacePlane>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfacePosition_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfacePosition_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfacePosition>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceStud_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceStud_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceStud>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceVolume_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceVolume_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceVolume>(tool);
             }

@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoSurfaceVolume_type());
+        public static KType KTypeId => new KType(Module1.xxGoSurfaceVolume_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -56,14 +56,14 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Converts the native integer flag to bool.
-                var ret = KInternalUtils.ToBool(GoSdkModule.Instance().GoSurfaceVolume_RegionEnabled(Handle));
+                var ret = KInternalUtils.ToBool(Module1.GoSurfaceVolume_RegionEnabled(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
             set
             {
                 // The native setter takes an integer flag, so true is passed as 1 and false as 0.
-                KInternalUtils.Check(GoSdkModule.Instance().GoSurfaceVolume_EnableRegion(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoSurfaceVolume_EnableRegion(Handle, value ? 1 : 0));
                 GC.KeepAlive(this);
             }
         }
@@ -85,7 +85,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Returns a wrapper over the tool's own native region object.
-                var ret = KInternalUtils.ToObject<GoRegion3d>(GoSdkModule.Instance().GoSurfaceVolume_Region(Handle));
+                var ret = KInternalUtils.ToObject<GoRegion3d>(Module1.GoSurfaceVolume_Region(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -103,7 +103,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the native volume measurement; its value is in cubic millimeters.
-                var ret = KInternalUtils.ToObject<GoSurfaceVolumeVolume>(GoSdkModule.Instance().GoSurfaceVolume_VolumeMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceVolumeVolume>(Module1.GoSurfaceVolume_VolumeMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -121,7 +121,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the native area measurement; its value is in square millimeters.
-                var ret = KInternalUtils.ToObject<GoSurfaceVolumeArea>(GoSdkModule.Instance().GoSurfaceVolume_AreaMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceVolumeArea>(Module1.GoSurfaceVolume_AreaMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -139,7 +139,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Wraps the native thickness measurement; its value is in millimeters.
-                var ret = KInternalUtils.ToObject<GoSurfaceVolumeThickness>(GoSdkModule.Instance().GoSurfaceVolume_ThicknessMeasurement(Handle));
+                var ret = KInternalUtils.ToObject<GoSurfaceVolumeThickness>(Module1.GoSurfaceVolume_ThicknessMeasurement(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }

@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoToolOption_type());
+        public static KType KTypeId => new KType(Module1.xxGoToolOption_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -49,7 +49,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The name is read fresh from the native object on each access.
-                var ret = KInternalUtils.TextToString(GoSdkModule.Instance().GoToolOption_Name(Handle));
+                var ret = KInternalUtils.TextToString(Module1.GoToolOption_Name(Handle));
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -64,7 +64,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Returned as the raw unsigned count from the native side.
-                var ret = GoSdkModule.Instance().GoToolOption_MeasurementOptionCount(Handle);
+                var ret = Module1.GoToolOption_MeasurementOptionCount(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -79,7 +79,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // The native value is converted directly to GoMeasurementOption. The index is cast to
             // ulong, so a negative index wraps to a huge value.
-            var ret = (GoMeasurementOption)GoSdkModule.Instance().GoToolOption_MeasurementOptionAt(Handle, (ulong)index);
+            var ret = (GoMeasurementOption)Module1.GoToolOption_MeasurementOptionAt(Handle, (ulong)index);
             GC.KeepAlive(this);
             return ret;
         }
@@ -93,7 +93,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Returned as the raw unsigned count from the native side.
-                var ret = GoSdkModule.Instance().GoToolOption_FeatureOptionCount(Handle);
+                var ret = Module1.GoToolOption_FeatureOptionCount(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }
@@ -108,7 +108,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // Returned as the raw unsigned count from the native side.
-                var ret = GoSdkModule.Instance().GoToolOption_ToolDataOutputOptionCount(Handle);
+                var ret = Module1.GoToolOption_ToolDataOutputOptionCount(Handle);
                 GC.KeepAlive(this);
                 return ret;
             }

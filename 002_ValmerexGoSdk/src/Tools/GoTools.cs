@@ -18,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Static method returning a type representing the type of this object.
         /// </summary>
-        public static KType KTypeId => new KType(GoSdkModule.Load().xxGoTools_type());
+        public static KType KTypeId => new KType(Module1.xxGoTools_type());
 
         /// <summary>
         /// Gets the default <see cref="KRefStyle">reference style</see> of the class.
@@ -49,7 +49,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The native unsigned count is cast to long.
-                var ret = GoSdkModule.Instance().GoTools_ToolCount(Handle);
+                var ret = Module1.GoTools_ToolCount(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -67,7 +67,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // A null handle, for example for an index past the end, gives null rather than an
             // exception.
-            var tool = GoSdkModule.Instance().GoTools_ToolAt(Handle, (ulong)index);
+            var tool = Module1.GoTools_ToolAt(Handle, (ulong)index);
             if (tool == null)
             {
                 // Keeps this wrapper alive on the early return as well.
@@ -93,7 +93,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // Both indices are cast to ulong, so negative values wrap; Check raises when the
             // native side rejects the move.
-            KInternalUtils.Check(GoSdkModule.Instance().GoTools_MoveTool(Handle, (ulong)index, (ulong)newIndex));
+            KInternalUtils.Check(Module1.GoTools_MoveTool(Handle, (ulong)index, (ulong)newIndex));
             GC.KeepAlive(this);
         }
 
@@ -107,7 +107,7 @@ namespace Valmerex.GoSdk.Tools
         public void RemoveTool(long index)
         {
             // Removing a tool shifts every later index down by one.
-            KInternalUtils.Check(GoSdkModule.Instance().GoTools_RemoveTool(Handle, (ulong)index));
+            KInternalUtils.Check(Module1.GoTools_RemoveTool(Handle, (ulong)index));
             GC.KeepAlive(this);
         }
 
@@ -117,7 +117,7 @@ namespace Valmerex.GoSdk.Tools
         public void ClearTools()
         {
             // Check raises if the native side fails to clear the list.
-            KInternalUtils.Check(GoSdkModule.Instance().GoTools_ClearTools(Handle));
+            KInternalUtils.Check(Module1.GoTools_ClearTools(Handle));
             GC.KeepAlive(this);
         }
 
@@ -134,7 +134,7 @@ namespace Valmerex.GoSdk.Tools
         public unsafe GoMeasurement FindMeasurementById(uint id)
         {
             // The ID is looked up on the native side; null means no measurement has this ID.
-            void* measurement = GoSdkModule.Instance().GoTools_FindMeasurementById(Handle, id);
+            void* measurement = Module1.GoTools_FindMeasurementById(Handle, id);
             if (measurement == null)
             {
                 // Keeps this wrapper alive on the early return as well.
@@ -157,7 +157,7 @@ namespace Valmerex.GoSdk.Tools
             // Resolves the managed measurement to its native handle before the native call.
             void* measurement_handle = KInternalUtils.ToHandle(measurement);
             // The native side picks the unused ID; Check raises on failure.
-            KInternalUtils.Check(GoSdkModule.Instance().GoTools_AssignMeasurementId(Handle, measurement_handle));
+            KInternalUtils.Check(Module1.GoTools_AssignMeasurementId(Handle, measurement_handle));
             GC.KeepAlive(this);
         }
 
@@ -170,7 +170,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The native unsigned count is cast to long.
-                var ret = GoSdkModule.Instance().GoTools_ToolOptionCount(Handle);
+                var ret = Module1.GoTools_ToolOptionCount(Handle);
                 GC.KeepAlive(this);
                 return (long)ret;
             }
@@ -185,7 +185,7 @@ namespace Valmerex.GoSdk.Tools
         {
             // The index is cast to ulong, so a negative index wraps to a huge value; valid indices
             // run from 0 to ToolOptionCount minus 1.
-            var ret = KInternalUtils.ToObject<GoToolOption>(GoSdkModule.Instance().GoTools_ToolOptionAt(Handle, (ulong)index));
+            var ret = KInternalUtils.ToObject<GoToolOption>(Module1.GoTools_ToolOptionAt(Handle, (ulong)index));
             GC.KeepAlive(this);
             return ret;
         }
@@ -198,33 +198,33 @@ namespace Valmerex.GoSdk.Tools
         {
             // Surface tools are resolved further by GoSurfaceTools, which can return null for an
             // unlisted subtype.
-            if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceTool_type()) != 0)
+            if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceTool_type()) != 0)
             {
                 var ret = GoSurfaceTools.GetSurfaceToolInstance(tool);
                 GC.KeepAlive(this);
                 return ret;
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoProfileTool_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoProfileTool_type()) != 0)
             {
                 // Profile tools are resolved further by GoProfileTools.
                 var ret = GoProfileTools.GetProfileToolInstance(tool);
                 GC.KeepAlive(this);
                 return ret;
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoRangeTool_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoRangeTool_type()) != 0)
             {
                 // Range tools are resolved further by GoRangeTools.
                 var ret = GoRangeTools.GetRangeToolInstance(tool);
                 GC.KeepAlive(this);
                 return ret;
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoScript_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoScript_type()) != 0)
             {
                 var ret = KInternalUtils.ToObject<GoScript>(tool);
                 GC.KeepAlive(this);
                 return ret;
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoExtTool_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoExtTool_type()) != 0)
             {
                 var ret = KInternalUtils.ToObject<GoExtTool>(tool);
                 GC.KeepAlive(this);
