@@ -45,3 +45,16 @@ namespace Valmerex.GoSdk
         public static bool operator !=(GoAddressInfo a, GoAddressInfo b) { return !a.Equals(b); }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct GoAddressInfo
+    {
+        internal static unsafe void* net_valmerex_zen_type_xxGoAddressInfo = (void*)Module1.Export("xxGoAddressInfo_type");
+    }
+}

@@ -57,3 +57,16 @@ namespace Valmerex.GoSdk
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct GoAlignmentDegreesOfFreedom
+    {
+        internal static unsafe void* net_valmerex_zen_type_xxGoAlignmentDegreesOfFreedom = (void*)Module1.Export("xxGoAlignmentDegreesOfFreedom_type");
+    }
+}

@@ -56,3 +56,16 @@ namespace Valmerex.GoSdk
     public const int Custom = 2;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoBrandingType_type = (void**)-1;
+    }
+}

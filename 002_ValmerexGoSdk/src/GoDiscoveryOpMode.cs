@@ -58,3 +58,16 @@ namespace Valmerex.GoSdk
     public const int ACCELERATOR = 3;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoDiscoveryOpMode_type = (void**)-1;
+    }
+}

@@ -75,3 +75,16 @@ namespace Valmerex.GoSdk
     public const int EXT_PARAM_TYPE_POINT_SET_REGION = 10;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoExtParamType_type = (void**)-1;
+    }
+}

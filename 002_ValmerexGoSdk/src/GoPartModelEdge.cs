@@ -59,3 +59,19 @@ public class GoPartModelEdge : KObject {
     }
 }}
 #pragma warning restore 1591
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoPartModelEdge_ImageSource(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoPartModelEdge_ImageType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoPartModelEdge_RemovedPointsLength(IntPtr self);
+        internal static unsafe void** __imp_xxGoPartModelEdge_type = (void**)-1;
+    }
+}

@@ -57,3 +57,16 @@ namespace Valmerex.GoSdk
     public KArrayList DeviceIdxs { get { KInternalUtils.AdjustRef(deviceIdxs, 1, null); return KInternalUtils.ToObject<KArrayList>(deviceIdxs); } set { deviceIdxs = KInternalUtils.ToHandle(value); } }
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoPolygonCornerParameters_type = (void**)-1;
+    }
+}

@@ -86,3 +86,18 @@ namespace Valmerex.GoSdk
         #endregion // Methods
     }
 }//namespace
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoReplayAnyMeasurement_Result(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoReplayAnyMeasurement_SetResult(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoReplayAnyMeasurement_type")] internal static extern IntPtr xxGoReplayAnyMeasurement_type();
+    }
+}

@@ -124,3 +124,21 @@ namespace Valmerex.GoSdk
         #endregion // Methods
     }
 }//namespace
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoReplayMeasurement_IdAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoReplayMeasurement_IdCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoReplayMeasurement_Result(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoReplayMeasurement_SetIdAt(IntPtr self, ulong arg1, uint arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoReplayMeasurement_SetResult(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoReplayMeasurement_type")] internal static extern IntPtr xxGoReplayMeasurement_type();
+    }
+}

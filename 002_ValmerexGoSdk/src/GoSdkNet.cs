@@ -193,3 +193,38 @@ namespace Valmerex.GoSdk {
     } 
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_Attach(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAccelerator_ControlPort(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_Detach(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAccelerator_HealthPort(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAccelerator_IsAttached(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAccelerator_IsRunning(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAccelerator_PrivateDataPort(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAccelerator_PublicDataPort(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* GoAccelerator_Sensor(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_SetControlPort(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_SetHealthPort(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_SetPrivateDataPort(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_SetPublicDataPort(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_SetUpgradePort(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_SetWebPort(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_Start(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_Stop(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAccelerator_UpgradePort(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAccelerator_WebPort(IntPtr self);
+        internal static unsafe void** __imp_xxGoAccelerator_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoMeshMsgChannelId_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoMeshMsgChannelState_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoMeshMsgChannelType_type = (void**)-1;
+    }
+}

@@ -61,3 +61,16 @@ namespace Valmerex.GoSdk
     public const int STATE_FW_MISMATCH = 4;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoSensorAccelState_type = (void**)-1;
+    }
+}

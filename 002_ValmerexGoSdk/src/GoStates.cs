@@ -61,3 +61,16 @@ namespace Valmerex.GoSdk
         public static bool operator !=(GoStates a, GoStates b) { return !a.Equals(b); }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct GoStates
+    {
+        internal static unsafe void* net_valmerex_zen_type_xxGoStates = (void*)Module1.Export("xxGoStates_type");
+    }
+}

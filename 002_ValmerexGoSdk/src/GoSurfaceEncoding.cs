@@ -55,3 +55,16 @@ namespace Valmerex.GoSdk
     public const int Interreflection = 1;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoSurfaceEncoding_type = (void**)-1;
+    }
+}

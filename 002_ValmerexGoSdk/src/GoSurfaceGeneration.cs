@@ -120,3 +120,17 @@ namespace Valmerex.GoSdk
     }
 
 };
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr __imp_xxGoSurfaceGenerationStartTrigger_type;
+        internal static IntPtr __imp_xxGoSurfaceGenerationType_type;
+    }
+}

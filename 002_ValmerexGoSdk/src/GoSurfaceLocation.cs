@@ -174,3 +174,18 @@ namespace Valmerex.GoSdk
     }
 
 };
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr __imp_xxGoSurfaceFeatureType_type;
+        internal static IntPtr __imp_xxGoSurfaceLocation_type;
+        internal static IntPtr __imp_xxGoSurfaceOpeningType_type;
+    }
+}

@@ -57,3 +57,16 @@ namespace Valmerex.GoSdk
     public const int Translucent = 2;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoSurfacePhaseFilter_type = (void**)-1;
+    }
+}

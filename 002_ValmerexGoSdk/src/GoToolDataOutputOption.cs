@@ -62,3 +62,16 @@ namespace Valmerex.GoSdk
       !a.Equals(b);
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoToolDataOutputOption_type = (void**)-1;
+    }
+}

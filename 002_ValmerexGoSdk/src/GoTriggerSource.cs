@@ -54,3 +54,16 @@ namespace Valmerex.GoSdk
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct GoTriggerSource
+    {
+        internal static unsafe void* net_valmerex_zen_type_xxGoTriggerSource = (void*)Module1.Export("xxGoTriggerSource_type");
+    }
+}

@@ -20,3 +20,16 @@ namespace Valmerex.GoSdk
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoUtils
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoUtils_FuzzyEquivalence(double arg0, double arg1, byte arg2);
+    }
+}

@@ -54,3 +54,16 @@ namespace Valmerex.GoSdk
     public const ushort VOLTAGE_24 = 1;
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoVoltageSetting_type = (void**)-1;
+    }
+}

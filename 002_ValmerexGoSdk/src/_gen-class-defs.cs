@@ -216,3 +216,18 @@ public struct GoToolType
 }
 
 } // namespace Valmerex.GoSdk
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** xxGoDataStream_type = (void**)-1;
+        internal static unsafe void** xxGoDataStreamId_type = (void**)-1;
+        internal static unsafe void** xxGoToolType_type = (void**)-1;
+    }
+}

@@ -236,3 +236,30 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
     KInternalUtils.Check(Module1.GoAcceleratorMgr_EnableLogging(Handle ,  __enabled)); } System.GC.KeepAlive(this); }
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAcceleratorMgr_AccelSensorCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_Decelerate(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_EnableLogging(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAcceleratorMgr_IsLoggingEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_ListSensors(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_SetPortRange(IntPtr self, ushort arg1, ushort arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_SetSystem(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_Start(IntPtr self);
+        internal static unsafe void** __imp_xxGoAccelSensorPortAllocPorts_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgr_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrAccelEvents_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrAccelUpdate_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrSensorBackup_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrSensorInfo_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrSensorParam_type = (void**)-1;
+    }
+}

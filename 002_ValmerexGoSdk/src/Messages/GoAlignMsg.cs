@@ -25,3 +25,17 @@ namespace Valmerex.GoSdk.Messages
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAlignMsg_Status(IntPtr self);
+        internal static unsafe void** __imp_xxGoAlignMsg_type = (void**)-1;
+    }
+}

@@ -66,3 +66,19 @@ namespace Valmerex.GoSdk.Messages
         }
     }
 }
+
+namespace Valmerex.GoSdk.Messages
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoDataSet
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoDataSet_At(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDataSet_Count(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDataSet_SenderId(IntPtr self);
+        internal static unsafe void** xxGoDataSet_type = (void**)Module1.Export("xxGoDataSet_type");
+    }
+}

@@ -30,3 +30,18 @@ namespace Valmerex.GoSdk.Messages
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoExposureCalMsg_Exposure(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoExposureCalMsg_Status(IntPtr self);
+        internal static unsafe void** __imp_xxGoExposureCalMsg_type = (void**)-1;
+    }
+}

@@ -177,3 +177,29 @@ namespace Valmerex.GoSdk.Messages
 
     }
 }
+
+namespace Valmerex.GoSdk.Messages
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct Go3dTransform64f
+    {
+        internal static unsafe void** xxGo3dTransform64f_type = (void**)Module1.Export("xxGo3dTransform64f_type");
+    }
+}
+
+namespace Valmerex.GoSdk.Messages
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct GoStamp
+    {
+        internal static unsafe void** xxGoStamp_type = (void**)Module1.Export("xxGoStamp_type");
+    }
+}

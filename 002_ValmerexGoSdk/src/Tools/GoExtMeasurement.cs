@@ -56,3 +56,19 @@ public class GoExtMeasurement : GoMeasurement {
 }
 
 }
+
+namespace Valmerex.GoSdk
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using Valmerex.Zen;
+  using Valmerex.Zen.Utils.Internal;
+
+  unsafe partial class Module1
+  {
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtMeasurement_CustomParameterAt(IntPtr self, ulong value);
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoExtMeasurement_CustomParameterCount(IntPtr self);
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* GoExtMeasurement_Type(IntPtr self);
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtMeasurement_type();
+  }
+}

@@ -51,3 +51,18 @@ namespace Valmerex.GoSdk.Tools
 
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoExtParamBool_SetValue(IntPtr self, sbyte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoExtParamBool_Value(IntPtr self);
+        internal static unsafe void** __imp_xxGoExtParamBool_type = (void**)-1;
+    }
+}

@@ -56,3 +56,18 @@ namespace Valmerex.GoSdk.Tools
 
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoExtParamDataInput_OptionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoExtParamDataInput_SetValue(IntPtr self, global::GoDataStreamId value);
+        internal static unsafe void** __imp_xxGoExtParamDataInput_type = (void**)-1;
+    }
+}

@@ -46,3 +46,17 @@ namespace Valmerex.GoSdk.Tools
 
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtParamPointSetRegion_Value(IntPtr self);
+        internal static unsafe void** __imp_xxGoExtParamPointSetRegion_type = (void**)-1;
+    }
+}

@@ -35,3 +35,16 @@ namespace Valmerex.GoSdk.Tools
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoExtParamString_type = (void**)-1;
+    }
+}

@@ -115,3 +115,19 @@ return _____result;
         }
     }
 }
+
+namespace Valmerex.GoSdk.Tools
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoPointSetRegion
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoPointSetRegion_DisableConstantZ(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoPointSetRegion_PointCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoPointSetRegion_SetConstantZ(IntPtr self, double value);
+        internal static unsafe void** xxGoPointSetRegion_type = (void**)Module1.Export("xxGoPointSetRegion_type");
+    }
+}

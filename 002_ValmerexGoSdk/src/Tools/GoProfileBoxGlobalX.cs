@@ -31,3 +31,16 @@ public class GoProfileBoxGlobalX : GoMeasurement {
 }
 
 }
+
+namespace Valmerex.GoSdk
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using Valmerex.Zen;
+  using Valmerex.Zen.Utils.Internal;
+
+  unsafe partial class Module1
+  {
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileBoxGlobalX_type();
+  }
+}

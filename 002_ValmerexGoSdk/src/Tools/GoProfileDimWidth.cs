@@ -55,3 +55,18 @@ public class GoProfileDimWidth : GoMeasurement {
 }
 
 }
+
+namespace Valmerex.GoSdk
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using Valmerex.Zen;
+  using Valmerex.Zen.Utils.Internal;
+
+  unsafe partial class Module1
+  {
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileDimWidth_AbsoluteEnabled(IntPtr self);
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileDimWidth_EnableAbsolute(IntPtr self, sbyte value);
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDimWidth_type();
+  }
+}

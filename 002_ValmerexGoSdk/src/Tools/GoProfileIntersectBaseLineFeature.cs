@@ -41,3 +41,16 @@ namespace Valmerex.GoSdk.Tools
         public GoProfileIntersectBaseLineFeature(IntPtr handle) : base(handle){}
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static IntPtr xxGoProfileIntersectBaseLine_type;
+    }
+}

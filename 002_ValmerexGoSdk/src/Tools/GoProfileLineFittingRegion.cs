@@ -143,3 +143,21 @@ return _____result;
         }
     }
 }
+
+namespace Valmerex.GoSdk.Tools
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoProfileLineFittingRegion
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileLineFittingRegion_EnableRegionAt(IntPtr self, ulong arg1, int arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileLineFittingRegion_RegionAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileLineFittingRegion_RegionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileLineFittingRegion_RegionEnabledAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileLineFittingRegion_SetRegionCount(IntPtr self, uint value);
+        internal static unsafe void** xxGoProfileLineFittingRegion_type = (void**)Module1.Export("xxGoProfileLineFittingRegion_type");
+    }
+}

@@ -64,3 +64,16 @@ namespace Valmerex.GoSdk.Tools
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoProfileLineLine_type")] internal static extern IntPtr GetGoProfileLineLine_type();
+    }
+}

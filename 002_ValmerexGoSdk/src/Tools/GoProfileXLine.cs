@@ -169,3 +169,25 @@ namespace Valmerex.GoSdk.Tools
         public GoProfileXLineZ ValidityMeasurement => KInternalUtils.ToObject<GoProfileXLineZ>(Module1.GoProfileXLine_ValidityMeasurement(this.Handle));
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileXLine_EnableRegion(IntPtr self, byte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileXLine_MaxTrackingSpeed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileXLine_Region(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileXLine_RegionEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileXLine_SetMaxTrackingSpeed(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileXLine_ValidityMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileXLine_ZMeasurement(IntPtr self);
+        internal static unsafe void** __imp_xxGoProfileXLine_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileXLineValidity_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileXLineZ_type = (void**)-1;
+    }
+}

@@ -91,3 +91,19 @@ namespace Valmerex.GoSdk.Tools
     }
   }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoRangeThickness_AbsoluteEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoRangeThickness_EnableAbsolute(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRangeThickness_ThicknessMeasurement(IntPtr self);
+        internal static unsafe void** __imp_xxGoRangeThickness_type = (void**)-1;
+    }
+}

@@ -62,3 +62,25 @@ namespace Valmerex.GoSdk.Tools
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kObject_Is")] internal static extern int TypeIsKindOf(void* self, IntPtr value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceBox_type")] internal static extern IntPtr xxGoSurfaceBox_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceCountersunkHole_type")] internal static extern IntPtr xxGoSurfaceCountersunkHole_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceDim_type")] internal static extern IntPtr xxGoSurfaceDim_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceEllipse_type")] internal static extern IntPtr xxGoSurfaceEllipse_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceHole_type")] internal static extern IntPtr xxGoSurfaceHole_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceOpening_type")] internal static extern IntPtr xxGoSurfaceOpening_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfacePlane_type")] internal static extern IntPtr xxGoSurfacePlane_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfacePosition_type")] internal static extern IntPtr xxGoSurfacePosition_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceVolume_type")] internal static extern IntPtr xxGoSurfaceVolume_type();
+    }
+}

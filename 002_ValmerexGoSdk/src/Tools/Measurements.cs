@@ -1472,3 +1472,73 @@ namespace Valmerex.GoSdk.Tools
         }
     }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripHeight_Location(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileStripHeight_SelectIndex(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripHeight_SelectType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripHeight_SetLocation(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripHeight_SetSelectIndex(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripHeight_SetSelectType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileStripWidth_SelectIndex(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripWidth_SelectType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripWidth_SetSelectIndex(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripWidth_SetSelectType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripX_Location(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileStripX_SelectIndex(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripX_SelectType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripX_SetLocation(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripX_SetSelectIndex(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripX_SetSelectType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripZ_Location(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileStripZ_SelectIndex(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripZ_SelectType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripZ_SetLocation(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripZ_SetSelectIndex(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileStripZ_SetSelectType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoSurfaceDimHeight_AbsoluteEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSurfaceDimHeight_EnableAbsolute(IntPtr self, byte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoSurfaceDimLength_AbsoluteEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSurfaceDimLength_EnableAbsolute(IntPtr self, byte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoSurfaceDimWidth_AbsoluteEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSurfaceDimWidth_EnableAbsolute(IntPtr self, byte value);
+        internal static unsafe void** __imp_xxGoProfilePanelRightFlushX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfilePanelRightFlushZ_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfilePanelRightGapZ_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfilePanelRightSurfaceAngle_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfilePositionX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfilePositionZ_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileRoundCornerAngle_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileRoundCornerX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileRoundCornerZ_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileStripHeight_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileStripWidth_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileStripX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileStripZ_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxGlobalX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxGlobalY_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxGlobalZAngle_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxHeight_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxLength_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxWidth_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxY_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxZ_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceBoxZAngle_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimCenterX_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimCenterY_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimDistance_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimHeight_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimLength_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimPlaneDistance_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceDimWidth_type = (void**)-1;
+    }
+}

@@ -302,3 +302,20 @@ public struct GoDataType
 }
 }
 }
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoDataType_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoFeatureDataType_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoFeatureOption_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoMeasurementOption_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceRivetType_type = (void**)-1;
+    }
+}
