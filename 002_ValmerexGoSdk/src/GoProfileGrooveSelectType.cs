@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Valmerex
+{
+namespace GoSdk
+{
+using Zen = Valmerex.Zen;
+/// <summary>
+/// How a groove is chosen when several are found.
+/// </summary>
+public struct GoProfileGrooveSelectType
+{
+
+    public static Zen.KType KTypeId { get { unsafe { return new Zen.KType(new IntPtr(*(long*)Module1.__imp_xxGoProfileGrooveSelectType_type)); }} }
+
+    public const int MaxDepth = 0;
+
+    public const int LeftIndex = 1;
+
+    public const int RightIndex = 2;
+
+    private int ev;
+
+    public int Value { get { return ev; } set { ev = value; } }
+
+    public GoProfileGrooveSelectType(int v) { ev = v; }
+
+    public static implicit operator GoProfileGrooveSelectType(int v) { var tmp_ = default(GoProfileGrooveSelectType); tmp_.ev = v; return tmp_; }
+
+    public static implicit operator int(GoProfileGrooveSelectType v) { return v.ev; }
+
+    public override int GetHashCode() { return ev; }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(int other) { return ev == other; }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoProfileGrooveSelectType other) { return ev == other.ev; }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator == (GoProfileGrooveSelectType a, int b) { return a.ev == b; }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator == (GoProfileGrooveSelectType a, GoProfileGrooveSelectType b) { return a.Equals(b); }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator != (GoProfileGrooveSelectType a, int b) { return a.ev != b; }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator != (GoProfileGrooveSelectType a, GoProfileGrooveSelectType b) { return !a.Equals(b); }
+}
+}
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoProfileGrooveSelectType_type = (void**)-1;
+    }
+}
