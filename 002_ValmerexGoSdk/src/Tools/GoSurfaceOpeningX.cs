@@ -1,0 +1,46 @@
+namespace Valmerex.GoSdk.Tools {
+/// <summary>
+/// Typed wrapper for the surface opening X measurement; it adds only its own native type id to the
+/// base class.
+/// </summary>
+public class GoSurfaceOpeningX : GoMeasurement {
+  protected override Valmerex.Zen.KRefStyle InternalDefaultRefStyle {
+    get {
+      Valmerex.Zen.KRefStyle ret = DefaultRefStyle;
+      global::System.GC.KeepAlive(this);
+      return ret;
+    }
+  }
+
+
+  public GoSurfaceOpeningX(global::System.IntPtr handle) : base(handle) {
+  }
+
+  public new static Valmerex.Zen.KType KTypeId {
+    get {
+      global::System.IntPtr cPtr = Module1.GoSurfaceOpeningX_type();
+      return new Valmerex.Zen.KType(cPtr);
+    }
+  }
+
+  public static new Valmerex.Zen.KRefStyle DefaultRefStyle {
+    get {
+      return Valmerex.Zen.KRefStyle.Auto;
+    }
+  }
+}
+
+}
+
+namespace Valmerex.GoSdk
+{
+  using System;
+  using System.Runtime.InteropServices;
+  using Valmerex.Zen;
+  using Valmerex.Zen.Utils.Internal;
+
+  unsafe partial class Module1
+  {
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoSurfaceOpeningX_type();
+  }
+}
