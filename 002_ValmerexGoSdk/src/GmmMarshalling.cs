@@ -101,7 +101,7 @@ internal struct GoBuddyInfo
 #region class GoDataStream
 [StructLayout( LayoutKind.Sequential, Size = 8 )]
 [NativeCppClass]
-internal struct GoDataStream
+internal partial struct GoDataStream
 {
 	int _unused0000;
 }
@@ -111,7 +111,7 @@ internal struct GoDataStream
 [StructLayout( LayoutKind.Sequential, Size = 12 )]
 [UnsafeValueType]
 [NativeCppClass]
-internal struct GoDataStreamId
+internal partial struct GoDataStreamId
 {
 	int _unused0000;
 }
@@ -200,7 +200,7 @@ internal struct GoMeasurementOption
 #region class GoOutputCompositeSource
 [StructLayout( LayoutKind.Sequential, Size = 8 )]
 [NativeCppClass]
-internal struct GoOutputCompositeSource
+internal partial struct GoOutputCompositeSource
 {
 	int _unused0000;
 }
@@ -443,4 +443,24 @@ internal struct kIpAddress
 }
 #endregion
 
+#endregion
+
+#region Conversions
+// The public wrapper structs have the same size and layout as these native ones, so a cast copies
+// their bytes unchanged.
+
+internal unsafe partial struct GoDataStream
+{
+	public static explicit operator GoDataStream( Valmerex.GoSdk.GoDataStream value ) { return *(GoDataStream*)&value; }
+}
+
+internal unsafe partial struct GoDataStreamId
+{
+	public static explicit operator GoDataStreamId( Valmerex.GoSdk.GoDataStreamId value ) { return *(GoDataStreamId*)&value; }
+}
+
+internal unsafe partial struct GoOutputCompositeSource
+{
+	public static explicit operator GoOutputCompositeSource( Valmerex.GoSdk.Outputs.GoOutputCompositeSource value ) { return *(GoOutputCompositeSource*)&value; }
+}
 #endregion

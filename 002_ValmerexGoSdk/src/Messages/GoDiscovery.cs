@@ -129,7 +129,7 @@ namespace Valmerex.GoSdk.Messages
 				throw new KException(-999);
 			}
 			// The conversion builds the managed struct from the native one that ptr points to.
-			GoDiscoveryProperty result = (GoDiscoveryProperty)ptr;
+			GoDiscoveryProperty result = (GoDiscoveryProperty)(*ptr);
 			GC.KeepAlive(this);
 			return result;
 		}
