@@ -28,6 +28,21 @@ public class GoGeoCal : KObject {
     public GoGeoCal(IntPtr handle) : base(handle) {
     }
 
+    /// <summary>
+    /// Gets the geometric calibration of a sensor. The sensor keeps owning it, so this wrapper holds
+    /// on to the sensor.
+    /// </summary>
+    public unsafe GoGeoCal(GoSensor sensor) {
+        IntPtr handle;
+        KInternalUtils.Check(Module1.GoSensor_GeoCal(sensor.Handle, &handle));
+        Handle = handle;
+        m_sensor = sensor;
+        GC.KeepAlive(sensor);
+    }
+
+    // Keeps the owning sensor reachable for as long as this wrapper is.
+    private readonly GoSensor m_sensor;
+
     public unsafe uint Id() {
         var temp = Module1.GoGeoCal_Id(Handle);
         GC.KeepAlive(this);
@@ -142,5 +157,6 @@ namespace Valmerex.GoSdk
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoGeoCal_YCenterFit(IntPtr self, ulong value);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoGeoCal_YResolutionFit(IntPtr self, ulong value);
         internal static unsafe void** __imp_xxGoGeoCal_type = (void**)-1;
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSensor_GeoCal(IntPtr self, IntPtr* geoCal);
     }
 }

@@ -214,7 +214,7 @@ namespace Valmerex.GoSdk
         /// </summary>
         public unsafe void AddBuddy( GoSensor buddy )
         {
-            void* val_ = buddy.Handle;
+            void* val_ = (void*)buddy.Handle;
             KInternalUtils.Check( Module1.GoSensor_AddBuddy( Handle, val_ ) );
             GC.KeepAlive( this );
         }
@@ -1136,7 +1136,7 @@ namespace Valmerex.GoSdk
         /// </summary>
         public unsafe void AddBuddyBlocking( GoSensor buddy )
         {
-            void* val_ = buddy.Handle;
+            void* val_ = (void*)buddy.Handle;
             KInternalUtils.Check( Module1.GoSensor_AddBuddyBlocking( Handle, val_ ) );
             GC.KeepAlive( this );
         }

@@ -61,6 +61,10 @@ namespace Valmerex.GoSdk
                 {
                     field.SetValue(null, address);
                 }
+                else if (field.FieldType == typeof(long))
+                {
+                    field.SetValue(null, address.ToInt64());
+                }
                 else if (field.FieldType.IsPointer)
                 {
                     field.SetValue(null, Pointer.Box((void*)address, field.FieldType));

@@ -33,6 +33,11 @@ namespace Valmerex.GoSdk.Messages
         /// Parameterless constructor, which leaves the object without a native handle.
         /// </summary>
         public GoDataMsg() { }
+        /// <summary>
+        /// Leaves the object without a native handle, with the given reference style for the
+        /// handle that a subclass constructor creates.
+        /// </summary>
+        protected GoDataMsg(KRefStyle refStyle) : base(refStyle) { }
         public GoDataMessageType MessageType
         {
             // Wraps the raw native type code so the caller can tell which message subclass this

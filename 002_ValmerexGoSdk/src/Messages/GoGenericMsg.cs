@@ -47,6 +47,19 @@ namespace Valmerex.GoSdk.Messages
         {
         }
 
+        /// <summary>
+        /// Constructs a native generic message. A null allocator means the default allocator. The
+        /// wrapper owns the new message and destroys it on Dispose.
+        /// </summary>
+        /// <param name="allocator">The allocator of the message, or null</param>
+        public GoGenericMsg(KAlloc allocator)
+            : base(KRefStyle.Auto)
+        {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.GoGenericMsg_Construct(&handle, allocator == null ? IntPtr.Zero : allocator.Handle));
+            Handle = handle;
+        }
+
 
         /// <summary>
         /// Get accessor for UserType
@@ -145,6 +158,7 @@ namespace Valmerex.GoSdk
     unsafe partial class Module1
     {
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* GoGenericMsg_BufferData(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoGenericMsg_Construct(IntPtr* msg, IntPtr allocator);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoGenericMsg_BufferSize(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoGenericMsg_IsObject(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* GoGenericMsg_Object(IntPtr self);

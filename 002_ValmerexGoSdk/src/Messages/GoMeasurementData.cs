@@ -65,6 +65,21 @@ namespace Valmerex.GoSdk.Messages
             get { GoDecisionCode ret = new GoDecisionCode(); ret.Value = decisionCode; return ret; }
             set { var t = value; decisionCode = (byte)t.Value; }
         }
+        /// <summary>
+        /// Compares the value, the decision and the decision code.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(GoMeasurementData other)
+        {
+            return Value.Equals(other.Value) && decision == other.decision && decisionCode == other.decisionCode;
+        }
+        /// <summary>
+        /// Copies the entry that a native pointer (GoMeasurementMsg_At) points to.
+        /// </summary>
+        public static unsafe explicit operator GoMeasurementData(GoMeasurementData* data)
+        {
+            return *data;
+        }
     }
 }
 

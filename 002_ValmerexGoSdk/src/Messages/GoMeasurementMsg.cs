@@ -55,7 +55,7 @@ namespace Valmerex.GoSdk
 
     unsafe partial class Module1
     {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoMeasurementMsg_At(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern Valmerex.GoSdk.Messages.GoMeasurementData* GoMeasurementMsg_At(IntPtr self, ulong value);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoMeasurementMsg_Count(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ushort GoMeasurementMsg_Id(IntPtr self);
         internal static unsafe void** __imp_xxGoMeasurementMsg_type = (void**)-1;

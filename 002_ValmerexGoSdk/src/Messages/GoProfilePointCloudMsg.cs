@@ -175,6 +175,35 @@ namespace Valmerex.GoSdk.Messages
         }
 
         /// <summary>
+        /// Set accesssor for a given element of a given profile in Data
+        /// </summary>
+        public void Set(long index, long pointIndex, KPoint16s point)
+        {
+            // At gives the first point of profile index. Both indexes are checked first, so a bad
+            // one throws instead of writing outside the message.
+            if (index < 0 || index >= Count)
+                throw new ArgumentOutOfRangeException("index");
+            if (pointIndex < 0 || pointIndex >= Width)
+                throw new ArgumentOutOfRangeException("pointIndex");
+            ((KPoint16s*)Module1.GoProfilePointCloudMsg_At(Handle, (UIntPtr)(ulong)index))[pointIndex] = point;
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Get accessor for a given element of a given profile in Data
+        /// </summary>
+        public KPoint16s Get(long index, long pointIndex)
+        {
+            if (index < 0 || index >= Count)
+                throw new ArgumentOutOfRangeException("index");
+            if (pointIndex < 0 || pointIndex >= Width)
+                throw new ArgumentOutOfRangeException("pointIndex");
+            KPoint16s ret = ((KPoint16s*)Module1.GoProfilePointCloudMsg_At(Handle, (UIntPtr)(ulong)index))[pointIndex];
+            GC.KeepAlive(this);
+            return ret;
+        }
+
+        /// <summary>
         /// Get accessor for Exposure
         /// </summary>
         public int Exposure

@@ -94,6 +94,27 @@ namespace Valmerex.GoSdk.Messages
 
 
 
+        /// <summary>
+        /// Copies the stamp that a native pointer (GoStampMsg_At) points to; a null pointer means
+        /// that the message holds no stamp at that index.
+        /// </summary>
+        internal unsafe GoStamp(void* stamp)
+        {
+            if (stamp == null)
+                throw new KException(-999);
+            this = *(GoStamp*)stamp;
+        }
+
+        /// <summary>
+        /// Compares every field.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(GoStamp other)
+        {
+            return FrameIndex == other.FrameIndex && Timestamp == other.Timestamp && Encoder == other.Encoder
+                && EncoderAtZ == other.EncoderAtZ && Status == other.Status && Id == other.Id
+                && Reserved32u == other.Reserved32u && Reserved64u == other.Reserved64u && PtpTimestamp == other.PtpTimestamp;
+        }
     }
 
     [StructLayout(LayoutKind.Explicit, Pack = 16, Size = 96)]
@@ -173,6 +194,17 @@ namespace Valmerex.GoSdk.Messages
             // Prints the matrix as three rows of four values. Number formatting follows the
             // current culture, so the decimal separator can be a comma.
             return "{" + xx + "," + xy + "," + xz + "," + xt + "}, {" + yx + "," + yy + "," + yz + "," + yt + "}, {" + zx + "," + zy + "," + zz + "," + zt + "}";
+        }
+
+        /// <summary>
+        /// Compares the twelve terms.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(Go3dTransform64f other)
+        {
+            return xx == other.xx && xy == other.xy && xz == other.xz && xt == other.xt
+                && yx == other.yx && yy == other.yy && yz == other.yz && yt == other.yt
+                && zx == other.zx && zy == other.zy && zz == other.zz && zt == other.zt;
         }
 
     }

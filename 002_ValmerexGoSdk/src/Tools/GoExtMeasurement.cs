@@ -68,7 +68,7 @@ namespace Valmerex.GoSdk
   {
     [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtMeasurement_CustomParameterAt(IntPtr self, ulong value);
     [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoExtMeasurement_CustomParameterCount(IntPtr self);
-    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern sbyte* GoExtMeasurement_Type(IntPtr self);
+    [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtMeasurement_Type(IntPtr self);
     [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtMeasurement_type();
   }
 }

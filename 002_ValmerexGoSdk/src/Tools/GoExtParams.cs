@@ -34,7 +34,7 @@ namespace Valmerex.GoSdk.Tools
 		/// <summary>
 		/// Static accessor for the type identifier associated with this class.
 		/// </summary>
-		public static KType KTypeId
+		public static unsafe KType KTypeId
 		{
 			// Wraps the native type address on each read; the result is a new KType around that
 			// pointer, not a cached object.

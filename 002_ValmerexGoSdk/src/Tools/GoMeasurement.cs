@@ -79,7 +79,7 @@ public abstract class GoMeasurement : Valmerex.Zen.KObject {
     } 
   }
 
-  public  string Name { 
+  public unsafe string Name { 
     get {
       // TextToString copies the native text into a managed string, so later renames do not change
       // a string already returned.

@@ -454,6 +454,12 @@ return KInternalUtils.ToObject<GoScriptOutput>(measurement);
 // to the native library but not listed above also ends up here.
 return null;
 }
+/// <summary>
+/// The same dispatch for a handle held as an IntPtr (GoProfileStrip reads its measurements so).
+/// </summary>
+internal static unsafe GoMeasurement GetMeasurementInstance(global::System.IntPtr measurement) {
+return GetMeasurementInstance((void*)measurement);
+}
 }
 }
 

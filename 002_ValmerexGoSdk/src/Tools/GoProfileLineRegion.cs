@@ -96,6 +96,6 @@ namespace Valmerex.GoSdk
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileLineRegion_RegionCount(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileLineRegion_RegionEnabledAt(IntPtr self, uint value);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileLineRegion_SetRegionCount(IntPtr self, uint value);
-        internal static unsafe void** __imp_xxGoProfileLineRegion_type = (void**)-1;
+        internal static long __imp_xxGoProfileLineRegion_type;
     }
 }

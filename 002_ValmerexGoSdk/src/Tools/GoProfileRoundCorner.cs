@@ -81,7 +81,7 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Gets or sets the edge of the GoProfileEdge 
         /// </summary>
-        public GoProfileEdge Edge
+        public unsafe GoProfileEdge Edge
         {
             get
             {
@@ -96,7 +96,7 @@ namespace Valmerex.GoSdk.Tools
                 // The value is cast to KObject first so that ToHandle can take the native handle
                 // of any wrapper type.
                 KObject tempValue = value;
-                System.IntPtr tempValue1 = KInternalUtils.ToHandle(tempValue);
+                System.IntPtr tempValue1 = (System.IntPtr)KInternalUtils.ToHandle(tempValue);
                 // The native call's result is not passed to Check, so this setter does not report
                 // a failure the way the other setters do.
                 Module1.GoProfileRoundCorner_SetEdge(Handle,tempValue1);
