@@ -39,6 +39,14 @@ namespace Valmerex.GoSdk
                 return false;
             return Equals((GoAddressInfo)obj);
         }
+        /// <summary>
+        /// Compares the DHCP flag and the three addresses.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(GoAddressInfo other)
+        {
+            return UseDhcp == other.UseDhcp && Address.Equals(other.Address) && Mask.Equals(other.Mask) && Gateway.Equals(other.Gateway);
+        }
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool operator ==(GoAddressInfo a, GoAddressInfo b) { return a.Equals(b); }
         [return: MarshalAs(UnmanagedType.U1)]

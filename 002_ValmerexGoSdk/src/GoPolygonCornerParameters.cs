@@ -47,6 +47,13 @@ namespace Valmerex.GoSdk
       // Unboxing gives a copy, and the typed overload then compares it.
       return Equals((GoPolygonCornerParameters)obj);
     }
+    /// <summary>
+    /// Compares the corner point and the native device index list handle.
+    /// </summary>
+    public bool Equals(GoPolygonCornerParameters other)
+    {
+      return Point.X == other.Point.X && Point.Y == other.Point.Y && deviceIdxs == other.deviceIdxs;
+    }
     /// <summary>Determines whether specified instances are equal.</summary>
     public static bool operator == (GoPolygonCornerParameters a, GoPolygonCornerParameters b) =>
       a.Equals(b);

@@ -55,6 +55,21 @@ namespace Valmerex.GoSdk
                 return false;
             return Equals((GoStates)obj);
         }
+        /// <summary>
+        /// Compares every field.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(GoStates other)
+        {
+            return SensorState.Equals(other.SensorState) && LoginType.Equals(other.LoginType)
+                && AlignmentReference.Equals(other.AlignmentReference) && AlignmentState.Equals(other.AlignmentState)
+                && RecordingEnabled == other.RecordingEnabled && PlaybackSource == other.PlaybackSource
+                && UptimeSec == other.UptimeSec && UptimeMicrosec == other.UptimeMicrosec
+                && PlaybackPos == other.PlaybackPos && PlaybackCount == other.PlaybackCount
+                && AutoStartEnabled == other.AutoStartEnabled && IsAccelerator == other.IsAccelerator
+                && Voltage == other.Voltage && CableLength == other.CableLength && QuickEditEnabled == other.QuickEditEnabled
+                && security == other.security && BrandingType == other.BrandingType;
+        }
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool operator ==(GoStates a, GoStates b) { return a.Equals(b); }
         [return: MarshalAs(UnmanagedType.U1)]

@@ -54,6 +54,14 @@ namespace Valmerex.GoSdk
       // overload.
       return Equals((GoToolDataOutputOption)obj);
     }
+    /// <summary>
+    /// Compares the name, the type, the data type and the counts.
+    /// </summary>
+    public bool Equals(GoToolDataOutputOption other)
+    {
+      return Name.ToString() == other.Name.ToString() && Type.ToString() == other.Type.ToString()
+          && DataType.Equals(other.DataType) && (ulong)MinCount == (ulong)other.MinCount && (ulong)MaxCount == (ulong)other.MaxCount;
+    }
     /// <summary>Determines whether specified instances are equal.</summary>
     public static bool operator == (GoToolDataOutputOption a, GoToolDataOutputOption b) =>
       a.Equals(b);

@@ -46,6 +46,13 @@ public partial struct GoDataStream
 		return Equals((Valmerex.GoSdk.GoDataStream)obj);
 	}
 
+	/// <summary>
+	/// Compares the step and the id.
+	/// </summary>
+	public bool Equals(GoDataStream other) {
+		return (Step.Equals(other.Step) && Id == other.Id);
+	}
+
 
 	public static bool operator ==(GoDataStream a, GoDataStream b) {
 		return (a.Equals(b));
@@ -91,6 +98,13 @@ public partial struct GoDataStreamId
 		if (!(obj is Valmerex.GoSdk.GoDataStreamId))
 			return false;
 		return Equals((Valmerex.GoSdk.GoDataStreamId)obj);
+	}
+
+	/// <summary>
+	/// Compares the step, the id and the source.
+	/// </summary>
+	public bool Equals(GoDataStreamId other) {
+		return (Step == other.Step && Id == other.Id && source == other.source);
 	}
 
 

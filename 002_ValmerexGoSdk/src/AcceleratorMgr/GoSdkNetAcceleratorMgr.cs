@@ -67,6 +67,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         }
         return this.Equals((GoAcceleratorMgrAccelUpdate)obj);
     }
+    /// <summary>
+    /// Compares the sensor id and the event.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrAccelUpdate other)
+    {
+        return SensorId == other.SensorId && AccelEvent.Equals(other.AccelEvent);
+    }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrAccelUpdate a , GoAcceleratorMgrAccelUpdate b)
     {
@@ -97,6 +105,15 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         }
         return this.Equals((GoAccelSensorPortAllocPorts)obj);
     }
+    /// <summary>
+    /// Compares the six ports.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAccelSensorPortAllocPorts other)
+    {
+        return ControlPort == other.ControlPort && UpgradePort == other.UpgradePort && HealthPort == other.HealthPort
+            && PrivateDataPort == other.PrivateDataPort && PublicDataPort == other.PublicDataPort && WebPort == other.WebPort;
+    }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAccelSensorPortAllocPorts a , GoAccelSensorPortAllocPorts b)
     {
@@ -123,6 +140,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         }
         return this.Equals((GoAcceleratorMgrSensorParam)obj);
     }
+    /// <summary>
+    /// Compares the ports and the platform address.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrSensorParam other)
+    {
+        return Ports.Equals(other.Ports) && PlatformIpAddress.Equals(other.PlatformIpAddress);
+    }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrSensorParam a , GoAcceleratorMgrSensorParam b)
     {
@@ -148,6 +173,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         	return false;
         }
         return this.Equals((GoAcceleratorMgrSensorBackup)obj);
+    }
+    /// <summary>
+    /// Compares the ports and the sensor address information.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrSensorBackup other)
+    {
+        return Ports.Equals(other.Ports) && SensorAddressInfo.Equals(other.SensorAddressInfo);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrSensorBackup a , GoAcceleratorMgrSensorBackup b)
@@ -176,6 +209,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         	return false;
         }
         return this.Equals((GoAcceleratorMgrSensorInfo)obj);
+    }
+    /// <summary>
+    /// Compares the sensor id, the status, the parameters and the backup.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrSensorInfo other)
+    {
+        return SensorId == other.SensorId && Status == other.Status && Param.Equals(other.Param) && Backup.Equals(other.Backup);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrSensorInfo a , GoAcceleratorMgrSensorInfo b)

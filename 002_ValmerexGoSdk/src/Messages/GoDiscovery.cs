@@ -40,6 +40,14 @@ namespace Valmerex.GoSdk.Messages
 			}
 			return this.Equals(other);
 		}
+		/// <summary>
+		/// Compares the name and the value.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool Equals(GoDiscoveryProperty other)
+		{
+			return Name.ToString() == other.Name.ToString() && Value.ToString() == other.Value.ToString();
+		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool operator ==(GoDiscoveryProperty a, GoDiscoveryProperty b)

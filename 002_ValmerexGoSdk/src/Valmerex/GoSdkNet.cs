@@ -164,6 +164,16 @@ public partial struct GoFeatureOption
         return Equals((GoFeatureOption) obj);
     }
 
+    /// <summary>
+    /// Compares the name, the counts, the data type and the type.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoFeatureOption other)
+    {
+        return Name.ToString() == other.Name.ToString() && (ulong)MinCount == (ulong)other.MinCount && (ulong)MaxCount == (ulong)other.MaxCount
+            && DataType.Equals(other.DataType) && Type.ToString() == other.Type.ToString();
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator == (GoFeatureOption a, GoFeatureOption b) { return a.Equals(b); }
 
@@ -206,6 +216,15 @@ public partial struct GoMeasurementOption
         // Unboxes and calls the Equals(GoMeasurementOption) overload from the partial declaration;
         // null or any other type returns false first.
         return Equals((GoMeasurementOption) obj);
+    }
+
+    /// <summary>
+    /// Compares the name and the counts.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoMeasurementOption other)
+    {
+        return Name.ToString() == other.Name.ToString() && (ulong)MinCount == (ulong)other.MinCount && (ulong)MaxCount == (ulong)other.MaxCount;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
