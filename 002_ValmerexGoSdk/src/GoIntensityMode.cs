@@ -146,13 +146,13 @@ namespace Valmerex.GoSdk
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        internal static IntPtr xxGoIntensityMode_type;
-    }
+	unsafe partial class Module1
+	{
+		internal static IntPtr xxGoIntensityMode_type;
+	}
 }

@@ -90,18 +90,18 @@ namespace Valmerex.GoSdk
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRecordingFilter_AnyData(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRecordingFilter_AnyMeasurement(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoRecordingFilter_ConditionCombineType(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRecordingFilter_Measurement(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoRecordingFilter_SetConditionCombineType(IntPtr self, int value);
-        internal static unsafe void** __imp_xxGoRecordingFilter_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRecordingFilter_AnyData(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRecordingFilter_AnyMeasurement(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoRecordingFilter_ConditionCombineType(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoRecordingFilter_Measurement(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoRecordingFilter_SetConditionCombineType(IntPtr self, int value);
+		internal static unsafe void** __imp_xxGoRecordingFilter_type = (void**)-1;
+	}
 }

@@ -44,14 +44,14 @@ namespace Valmerex.GoSdk
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoReplay_RecordingFilter(IntPtr self);
-        internal static unsafe void** __imp_xxGoReplay_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoReplay_RecordingFilter(IntPtr self);
+		internal static unsafe void** __imp_xxGoReplay_type = (void**)-1;
+	}
 }

@@ -84,14 +84,14 @@ namespace Valmerex.GoSdk
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        internal static unsafe void** __imp_xxGoDeviceState_type = (void**)-1;
-        internal static unsafe void** __imp_xxGoUser_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		internal static unsafe void** __imp_xxGoDeviceState_type = (void**)-1;
+		internal static unsafe void** __imp_xxGoUser_type = (void**)-1;
+	}
 }

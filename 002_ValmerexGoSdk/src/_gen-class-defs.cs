@@ -233,15 +233,15 @@ public struct GoToolType
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        internal static unsafe void** xxGoDataStream_type = (void**)-1;
-        internal static unsafe void** xxGoDataStreamId_type = (void**)-1;
-        internal static unsafe void** xxGoToolType_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		internal static unsafe void** xxGoDataStream_type = (void**)-1;
+		internal static unsafe void** xxGoDataStreamId_type = (void**)-1;
+		internal static unsafe void** xxGoToolType_type = (void**)-1;
+	}
 }

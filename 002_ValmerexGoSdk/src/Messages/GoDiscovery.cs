@@ -156,20 +156,20 @@ namespace Valmerex.GoSdk.Messages
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDiscoveryExtInfo_Id(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoDiscoveryExtInfo_OpMode(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern global::GoDiscoveryProperty* GoDiscoveryExtInfo_PropertyAt(IntPtr self, ulong value);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDiscoveryExtInfo_PropertyCount(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDiscoveryExtInfo_UpTime(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDiscoveryExtInfo_Version(IntPtr self);
-        internal static unsafe void** __imp_xxGoDiscoveryExtInfo_type = (void**)-1;
-        internal static unsafe void** __imp_xxGoDiscoveryProperty_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDiscoveryExtInfo_Id(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoDiscoveryExtInfo_OpMode(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern global::GoDiscoveryProperty* GoDiscoveryExtInfo_PropertyAt(IntPtr self, ulong value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDiscoveryExtInfo_PropertyCount(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDiscoveryExtInfo_UpTime(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDiscoveryExtInfo_Version(IntPtr self);
+		internal static unsafe void** __imp_xxGoDiscoveryExtInfo_type = (void**)-1;
+		internal static unsafe void** __imp_xxGoDiscoveryProperty_type = (void**)-1;
+	}
 }

@@ -104,16 +104,16 @@ namespace Valmerex.GoSdk.Tools
 
 namespace Valmerex.GoSdk.Tools
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class GoExtParams
-    {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtParams_FindParameterById(IntPtr self, sbyte* value);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtParams_ParameterAt(IntPtr self, ulong value);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoExtParams_ParameterCount(IntPtr self);
-        internal static unsafe Zen.KPointer xxGoExtParams_type = new Zen.KPointer((void*)Module1.Export("xxGoExtParams_type"));
-    }
+	unsafe partial class GoExtParams
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtParams_FindParameterById(IntPtr self, sbyte* value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoExtParams_ParameterAt(IntPtr self, ulong value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoExtParams_ParameterCount(IntPtr self);
+		internal static unsafe Zen.KPointer xxGoExtParams_type = new Zen.KPointer((void*)Module1.Export("xxGoExtParams_type"));
+	}
 }

@@ -62,15 +62,15 @@ namespace Valmerex.GoSdk.Tools
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileDimHeight_AbsoluteEnabled(IntPtr self);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileDimHeight_EnableAbsolute(IntPtr self, int value);
-        internal static unsafe void** __imp_xxGoProfileDimHeight_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileDimHeight_AbsoluteEnabled(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileDimHeight_EnableAbsolute(IntPtr self, int value);
+		internal static unsafe void** __imp_xxGoProfileDimHeight_type = (void**)-1;
+	}
 }

@@ -58,15 +58,15 @@ namespace Valmerex.GoSdk.Tools
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileIntersectAngle_EnableRange0to180(IntPtr self, int value);
-        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileIntersectAngle_Range0to180Enabled(IntPtr self);
-        internal static unsafe void** __imp_xxGoProfileIntersectAngle_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileIntersectAngle_EnableRange0to180(IntPtr self, int value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileIntersectAngle_Range0to180Enabled(IntPtr self);
+		internal static unsafe void** __imp_xxGoProfileIntersectAngle_type = (void**)-1;
+	}
 }

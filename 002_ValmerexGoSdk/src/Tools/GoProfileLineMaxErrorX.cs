@@ -37,13 +37,13 @@ namespace Valmerex.GoSdk.Tools
 
 namespace Valmerex.GoSdk
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using Valmerex.Zen;
-    using Valmerex.Zen.Utils.Internal;
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
 
-    unsafe partial class Module1
-    {
-        internal static unsafe void** __imp_xxGoProfileLineMaxErrorX_type = (void**)-1;
-    }
+	unsafe partial class Module1
+	{
+		internal static unsafe void** __imp_xxGoProfileLineMaxErrorX_type = (void**)-1;
+	}
 }
