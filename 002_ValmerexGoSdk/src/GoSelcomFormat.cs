@@ -14,9 +14,9 @@ public struct GoSelcomFormat
 
     public static Zen.KType KTypeId { get { unsafe { return new Zen.KType(new IntPtr(*(long*)Module1.__imp_xxGoSelcomFormat_type)); }} }
 
-    public const int Slp = 0;
+    public const int Standard = 0;
 
-    public const int SlpX = 1;
+    public const int Extended = 1;
 
     private int ev;
 
