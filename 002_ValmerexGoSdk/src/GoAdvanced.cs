@@ -2,7 +2,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using System;
 using System.Runtime.InteropServices;
-using Valmerex.Zen.Attributes;
 
 #region WARNING: Generated code. Do not modify.
 namespace Valmerex.GoSdk
@@ -35,7 +34,7 @@ namespace Valmerex.GoSdk
         unsafe {
           // The native type descriptor is exported as data, not as a function, so its address is
           // taken and wrapped; each access builds a new KType around the same pointer.
-          IntPtr kType = new IntPtr(NativeMethods.__imp_xxGoAdvanced_type);
+          IntPtr kType = new IntPtr(Module1.__imp_xxGoAdvanced_type);
           return new KType(kType);
         }
       }
@@ -73,7 +72,7 @@ namespace Valmerex.GoSdk
           int __result;
           // The native getter returns a raw int, which is wrapped as GoAdvancedType without a
           // range check, so an unlisted native value still comes through as a GoAdvancedType.
-          __result = NativeMethods.GoAdvanced_Type(Handle);
+          __result = Module1.GoAdvanced_Type(Handle);
           __result0 = new GoAdvancedType(__result);
           GoAdvancedType r = __result0;
           // KeepAlive comes after the native call so the garbage collector cannot reclaim this
@@ -90,7 +89,7 @@ namespace Valmerex.GoSdk
             // value is a valid type.
             int value_ = value.Value;
 
-        int __result = NativeMethods.GoAdvanced_SetType(Handle, value_);
+        int __result = Module1.GoAdvanced_SetType(Handle, value_);
             // Check turns a nonzero-failure status from the native setter into a managed
             // exception, so a rejected value never fails silently.
             KInternalUtils.Check(__result);
@@ -113,7 +112,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsTypeUsed(Handle);
+          __result = Module1.GoAdvanced_IsTypeUsed(Handle);
           // ToBool turns the raw byte into bool; any nonzero byte reading as true is the usual C
           // convention.
           __result0 = KInternalUtils.ToBool(__result);
@@ -136,7 +135,7 @@ namespace Valmerex.GoSdk
         {
           GoAdvancedType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_TypeSystemValue(Handle);
+          __result = Module1.GoAdvanced_TypeSystemValue(Handle);
           __result0 = new GoAdvancedType(__result);
           GoAdvancedType r = __result0;
           GC.KeepAlive(this);
@@ -160,7 +159,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThreshold(Handle);
+          __result = Module1.GoAdvanced_SpotThreshold(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -172,7 +171,7 @@ namespace Valmerex.GoSdk
 
         // The uint is passed as is; range against SpotThresholdLimitMin/LimitMax is enforced only
         // by the native setter, whose failure status Check raises.
-        int __result = NativeMethods.GoAdvanced_SetSpotThreshold(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotThreshold(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -190,7 +189,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThresholdLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotThresholdLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -208,7 +207,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThresholdLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotThresholdLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -229,7 +228,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotThresholdUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotThresholdUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -248,7 +247,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotThresholdSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotThresholdSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -270,7 +269,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMax(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -282,7 +281,7 @@ namespace Valmerex.GoSdk
 
         // Like SpotThreshold, range checking against SpotWidthMaxLimitMin/LimitMax happens
         // natively and surfaces through Check.
-        int __result = NativeMethods.GoAdvanced_SetSpotWidthMax(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotWidthMax(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -296,7 +295,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMaxLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMaxLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -311,7 +310,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMaxLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMaxLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -328,7 +327,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotWidthMaxUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotWidthMaxUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -344,7 +343,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotWidthMaxSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotWidthMaxSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -364,7 +363,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_SpotSelectionTypeOptionCount(Handle);
+          __result = Module1.GoAdvanced_SpotSelectionTypeOptionCount(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -385,7 +384,7 @@ namespace Valmerex.GoSdk
         int __result;
         // A negative index cast to ulong becomes a very large value, e.g. -1 becomes
         // 18446744073709551615, so callers should keep index in 0..SpotSelectionTypeOptionCount-1.
-        __result = NativeMethods.GoAdvanced_SpotSelectionTypeOptionAt(Handle, (ulong)index);
+        __result = Module1.GoAdvanced_SpotSelectionTypeOptionAt(Handle, (ulong)index);
         // The returned int is wrapped without checking it against the option list.
         __result0 = new GoSpotSelectionType(__result);
         GoSpotSelectionType r = __result0;
@@ -410,7 +409,7 @@ namespace Valmerex.GoSdk
         {
           GoSpotSelectionType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotSelectionType(Handle);
+          __result = Module1.GoAdvanced_SpotSelectionType(Handle);
           __result0 = new GoSpotSelectionType(__result);
           GoSpotSelectionType r = __result0;
           GC.KeepAlive(this);
@@ -425,7 +424,7 @@ namespace Valmerex.GoSdk
 
         // Whether the value is among the listed options is left to the native setter; a rejection
         // raises through Check.
-        int __result = NativeMethods.GoAdvanced_SetSpotSelectionType(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSpotSelectionType(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -442,7 +441,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotSelectionTypeUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotSelectionTypeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -462,7 +461,7 @@ namespace Valmerex.GoSdk
         {
           GoSpotSelectionType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotSelectionTypeSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotSelectionTypeSystemValue(Handle);
           __result0 = new GoSpotSelectionType(__result);
           GoSpotSelectionType r = __result0;
           GC.KeepAlive(this);
@@ -487,7 +486,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotContinuityMinimumSegmentSize(Handle);
+          __result = Module1.GoAdvanced_SpotContinuityMinimumSegmentSize(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -499,7 +498,7 @@ namespace Valmerex.GoSdk
 
         // No limits or Used flag are exposed for this setting, so the native setter's status is
         // the only range check.
-        int __result = NativeMethods.GoAdvanced_SetSpotContinuityMinimumSegmentSize(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotContinuityMinimumSegmentSize(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -520,7 +519,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotContinuitySearchWindowX(Handle);
+          __result = Module1.GoAdvanced_SpotContinuitySearchWindowX(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -532,7 +531,7 @@ namespace Valmerex.GoSdk
 
         // As with the minimum segment size, validity of the search window width is decided only
         // natively.
-        int __result = NativeMethods.GoAdvanced_SetSpotContinuitySearchWindowX(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotContinuitySearchWindowX(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -553,7 +552,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotContinuitySearchWindowY(Handle);
+          __result = Module1.GoAdvanced_SpotContinuitySearchWindowY(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -565,7 +564,7 @@ namespace Valmerex.GoSdk
 
         // Same pattern for the vertical search window; each axis is set through its own native
         // call.
-        int __result = NativeMethods.GoAdvanced_SetSpotContinuitySearchWindowY(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotContinuitySearchWindowY(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -586,7 +585,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidth(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidth(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -598,7 +597,7 @@ namespace Valmerex.GoSdk
 
         // Range is bounded by SpotTranslucentOpaqueWidthLimitMin/LimitMax and enforced by the
         // native setter.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentOpaqueWidth(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentOpaqueWidth(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -612,7 +611,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidthSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -627,7 +626,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidthLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -642,7 +641,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentOpaqueWidthLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentOpaqueWidthLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -659,7 +658,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentOpaqueWidthUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentOpaqueWidthUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -682,7 +681,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidth(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidth(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -694,7 +693,7 @@ namespace Valmerex.GoSdk
 
         // Bounded by SpotTranslucentTranslucentWidthLimitMin/LimitMax natively; a failure status
         // throws through Check.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentTranslucentWidth(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentTranslucentWidth(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -708,7 +707,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidthSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -723,7 +722,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidthLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -738,7 +737,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentTranslucentWidthLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentTranslucentWidthLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -755,7 +754,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentTranslucentWidthUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentTranslucentWidthUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -778,7 +777,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLength(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLength(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -789,7 +788,7 @@ namespace Valmerex.GoSdk
       {
 
         // Bounded by SpotTranslucentMinimumLengthLimitMin/LimitMax natively.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentMinimumLength(Handle, value);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentMinimumLength(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -803,7 +802,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLengthSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -818,7 +817,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthLimitMin(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLengthLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -833,7 +832,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentMinimumLengthLimitMax(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentMinimumLengthLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -850,7 +849,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentMinimumLengthUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentMinimumLengthUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -867,7 +866,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeOptionCount(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentThreadingModeOptionCount(Handle);
           // Same ulong-to-long cast as the other option counts; a realistic count is unaffected.
           __result0 = (long) __result;
           long r = __result0;
@@ -889,7 +888,7 @@ namespace Valmerex.GoSdk
         int __result;
         // The long index is cast to ulong, so a negative index turns into a huge one; keep it
         // below SpotTranslucentThreadingModeOptionCount.
-        __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeOptionAt(Handle, (ulong)index);
+        __result = Module1.GoAdvanced_SpotTranslucentThreadingModeOptionAt(Handle, (ulong)index);
         __result0 = new GoTranslucentThreadingMode(__result);
         GoTranslucentThreadingMode r = __result0;
         GC.KeepAlive(this);
@@ -913,7 +912,7 @@ namespace Valmerex.GoSdk
         {
           GoTranslucentThreadingMode __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingMode(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentThreadingMode(Handle);
           __result0 = new GoTranslucentThreadingMode(__result);
           GoTranslucentThreadingMode r = __result0;
           GC.KeepAlive(this);
@@ -927,7 +926,7 @@ namespace Valmerex.GoSdk
             int value_ = value.Value;
 
         // Option membership is checked only by the native setter.
-        int __result = NativeMethods.GoAdvanced_SetSpotTranslucentThreadingMode(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSpotTranslucentThreadingMode(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -943,7 +942,7 @@ namespace Valmerex.GoSdk
         {
           GoTranslucentThreadingMode __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SpotTranslucentThreadingModeSystemValue(Handle);
+          __result = Module1.GoAdvanced_SpotTranslucentThreadingModeSystemValue(Handle);
           __result0 = new GoTranslucentThreadingMode(__result);
           GoTranslucentThreadingMode r = __result0;
           GC.KeepAlive(this);
@@ -961,7 +960,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSpotTranslucentThreadingModeUsed(Handle);
+          __result = Module1.GoAdvanced_IsSpotTranslucentThreadingModeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -984,7 +983,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalog(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalog(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -996,7 +995,7 @@ namespace Valmerex.GoSdk
 
         // Gain is a double passed through as is; NaN or out-of-range values are left to the native
         // setter and CameraGainAnalogLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetCameraGainAnalog(Handle, value);
+        int __result = Module1.GoAdvanced_SetCameraGainAnalog(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1010,7 +1009,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalogLimitMin(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalogLimitMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1025,7 +1024,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalogLimitMax(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalogLimitMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1042,7 +1041,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsCameraGainAnalogUsed(Handle);
+          __result = Module1.GoAdvanced_IsCameraGainAnalogUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1058,7 +1057,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainAnalogSystemValue(Handle);
+          __result = Module1.GoAdvanced_CameraGainAnalogSystemValue(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1080,7 +1079,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigital(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigital(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1091,7 +1090,7 @@ namespace Valmerex.GoSdk
       {
 
         // Digital gain is set separately from analog gain, each with its own limits and Used flag.
-        int __result = NativeMethods.GoAdvanced_SetCameraGainDigital(Handle, value);
+        int __result = Module1.GoAdvanced_SetCameraGainDigital(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1105,7 +1104,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigitalLimitMin(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigitalLimitMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1120,7 +1119,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigitalLimitMax(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigitalLimitMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1137,7 +1136,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsCameraGainDigitalUsed(Handle);
+          __result = Module1.GoAdvanced_IsCameraGainDigitalUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1153,7 +1152,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_CameraGainDigitalSystemValue(Handle);
+          __result = Module1.GoAdvanced_CameraGainDigitalSystemValue(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1175,7 +1174,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivity(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivity(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1186,7 +1185,7 @@ namespace Valmerex.GoSdk
       {
 
         // Checked natively against DynamicSensitivityLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetDynamicSensitivity(Handle, value);
+        int __result = Module1.GoAdvanced_SetDynamicSensitivity(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1200,7 +1199,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivityLimitMin(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivityLimitMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1215,7 +1214,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivityLimitMax(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivityLimitMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1232,7 +1231,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsDynamicSensitivityUsed(Handle);
+          __result = Module1.GoAdvanced_IsDynamicSensitivityUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1248,7 +1247,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_DynamicSensitivitySystemValue(Handle);
+          __result = Module1.GoAdvanced_DynamicSensitivitySystemValue(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1270,7 +1269,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThreshold(Handle);
+          __result = Module1.GoAdvanced_DynamicThreshold(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1281,7 +1280,7 @@ namespace Valmerex.GoSdk
       {
 
         // Checked natively against DynamicThresholdLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetDynamicThreshold(Handle, value);
+        int __result = Module1.GoAdvanced_SetDynamicThreshold(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1295,7 +1294,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThresholdLimitMin(Handle);
+          __result = Module1.GoAdvanced_DynamicThresholdLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1310,7 +1309,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThresholdLimitMax(Handle);
+          __result = Module1.GoAdvanced_DynamicThresholdLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1327,7 +1326,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsDynamicThresholdUsed(Handle);
+          __result = Module1.GoAdvanced_IsDynamicThresholdUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1343,7 +1342,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_DynamicThresholdSystemValue(Handle);
+          __result = Module1.GoAdvanced_DynamicThresholdSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1367,7 +1366,7 @@ namespace Valmerex.GoSdk
         {
           GoGammaType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_GammaType(Handle);
+          __result = Module1.GoAdvanced_GammaType(Handle);
           __result0 = new GoGammaType(__result);
           GoGammaType r = __result0;
           GC.KeepAlive(this);
@@ -1381,7 +1380,7 @@ namespace Valmerex.GoSdk
             int value_ = value.Value;
 
         // The wrapped int is sent unvalidated; the native side accepts or rejects it.
-        int __result = NativeMethods.GoAdvanced_SetGammaType(Handle, value_);
+        int __result = Module1.GoAdvanced_SetGammaType(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -1398,7 +1397,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsGammaTypeUsed(Handle);
+          __result = Module1.GoAdvanced_IsGammaTypeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1415,7 +1414,7 @@ namespace Valmerex.GoSdk
         {
           GoGammaType __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_GammaTypeSystemValue(Handle);
+          __result = Module1.GoAdvanced_GammaTypeSystemValue(Handle);
           __result0 = new GoGammaType(__result);
           GoGammaType r = __result0;
           GC.KeepAlive(this);
@@ -1441,7 +1440,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_SensitivityCompensationEnabled(Handle);
+          __result = Module1.GoAdvanced_SensitivityCompensationEnabled(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1457,7 +1456,7 @@ namespace Valmerex.GoSdk
 
         // The bool is turned into an explicit 1 or 0 byte, since the native setter takes a byte,
         // not a managed bool.
-        int __result = NativeMethods.GoAdvanced_EnableSensitivityCompensation(Handle, value ? (byte)1 : (byte)0);
+        int __result = Module1.GoAdvanced_EnableSensitivityCompensation(Handle, value ? (byte)1 : (byte)0);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1473,7 +1472,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSensitivityCompensationEnabledUsed(Handle);
+          __result = Module1.GoAdvanced_IsSensitivityCompensationEnabledUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1494,7 +1493,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_SensitivityCompensationEnabledSystemValue(Handle);
+          __result = Module1.GoAdvanced_SensitivityCompensationEnabledSystemValue(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1519,7 +1518,7 @@ namespace Valmerex.GoSdk
         {
           GoSurfaceEncoding __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SurfaceEncoding(Handle);
+          __result = Module1.GoAdvanced_SurfaceEncoding(Handle);
           __result0 = new GoSurfaceEncoding(__result);
           GoSurfaceEncoding r = __result0;
           GC.KeepAlive(this);
@@ -1534,7 +1533,7 @@ namespace Valmerex.GoSdk
 
         // The encoding is passed as its raw int; any setting it disables shows up through the
         // related IsXxxUsed flags only if the native side reports it.
-        int __result = NativeMethods.GoAdvanced_SetSurfaceEncoding(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSurfaceEncoding(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -1551,7 +1550,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsSurfaceEncodingUsed(Handle);
+          __result = Module1.GoAdvanced_IsSurfaceEncodingUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1568,7 +1567,7 @@ namespace Valmerex.GoSdk
         {
           GoSurfaceEncoding __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SurfaceEncodingSystemValue(Handle);
+          __result = Module1.GoAdvanced_SurfaceEncodingSystemValue(Handle);
           __result0 = new GoSurfaceEncoding(__result);
           GoSurfaceEncoding r = __result0;
           GC.KeepAlive(this);
@@ -1593,7 +1592,7 @@ namespace Valmerex.GoSdk
         {
           GoSurfacePhaseFilter __result0;
           int __result;
-          __result = NativeMethods.GoAdvanced_SurfacePhaseFilter(Handle);
+          __result = Module1.GoAdvanced_SurfacePhaseFilter(Handle);
           __result0 = new GoSurfacePhaseFilter(__result);
           GoSurfacePhaseFilter r = __result0;
           GC.KeepAlive(this);
@@ -1608,7 +1607,7 @@ namespace Valmerex.GoSdk
 
         // This setting has no Used flag, limits or system value here; only the native setter
         // status reports a bad value.
-        int __result = NativeMethods.GoAdvanced_SetSurfacePhaseFilter(Handle, value_);
+        int __result = Module1.GoAdvanced_SetSurfacePhaseFilter(Handle, value_);
             KInternalUtils.Check(__result);
         }
 
@@ -1630,7 +1629,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThreshold(Handle);
+          __result = Module1.GoAdvanced_ContrastThreshold(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1641,7 +1640,7 @@ namespace Valmerex.GoSdk
       {
 
         // Checked natively against ContrastThresholdLimitMin/LimitMax.
-        int __result = NativeMethods.GoAdvanced_SetContrastThreshold(Handle, value);
+        int __result = Module1.GoAdvanced_SetContrastThreshold(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1655,7 +1654,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThresholdLimitMin(Handle);
+          __result = Module1.GoAdvanced_ContrastThresholdLimitMin(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1670,7 +1669,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThresholdLimitMax(Handle);
+          __result = Module1.GoAdvanced_ContrastThresholdLimitMax(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1687,7 +1686,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsContrastThresholdUsed(Handle);
+          __result = Module1.GoAdvanced_IsContrastThresholdUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1703,7 +1702,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           uint __result;
-          __result = NativeMethods.GoAdvanced_ContrastThresholdSystemValue(Handle);
+          __result = Module1.GoAdvanced_ContrastThresholdSystemValue(Handle);
           uint r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1725,7 +1724,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           int __result;
-          __result = NativeMethods.GoAdvanced_HdrMode(Handle);
+          __result = Module1.GoAdvanced_HdrMode(Handle);
           int r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1737,7 +1736,7 @@ namespace Valmerex.GoSdk
 
         // HdrMode is a plain int, not a wrapped enum; valid values are not listed by a typed
         // option accessor, only counted by HdrModeOptionCount.
-        int __result = NativeMethods.GoAdvanced_SetHdrMode(Handle, value);
+        int __result = Module1.GoAdvanced_SetHdrMode(Handle, value);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1753,7 +1752,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsHdrModeUsed(Handle);
+          __result = Module1.GoAdvanced_IsHdrModeUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1770,7 +1769,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrModeOptionCount(Handle);
+          __result = Module1.GoAdvanced_HdrModeOptionCount(Handle);
           // Same ulong-to-long cast as the other counts.
           __result0 = (long) __result;
           long r = __result0;
@@ -1790,7 +1789,7 @@ namespace Valmerex.GoSdk
         double __result;
         // The native getter returns only a double and no status, so an index at or beyond
         // HdrParameterCount cannot be told apart from a real value here.
-        __result = NativeMethods.GoAdvanced_HdrParameters(Handle, index);
+        __result = Module1.GoAdvanced_HdrParameters(Handle, index);
         double r = __result;
         GC.KeepAlive(this);
         return r;
@@ -1807,7 +1806,7 @@ namespace Valmerex.GoSdk
 
         // Each element is written separately by index; values are bounded natively by
         // HdrParametersValueMin/ValueMax.
-        int __result = NativeMethods.GoAdvanced_SetHdrParameters(Handle, index, hdrParameter);
+        int __result = Module1.GoAdvanced_SetHdrParameters(Handle, index, hdrParameter);
         // Unlike the property setters, no KeepAlive follows this call, so the object is not held
         // alive explicitly past the native call.
         KInternalUtils.Check(__result);
@@ -1824,7 +1823,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IsHdrParametersUsed(Handle);
+          __result = Module1.GoAdvanced_IsHdrParametersUsed(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1845,7 +1844,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersCount(Handle);
+          __result = Module1.GoAdvanced_HdrParametersCount(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -1865,7 +1864,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersCountMin(Handle);
+          __result = Module1.GoAdvanced_HdrParametersCountMin(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -1885,7 +1884,7 @@ namespace Valmerex.GoSdk
         {
           long __result0;
           ulong __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersCountMax(Handle);
+          __result = Module1.GoAdvanced_HdrParametersCountMax(Handle);
           __result0 = (long) __result;
           long r = __result0;
           GC.KeepAlive(this);
@@ -1904,7 +1903,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersValueMin(Handle);
+          __result = Module1.GoAdvanced_HdrParametersValueMin(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1922,7 +1921,7 @@ namespace Valmerex.GoSdk
         unsafe
         {
           double __result;
-          __result = NativeMethods.GoAdvanced_HdrParametersValueMax(Handle);
+          __result = Module1.GoAdvanced_HdrParametersValueMax(Handle);
           double r = __result;
           GC.KeepAlive(this);
           return r;
@@ -1946,7 +1945,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IntensityCompatibilityMode(Handle);
+          __result = Module1.GoAdvanced_IntensityCompatibilityMode(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1959,7 +1958,7 @@ namespace Valmerex.GoSdk
       {
 
         // Sent as an explicit 1 or 0 byte like the other boolean setters.
-        int __result = NativeMethods.GoAdvanced_SetIntensityCompatibilityMode(Handle, value ? (byte)1 : (byte)0);
+        int __result = Module1.GoAdvanced_SetIntensityCompatibilityMode(Handle, value ? (byte)1 : (byte)0);
         KInternalUtils.Check(__result);
 
         GC.KeepAlive(this);
@@ -1979,7 +1978,7 @@ namespace Valmerex.GoSdk
         {
           bool __result0;
           byte __result;
-          __result = NativeMethods.GoAdvanced_IntensityCompatibilityModeEnabled(Handle);
+          __result = Module1.GoAdvanced_IntensityCompatibilityModeEnabled(Handle);
           __result0 = KInternalUtils.ToBool(__result);
           bool r = __result0;
           GC.KeepAlive(this);
@@ -1991,3 +1990,127 @@ namespace Valmerex.GoSdk
 }
 
 #endregion
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainAnalog(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainAnalogLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainAnalogLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainAnalogSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainDigital(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainDigitalLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainDigitalLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_CameraGainDigitalSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_ContrastThreshold(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_ContrastThresholdLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_ContrastThresholdLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_ContrastThresholdSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_DynamicSensitivity(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_DynamicSensitivityLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_DynamicSensitivityLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_DynamicSensitivitySystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_DynamicThreshold(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_DynamicThresholdLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_DynamicThresholdLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_DynamicThresholdSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_EnableSensitivityCompensation(IntPtr self, byte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_GammaType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_GammaTypeSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_HdrMode(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAdvanced_HdrModeOptionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_HdrParameters(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAdvanced_HdrParametersCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAdvanced_HdrParametersCountMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAdvanced_HdrParametersCountMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_HdrParametersValueMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoAdvanced_HdrParametersValueMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IntensityCompatibilityMode(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IntensityCompatibilityModeEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsCameraGainAnalogUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsCameraGainDigitalUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsContrastThresholdUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsDynamicSensitivityUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsDynamicThresholdUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsGammaTypeUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsHdrModeUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsHdrParametersUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSensitivityCompensationEnabledUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotSelectionTypeUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotThresholdUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotTranslucentMinimumLengthUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotTranslucentOpaqueWidthUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotTranslucentThreadingModeUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotTranslucentTranslucentWidthUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSpotWidthMaxUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsSurfaceEncodingUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_IsTypeUsed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_SensitivityCompensationEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAdvanced_SensitivityCompensationEnabledSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetCameraGainAnalog(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetCameraGainDigital(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetContrastThreshold(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetDynamicSensitivity(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetDynamicThreshold(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetGammaType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetHdrMode(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetHdrParameters(IntPtr self, uint arg1, double arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetIntensityCompatibilityMode(IntPtr self, byte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotContinuityMinimumSegmentSize(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotContinuitySearchWindowX(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotContinuitySearchWindowY(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotSelectionType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotThreshold(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotTranslucentMinimumLength(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotTranslucentOpaqueWidth(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotTranslucentThreadingMode(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotTranslucentTranslucentWidth(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSpotWidthMax(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSurfaceEncoding(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetSurfacePhaseFilter(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SetType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotContinuityMinimumSegmentSize(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotContinuitySearchWindowX(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotContinuitySearchWindowY(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SpotSelectionType(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SpotSelectionTypeOptionAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAdvanced_SpotSelectionTypeOptionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SpotSelectionTypeSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotThreshold(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotThresholdLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotThresholdLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotThresholdSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentMinimumLength(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentMinimumLengthLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentMinimumLengthLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentMinimumLengthSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentOpaqueWidth(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentOpaqueWidthLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentOpaqueWidthLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentOpaqueWidthSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SpotTranslucentThreadingMode(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SpotTranslucentThreadingModeOptionAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAdvanced_SpotTranslucentThreadingModeOptionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SpotTranslucentThreadingModeSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentTranslucentWidth(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentTranslucentWidthLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentTranslucentWidthLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotTranslucentTranslucentWidthSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotWidthMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotWidthMaxLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotWidthMaxLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoAdvanced_SpotWidthMaxSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SurfaceEncoding(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SurfaceEncodingSystemValue(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_SurfacePhaseFilter(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_Type(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAdvanced_TypeSystemValue(IntPtr self);
+        internal static unsafe void** __imp_xxGoAdvanced_type = (void**)-1;
+    }
+}

@@ -22,7 +22,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoBrandingType"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoBrandingType_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoBrandingType_type));
 
     /// <summary>Gets or sets a value indicating whether the branding type is EVDARIA, unbranded, or custom.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }
@@ -55,4 +55,17 @@ namespace Valmerex.GoSdk
     /// <summary>Branded with a custom corporate identity.</summary>
     public const int Custom = 2;
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoBrandingType_type = (void**)-1;
+    }
 }

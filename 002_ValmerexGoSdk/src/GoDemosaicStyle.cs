@@ -24,7 +24,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoDemosaicStyle"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoDemosaicStyle_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoDemosaicStyle_type));
 
     /// <summary>Gets or sets a value indicating whether the specified texture components are red or blue.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }
@@ -57,4 +57,17 @@ namespace Valmerex.GoSdk
     /// <summary>Uses gradient of adjoining pixels.</summary>
     public const int Gradient = 2;
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoDemosaicStyle_type = (void**)-1;
+    }
 }

@@ -23,7 +23,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoExtParamType"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoExtParamType_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoExtParamType_type));
 
     /// <summary>Gets or sets a value indicating the parameter name.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }
@@ -74,4 +74,17 @@ namespace Valmerex.GoSdk
     /// <summary>Point set region parameter type.</summary>
     public const int EXT_PARAM_TYPE_POINT_SET_REGION = 10;
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoExtParamType_type = (void**)-1;
+    }
 }

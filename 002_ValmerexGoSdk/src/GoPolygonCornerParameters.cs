@@ -27,7 +27,7 @@ namespace Valmerex.GoSdk
     }
 
     /// <summary>Runtime type handle for <see cref="GoPolygonCornerParameters"/>.</summary>
-    public unsafe static KType KTypeId { get { return new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoPolygonCornerParameters_type)); } }
+    public unsafe static KType KTypeId { get { return new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoPolygonCornerParameters_type)); } }
     /// <summary>Corner point (x,z).</summary>
     [FieldOffset(0)]
     public KPoint64f Point;
@@ -47,6 +47,13 @@ namespace Valmerex.GoSdk
       // Unboxing gives a copy, and the typed overload then compares it.
       return Equals((GoPolygonCornerParameters)obj);
     }
+    /// <summary>
+    /// Compares the corner point and the native device index list handle.
+    /// </summary>
+    public bool Equals(GoPolygonCornerParameters other)
+    {
+      return Point.X == other.Point.X && Point.Y == other.Point.Y && deviceIdxs == other.deviceIdxs;
+    }
     /// <summary>Determines whether specified instances are equal.</summary>
     public static bool operator == (GoPolygonCornerParameters a, GoPolygonCornerParameters b) =>
       a.Equals(b);
@@ -56,4 +63,17 @@ namespace Valmerex.GoSdk
     /// <summary>Unselected device indices.</summary>
     public KArrayList DeviceIdxs { get { KInternalUtils.AdjustRef(deviceIdxs, 1, null); return KInternalUtils.ToObject<KArrayList>(deviceIdxs); } set { deviceIdxs = KInternalUtils.ToHandle(value); } }
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoPolygonCornerParameters_type = (void**)-1;
+    }
 }

@@ -1,7 +1,6 @@
 using System;
 
 using Valmerex.Zen;
-using Valmerex.Zen.Internal;
 using Valmerex.Zen.Utils.Internal;
 
 #if KZEN
@@ -84,5 +83,26 @@ namespace Valmerex.GoSdk
             KInternalUtils.Check(GoSections_RemoveSection(Handle, unchecked((ulong)(index)))); GC.KeepAlive(this);
         }
 
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoSections
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSections_Clear(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSections_RemoveSection(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoSections_SectionAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoSections_SectionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoSections_XLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoSections_XLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoSections_YLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoSections_YLimitMin(IntPtr self);
+        internal static unsafe void** __imp_xxGoSections_type = (void**)Module1.Export("xxGoSections_type");
     }
 }

@@ -23,7 +23,7 @@ namespace Valmerex.GoSdk
     private int internalValue;
 
     /// <summary>Runtime type handle for <see cref="GoSensorAccelState"/>.</summary>
-    public unsafe static KType KTypeId => new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoSensorAccelState_type));
+    public unsafe static KType KTypeId => new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoSensorAccelState_type));
 
     /// <summary>Gets or sets a value indicating whether the hardware accelerator is available, unavailable, or inuse.</summary>
     public int Value { get { return internalValue; } set { internalValue = value; } }
@@ -60,4 +60,17 @@ namespace Valmerex.GoSdk
     /// <summary>Hardware accelerator is unavailable for use due to incompatible firmware.</summary>
     public const int STATE_FW_MISMATCH = 4;
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoSensorAccelState_type = (void**)-1;
+    }
 }

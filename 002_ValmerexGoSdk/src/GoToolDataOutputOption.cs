@@ -26,7 +26,7 @@ namespace Valmerex.GoSdk
     }
 
     /// <summary>Runtime type handle for <see cref="GoToolDataOutputOption"/>.</summary>
-    public unsafe static KType KTypeId { get { return new KType(KInternalAccessHelper.xxcreateKType((void*)Module1.__imp_xxGoToolDataOutputOption_type)); } }
+    public unsafe static KType KTypeId { get { return new KType(Module1.xxcreateKType((void*)Module1.__imp_xxGoToolDataOutputOption_type)); } }
     /// <summary>Name of the tool output option.</summary>
     [FieldOffset(0)]
     public KText64 Name;
@@ -54,6 +54,14 @@ namespace Valmerex.GoSdk
       // overload.
       return Equals((GoToolDataOutputOption)obj);
     }
+    /// <summary>
+    /// Compares the name, the type, the data type and the counts.
+    /// </summary>
+    public bool Equals(GoToolDataOutputOption other)
+    {
+      return Name.ToString() == other.Name.ToString() && Type.ToString() == other.Type.ToString()
+          && DataType.Equals(other.DataType) && (ulong)MinCount == (ulong)other.MinCount && (ulong)MaxCount == (ulong)other.MaxCount;
+    }
     /// <summary>Determines whether specified instances are equal.</summary>
     public static bool operator == (GoToolDataOutputOption a, GoToolDataOutputOption b) =>
       a.Equals(b);
@@ -61,4 +69,17 @@ namespace Valmerex.GoSdk
     public static bool operator != (GoToolDataOutputOption a, GoToolDataOutputOption b) =>
       !a.Equals(b);
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoToolDataOutputOption_type = (void**)-1;
+    }
 }

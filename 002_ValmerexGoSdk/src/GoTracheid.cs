@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 
 using Valmerex.Zen;
-using Valmerex.Zen.Internal;
 using Valmerex.Zen.Utils.Internal;
 
 #if KZEN
@@ -58,5 +57,24 @@ namespace Valmerex.GoSdk
             KInternalUtils.Check(GoTracheid_SetCameraThresholdAt(Handle, cameraIndex, threshold)); GC.KeepAlive(this);
         }
 
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoTracheid
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoTracheid_EnableExposure(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoTracheid_Exposure(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoTracheid_ExposureEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoTracheid_SetCameraThresholdAt(IntPtr self, ulong arg1, int arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoTracheid_SetExposure(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoTracheid_Used(IntPtr self);
+        internal static unsafe void** __imp_xxGoTracheid_type = (void**)Module1.Export("xxGoTracheid_type");
     }
 }

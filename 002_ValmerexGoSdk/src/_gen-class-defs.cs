@@ -46,6 +46,13 @@ public partial struct GoDataStream
 		return Equals((Valmerex.GoSdk.GoDataStream)obj);
 	}
 
+	/// <summary>
+	/// Compares the step and the id.
+	/// </summary>
+	public bool Equals(GoDataStream other) {
+		return (Step.Equals(other.Step) && Id == other.Id);
+	}
+
 
 	public static bool operator ==(GoDataStream a, GoDataStream b) {
 		return (a.Equals(b));
@@ -91,6 +98,13 @@ public partial struct GoDataStreamId
 		if (!(obj is Valmerex.GoSdk.GoDataStreamId))
 			return false;
 		return Equals((Valmerex.GoSdk.GoDataStreamId)obj);
+	}
+
+	/// <summary>
+	/// Compares the step, the id and the source.
+	/// </summary>
+	public bool Equals(GoDataStreamId other) {
+		return (Step == other.Step && Id == other.Id && source == other.source);
 	}
 
 
@@ -216,3 +230,18 @@ public struct GoToolType
 }
 
 } // namespace Valmerex.GoSdk
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		internal static unsafe void** xxGoDataStream_type = (void**)-1;
+		internal static unsafe void** xxGoDataStreamId_type = (void**)-1;
+		internal static unsafe void** xxGoToolType_type = (void**)-1;
+	}
+}

@@ -67,6 +67,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         }
         return this.Equals((GoAcceleratorMgrAccelUpdate)obj);
     }
+    /// <summary>
+    /// Compares the sensor id and the event.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrAccelUpdate other)
+    {
+        return SensorId == other.SensorId && AccelEvent.Equals(other.AccelEvent);
+    }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrAccelUpdate a , GoAcceleratorMgrAccelUpdate b)
     {
@@ -97,6 +105,15 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         }
         return this.Equals((GoAccelSensorPortAllocPorts)obj);
     }
+    /// <summary>
+    /// Compares the six ports.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAccelSensorPortAllocPorts other)
+    {
+        return ControlPort == other.ControlPort && UpgradePort == other.UpgradePort && HealthPort == other.HealthPort
+            && PrivateDataPort == other.PrivateDataPort && PublicDataPort == other.PublicDataPort && WebPort == other.WebPort;
+    }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAccelSensorPortAllocPorts a , GoAccelSensorPortAllocPorts b)
     {
@@ -123,6 +140,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         }
         return this.Equals((GoAcceleratorMgrSensorParam)obj);
     }
+    /// <summary>
+    /// Compares the ports and the platform address.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrSensorParam other)
+    {
+        return Ports.Equals(other.Ports) && PlatformIpAddress.Equals(other.PlatformIpAddress);
+    }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrSensorParam a , GoAcceleratorMgrSensorParam b)
     {
@@ -148,6 +173,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         	return false;
         }
         return this.Equals((GoAcceleratorMgrSensorBackup)obj);
+    }
+    /// <summary>
+    /// Compares the ports and the sensor address information.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrSensorBackup other)
+    {
+        return Ports.Equals(other.Ports) && SensorAddressInfo.Equals(other.SensorAddressInfo);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrSensorBackup a , GoAcceleratorMgrSensorBackup b)
@@ -176,6 +209,14 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
         	return false;
         }
         return this.Equals((GoAcceleratorMgrSensorInfo)obj);
+    }
+    /// <summary>
+    /// Compares the sensor id, the status, the parameters and the backup.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoAcceleratorMgrSensorInfo other)
+    {
+        return SensorId == other.SensorId && Status == other.Status && Param.Equals(other.Param) && Backup.Equals(other.Backup);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator==(GoAcceleratorMgrSensorInfo a , GoAcceleratorMgrSensorInfo b)
@@ -235,4 +276,31 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
     public void EnableLogging( KBool enabled ) { unsafe { int __enabled; __enabled=(int)enabled;
     KInternalUtils.Check(Module1.GoAcceleratorMgr_EnableLogging(Handle ,  __enabled)); } System.GC.KeepAlive(this); }
   }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoAcceleratorMgr_AccelSensorCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_Decelerate(IntPtr self, uint value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_EnableLogging(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoAcceleratorMgr_IsLoggingEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_ListSensors(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_SetPortRange(IntPtr self, ushort arg1, ushort arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_SetSystem(IntPtr self, void* value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_Start(IntPtr self);
+        internal static unsafe void** __imp_xxGoAccelSensorPortAllocPorts_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgr_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrAccelEvents_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrAccelUpdate_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrSensorBackup_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrSensorInfo_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoAcceleratorMgrSensorParam_type = (void**)-1;
+    }
 }

@@ -40,6 +40,14 @@ namespace Valmerex.GoSdk.Messages
 			}
 			return this.Equals(other);
 		}
+		/// <summary>
+		/// Compares the name and the value.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool Equals(GoDiscoveryProperty other)
+		{
+			return Name.ToString() == other.Name.ToString() && Value.ToString() == other.Value.ToString();
+		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool operator ==(GoDiscoveryProperty a, GoDiscoveryProperty b)
@@ -129,7 +137,7 @@ namespace Valmerex.GoSdk.Messages
 				throw new KException(-999);
 			}
 			// The conversion builds the managed struct from the native one that ptr points to.
-			GoDiscoveryProperty result = (GoDiscoveryProperty)ptr;
+			GoDiscoveryProperty result = (GoDiscoveryProperty)(*ptr);
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -143,5 +151,25 @@ namespace Valmerex.GoSdk.Messages
 			GC.KeepAlive(this);
 			return opModeResult;
 		}
+	}
+}
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDiscoveryExtInfo_Id(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoDiscoveryExtInfo_OpMode(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern global::GoDiscoveryProperty* GoDiscoveryExtInfo_PropertyAt(IntPtr self, ulong value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDiscoveryExtInfo_PropertyCount(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoDiscoveryExtInfo_UpTime(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoDiscoveryExtInfo_Version(IntPtr self);
+		internal static unsafe void** __imp_xxGoDiscoveryExtInfo_type = (void**)-1;
+		internal static unsafe void** __imp_xxGoDiscoveryProperty_type = (void**)-1;
 	}
 }

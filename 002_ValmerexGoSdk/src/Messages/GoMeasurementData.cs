@@ -65,5 +65,33 @@ namespace Valmerex.GoSdk.Messages
             get { GoDecisionCode ret = new GoDecisionCode(); ret.Value = decisionCode; return ret; }
             set { var t = value; decisionCode = (byte)t.Value; }
         }
+        /// <summary>
+        /// Compares the value, the decision and the decision code.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(GoMeasurementData other)
+        {
+            return Value.Equals(other.Value) && decision == other.decision && decisionCode == other.decisionCode;
+        }
+        /// <summary>
+        /// Copies the entry that a native pointer (GoMeasurementMsg_At) points to.
+        /// </summary>
+        public static unsafe explicit operator GoMeasurementData(GoMeasurementData* data)
+        {
+            return *data;
+        }
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoMeasurementData_type = (void**)-1;
     }
 }

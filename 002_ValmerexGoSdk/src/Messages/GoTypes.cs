@@ -94,6 +94,27 @@ namespace Valmerex.GoSdk.Messages
 
 
 
+        /// <summary>
+        /// Copies the stamp that a native pointer (GoStampMsg_At) points to; a null pointer means
+        /// that the message holds no stamp at that index.
+        /// </summary>
+        internal unsafe GoStamp(void* stamp)
+        {
+            if (stamp == null)
+                throw new KException(-999);
+            this = *(GoStamp*)stamp;
+        }
+
+        /// <summary>
+        /// Compares every field.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(GoStamp other)
+        {
+            return FrameIndex == other.FrameIndex && Timestamp == other.Timestamp && Encoder == other.Encoder
+                && EncoderAtZ == other.EncoderAtZ && Status == other.Status && Id == other.Id
+                && Reserved32u == other.Reserved32u && Reserved64u == other.Reserved64u && PtpTimestamp == other.PtpTimestamp;
+        }
     }
 
     [StructLayout(LayoutKind.Explicit, Pack = 16, Size = 96)]
@@ -175,5 +196,42 @@ namespace Valmerex.GoSdk.Messages
             return "{" + xx + "," + xy + "," + xz + "," + xt + "}, {" + yx + "," + yy + "," + yz + "," + yt + "}, {" + zx + "," + zy + "," + zz + "," + zt + "}";
         }
 
+        /// <summary>
+        /// Compares the twelve terms.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Equals(Go3dTransform64f other)
+        {
+            return xx == other.xx && xy == other.xy && xz == other.xz && xt == other.xt
+                && yx == other.yx && yy == other.yy && yz == other.yz && yt == other.yt
+                && zx == other.zx && zy == other.zy && zz == other.zz && zt == other.zt;
+        }
+
+    }
+}
+
+namespace Valmerex.GoSdk.Messages
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct Go3dTransform64f
+    {
+        internal static unsafe void** xxGo3dTransform64f_type = (void**)Module1.Export("xxGo3dTransform64f_type");
+    }
+}
+
+namespace Valmerex.GoSdk.Messages
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial struct GoStamp
+    {
+        internal static unsafe void** xxGoStamp_type = (void**)Module1.Export("xxGoStamp_type");
     }
 }

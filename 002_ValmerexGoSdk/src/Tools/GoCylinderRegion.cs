@@ -4,20 +4,7 @@ namespace Valmerex.GoSdk.Tools
     using System.Runtime.CompilerServices;
     using Valmerex.Zen;
     using Valmerex.Zen.Data;
-    using Valmerex.Zen.Data.Managed;
-    using Valmerex.Zen.Geom;
-    using Valmerex.Zen.Geom.Managed;
-    using Valmerex.Zen.Gpio;
-    using Valmerex.Zen.Gpio.Managed;
-    using Valmerex.Zen.Gui;
     using Valmerex.Zen.Io;
-    using Valmerex.Zen.IO.Managed;
-    using Valmerex.Zen.Io.Serial;
-    using Valmerex.Zen.Io.Serial.Managed;
-    using Valmerex.Zen.Managed;
-    using Valmerex.Zen.MarshalTypes;
-    using Valmerex.Zen.Sgs;
-    using Valmerex.Zen.Sgs.Managed;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
 
@@ -198,5 +185,28 @@ return _____result;
                 GC.KeepAlive(this);
             }
         }
+    }
+}
+
+namespace Valmerex.GoSdk.Tools
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoCylinderRegion
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoCylinderRegion_Height(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoCylinderRegion_Radius(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoCylinderRegion_SetHeight(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoCylinderRegion_SetRadius(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoCylinderRegion_SetX(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoCylinderRegion_SetY(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoCylinderRegion_SetZ(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoCylinderRegion_X(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoCylinderRegion_Y(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoCylinderRegion_Z(IntPtr self);
+        internal static unsafe void** xxGoCylinderRegion_type = (void**)Module1.Export("xxGoCylinderRegion_type");
     }
 }

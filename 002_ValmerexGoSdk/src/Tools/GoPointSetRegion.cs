@@ -4,20 +4,7 @@ namespace Valmerex.GoSdk.Tools
     using System.Runtime.CompilerServices;
     using Valmerex.Zen;
     using Valmerex.Zen.Data;
-    using Valmerex.Zen.Data.Managed;
-    using Valmerex.Zen.Geom;
-    using Valmerex.Zen.Geom.Managed;
-    using Valmerex.Zen.Gpio;
-    using Valmerex.Zen.Gpio.Managed;
-    using Valmerex.Zen.Gui;
     using Valmerex.Zen.Io;
-    using Valmerex.Zen.IO.Managed;
-    using Valmerex.Zen.Io.Serial;
-    using Valmerex.Zen.Io.Serial.Managed;
-    using Valmerex.Zen.Managed;
-    using Valmerex.Zen.MarshalTypes;
-    using Valmerex.Zen.Sgs;
-    using Valmerex.Zen.Sgs.Managed;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
 
@@ -126,5 +113,21 @@ return _____result;
                 return __result;
             }
         }
+    }
+}
+
+namespace Valmerex.GoSdk.Tools
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoPointSetRegion
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoPointSetRegion_DisableConstantZ(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong GoPointSetRegion_PointCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoPointSetRegion_SetConstantZ(IntPtr self, double value);
+        internal static unsafe void** xxGoPointSetRegion_type = (void**)Module1.Export("xxGoPointSetRegion_type");
     }
 }

@@ -5,8 +5,6 @@ using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.GoSdk.Messages;
-using Valmerex.GoSdk.Utils;
-using Valmerex.GoSdk.Quality;
 using System.CodeDom.Compiler;
 
 // ReSharper disable InconsistentNaming
@@ -21,7 +19,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileBridgeValue : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileBridgeValue_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileBridgeValue_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -46,7 +44,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileBridgeValue_RegionEnabled(selfHandle));
+                    bool __ret = KInternalUtils.ToBool(Module1.GoProfileBridgeValue_RegionEnabled(selfHandle));
                     
                     // Keeps this wrapper reachable until the native call has returned. Otherwise a
                     // finalizer could release the handle while native code is still using it.
@@ -62,7 +60,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // KInternalUtils.Check turns a failing native status into an exception, so a
                     // rejected value never fails silently.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_EnableRegion(selfHandle, value ? 1 : 0));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_EnableRegion(selfHandle, value ? 1 : 0));
                     GC.KeepAlive(this);
                 }
             }
@@ -79,7 +77,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(GoSdkModule.InteropHelper.GoProfileBridgeValue_Region(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileRegion>(Module1.GoProfileBridgeValue_Region(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -98,7 +96,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    bool __ret = KInternalUtils.ToBool(GoSdkModule.InteropHelper.GoProfileBridgeValue_NormalizeEnabled(selfHandle));
+                    bool __ret = KInternalUtils.ToBool(Module1.GoProfileBridgeValue_NormalizeEnabled(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -110,7 +108,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_EnableNormalize(selfHandle, value ? 1 : 0));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_EnableNormalize(selfHandle, value ? 1 : 0));
                     GC.KeepAlive(this);
                 }
             }
@@ -127,7 +125,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_WindowSize(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_WindowSize(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -141,7 +139,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // A value the native side rejects throws here, and the stored setting is left
                     // to native code.
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetWindowSize(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetWindowSize(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -158,7 +156,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_WindowSkip(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_WindowSkip(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -170,7 +168,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetWindowSkip(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetWindowSkip(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -186,7 +184,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxInvalid(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxInvalid(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -198,7 +196,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetMaxInvalid(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetMaxInvalid(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -215,7 +213,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxDifferential(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxDifferential(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -227,7 +225,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    KInternalUtils.Check(GoSdkModule.InteropHelper.GoProfileBridgeValue_SetMaxDifferential(selfHandle, value));
+                    KInternalUtils.Check(Module1.GoProfileBridgeValue_SetMaxDifferential(selfHandle, value));
                     GC.KeepAlive(this);
                 }
             }
@@ -244,7 +242,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxDifferentialLimitMax(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxDifferentialLimitMax(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -262,7 +260,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    double __ret = GoSdkModule.InteropHelper.GoProfileBridgeValue_MaxDifferentialLimitMin(selfHandle);
+                    double __ret = Module1.GoProfileBridgeValue_MaxDifferentialLimitMin(selfHandle);
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -281,7 +279,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueBridgeValue>(GoSdkModule.InteropHelper.GoProfileBridgeValue_BridgeValueMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueBridgeValue>(Module1.GoProfileBridgeValue_BridgeValueMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -299,7 +297,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueAngle>(GoSdkModule.InteropHelper.GoProfileBridgeValue_AngleMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueAngle>(Module1.GoProfileBridgeValue_AngleMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -317,7 +315,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueWindow>(GoSdkModule.InteropHelper.GoProfileBridgeValue_WindowMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueWindow>(Module1.GoProfileBridgeValue_WindowMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -335,7 +333,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueStdDev>(GoSdkModule.InteropHelper.GoProfileBridgeValue_StdDevMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileBridgeValueStdDev>(Module1.GoProfileBridgeValue_StdDevMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -343,5 +341,37 @@ namespace Valmerex.GoSdk.Tools
             }
         }
     
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileBridgeValue_AngleMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileBridgeValue_BridgeValueMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileBridgeValue_EnableNormalize(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileBridgeValue_EnableRegion(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileBridgeValue_MaxDifferential(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileBridgeValue_MaxDifferentialLimitMax(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileBridgeValue_MaxDifferentialLimitMin(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileBridgeValue_MaxInvalid(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileBridgeValue_NormalizeEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileBridgeValue_Region(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileBridgeValue_RegionEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileBridgeValue_SetMaxDifferential(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileBridgeValue_SetMaxInvalid(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileBridgeValue_SetWindowSize(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileBridgeValue_SetWindowSkip(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileBridgeValue_StdDevMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileBridgeValue_WindowMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileBridgeValue_WindowSize(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileBridgeValue_WindowSkip(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoProfileBridgeValue_type")] internal static extern IntPtr xxGoProfileBridgeValue_type();
     }
 }

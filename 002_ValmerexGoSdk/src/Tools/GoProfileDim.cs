@@ -4,8 +4,6 @@ using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.GoSdk.Messages;
-using Valmerex.GoSdk.Utils;
-using Valmerex.GoSdk.Quality;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable UnusedMember.Global
@@ -20,7 +18,7 @@ namespace Valmerex.GoSdk.Tools
     public partial class GoProfileDim : GoProfileTool
     {
         /// <summary>Used to test if a given KObject class is of this type.</summary>
-        public new static KType KTypeId => new KType(GoSdkModule.InteropHelper.xxGoProfileDim_type());
+        public new static KType KTypeId => new KType(Module1.xxGoProfileDim_type());
         /// <summary>The defaultStyle</summary>
         public new static KRefStyle DefaultRefStyle => KRefStyle.Default;
 
@@ -45,7 +43,7 @@ namespace Valmerex.GoSdk.Tools
                 {
                     // The wrapper type must match the native object, which is GoProfileFeature for
                     // both RefFeature and Feature.
-                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(GoSdkModule.InteropHelper.GoProfileDim_RefFeature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(Module1.GoProfileDim_RefFeature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -64,7 +62,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(GoSdkModule.InteropHelper.GoProfileDim_Feature(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileFeature>(Module1.GoProfileDim_Feature(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -82,7 +80,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimWidth>(GoSdkModule.InteropHelper.GoProfileDim_WidthMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimWidth>(Module1.GoProfileDim_WidthMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -97,7 +95,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimHeight>(GoSdkModule.InteropHelper.GoProfileDim_HeightMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimHeight>(Module1.GoProfileDim_HeightMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -115,7 +113,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimDistance>(GoSdkModule.InteropHelper.GoProfileDim_DistanceMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimDistance>(Module1.GoProfileDim_DistanceMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -134,7 +132,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterX>(GoSdkModule.InteropHelper.GoProfileDim_CenterXMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterX>(Module1.GoProfileDim_CenterXMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -149,7 +147,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterZ>(GoSdkModule.InteropHelper.GoProfileDim_CenterZMeasurement(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimCenterZ>(Module1.GoProfileDim_CenterZMeasurement(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -168,7 +166,7 @@ namespace Valmerex.GoSdk.Tools
                 IntPtr selfHandle = Handle; // Avoid calling "base" in unsafe code
                 unsafe
                 {
-                    var __ret = KInternalUtils.ToObject<GoProfileDimensionCenterPoint>(GoSdkModule.InteropHelper.GoProfileDim_CenterPoint(selfHandle));
+                    var __ret = KInternalUtils.ToObject<GoProfileDimensionCenterPoint>(Module1.GoProfileDim_CenterPoint(selfHandle));
                     
                     GC.KeepAlive(this);
                     return __ret;
@@ -176,5 +174,26 @@ namespace Valmerex.GoSdk.Tools
             }
         }
     
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_CenterPoint(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_CenterXMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_CenterZMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_DistanceMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_Feature(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_HeightMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_RefFeature(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileDim_WidthMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoProfileDim_type")] internal static extern IntPtr xxGoProfileDim_type();
     }
 }

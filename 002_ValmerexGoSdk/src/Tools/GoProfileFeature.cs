@@ -5,20 +5,7 @@ namespace Valmerex.GoSdk.Tools
     using System.Runtime.InteropServices;
     using Valmerex.Zen;
     using Valmerex.Zen.Data;
-    using Valmerex.Zen.Data.Managed;
-    using Valmerex.Zen.Geom;
-    using Valmerex.Zen.Geom.Managed;
-    using Valmerex.Zen.Gpio;
-    using Valmerex.Zen.Gpio.Managed;
-    using Valmerex.Zen.Gui;
     using Valmerex.Zen.Io;
-    using Valmerex.Zen.IO.Managed;
-    using Valmerex.Zen.Io.Serial;
-    using Valmerex.Zen.Io.Serial.Managed;
-    using Valmerex.Zen.Managed;
-    using Valmerex.Zen.MarshalTypes;
-    using Valmerex.Zen.Sgs;
-    using Valmerex.Zen.Sgs.Managed;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
 
@@ -157,5 +144,23 @@ set
                 GC.KeepAlive(this);
             }
         }
+    }
+}
+
+namespace Valmerex.GoSdk.Tools
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoProfileFeature
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileFeature_EnableRegion(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* GoProfileFeature_Region(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileFeature_RegionEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileFeature_SetType(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileFeature_Type(IntPtr self);
+        internal static unsafe void** xxGoProfileFeature_type = (void**)Module1.Export("xxGoProfileFeature_type");
     }
 }

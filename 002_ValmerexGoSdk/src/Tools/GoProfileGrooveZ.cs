@@ -4,7 +4,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
-using Module1 = Valmerex.Zen.Utils.Internal.Extern.Module1;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -93,5 +92,24 @@ namespace Valmerex.GoSdk.Tools
 			: base(handle)
 		{
 		}
+	}
+}
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileGrooveZ_Location(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileGrooveZ_SelectIndex(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileGrooveZ_SelectType(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileGrooveZ_SetLocation(IntPtr self, int value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileGrooveZ_SetSelectIndex(IntPtr self, uint value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileGrooveZ_SetSelectType(IntPtr self, int value);
+		internal static unsafe void** __imp_xxGoProfileGrooveZ_type = (void**)-1;
 	}
 }

@@ -5,7 +5,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
-using Module1 = Valmerex.Zen.Utils.Internal.Extern.Module1;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -54,5 +53,20 @@ namespace Valmerex.GoSdk.Tools
 			: base(handle)
 		{
 		}
+	}
+}
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileIntersectAngle_EnableRange0to180(IntPtr self, int value);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileIntersectAngle_Range0to180Enabled(IntPtr self);
+		internal static unsafe void** __imp_xxGoProfileIntersectAngle_type = (void**)-1;
 	}
 }

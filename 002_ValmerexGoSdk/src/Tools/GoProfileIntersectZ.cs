@@ -4,7 +4,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
-using Module1 = Valmerex.Zen.Utils.Internal.Extern.Module1;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -33,5 +32,18 @@ namespace Valmerex.GoSdk.Tools
 			: base(handle)
 		{
 		}
+	}
+}
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		internal static unsafe void** __imp_xxGoProfileIntersectZ_type = (void**)-1;
 	}
 }

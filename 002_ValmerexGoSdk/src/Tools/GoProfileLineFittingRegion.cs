@@ -5,20 +5,7 @@ namespace Valmerex.GoSdk.Tools
     using System.Runtime.InteropServices;
     using Valmerex.Zen;
     using Valmerex.Zen.Data;
-    using Valmerex.Zen.Data.Managed;
-    using Valmerex.Zen.Geom;
-    using Valmerex.Zen.Geom.Managed;
-    using Valmerex.Zen.Gpio;
-    using Valmerex.Zen.Gpio.Managed;
-    using Valmerex.Zen.Gui;
     using Valmerex.Zen.Io;
-    using Valmerex.Zen.IO.Managed;
-    using Valmerex.Zen.Io.Serial;
-    using Valmerex.Zen.Io.Serial.Managed;
-    using Valmerex.Zen.Managed;
-    using Valmerex.Zen.MarshalTypes;
-    using Valmerex.Zen.Sgs;
-    using Valmerex.Zen.Sgs.Managed;
     using Valmerex.Zen.Utils;
     using Valmerex.Zen.Utils.Internal;
 
@@ -154,5 +141,23 @@ return _____result;
             GC.KeepAlive(this);
             return ___result;
         }
+    }
+}
+
+namespace Valmerex.GoSdk.Tools
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class GoProfileLineFittingRegion
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileLineFittingRegion_EnableRegionAt(IntPtr self, ulong arg1, int arg2);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileLineFittingRegion_RegionAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint GoProfileLineFittingRegion_RegionCount(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileLineFittingRegion_RegionEnabledAt(IntPtr self, ulong value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileLineFittingRegion_SetRegionCount(IntPtr self, uint value);
+        internal static unsafe void** xxGoProfileLineFittingRegion_type = (void**)Module1.Export("xxGoProfileLineFittingRegion_type");
     }
 }

@@ -4,7 +4,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
-using Module1 = Valmerex.Zen.Utils.Internal.Extern.Module1;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -51,5 +50,20 @@ namespace Valmerex.GoSdk.Tools
 			: base(handle)
 		{
 		}
+	}
+}
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileLinePercentile_Percent(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileLinePercentile_SetPercent(IntPtr self, double value);
+		internal static unsafe void** __imp_xxGoProfileLinePercentile_type = (void**)-1;
 	}
 }

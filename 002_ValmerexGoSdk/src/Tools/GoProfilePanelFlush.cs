@@ -5,7 +5,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
-using Module1 = Valmerex.Zen.Utils.Internal.Extern.Module1;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -53,5 +52,20 @@ namespace Valmerex.GoSdk.Tools
 			: base(handle)
 		{
 		}
+	}
+}
+
+namespace Valmerex.GoSdk
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using Valmerex.Zen;
+	using Valmerex.Zen.Utils.Internal;
+
+	unsafe partial class Module1
+	{
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfilePanelFlush_AbsoluteEnabled(IntPtr self);
+		[DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfilePanelFlush_EnableAbsolute(IntPtr self, int value);
+		internal static unsafe void** __imp_xxGoProfilePanelFlush_type = (void**)-1;
 	}
 }

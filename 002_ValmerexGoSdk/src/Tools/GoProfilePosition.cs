@@ -1,7 +1,6 @@
 using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils.Internal;
-using Valmerex.Zen.Utils.Internal.Wrappers;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -14,7 +13,7 @@ namespace Valmerex.GoSdk.Tools
         protected override KRefStyle InternalDefaultRefStyle => DefaultRefStyle;
 
         /// <summary>K-Api type identifier</summary>
-        public static KType KTypeId => new KType(InternalNativeMethods.GoProfilePosition_Type());
+        public static KType KTypeId => new KType(Module1.GoProfilePosition_Type());
 
         /// <summary>Default ref style</summary>
         public static KRefStyle DefaultRefStyle => KRefStyle.None;
@@ -38,7 +37,7 @@ namespace Valmerex.GoSdk.Tools
             {
                 // The feature is a child object of the tool, so its settings are changed through
                 // the returned wrapper.
-                GoProfileFeature val = KInternalUtils.ToObject<GoProfileFeature>(InternalNativeMethods.GoProfilePosition_Feature(Handle));
+                GoProfileFeature val = KInternalUtils.ToObject<GoProfileFeature>(Module1.GoProfilePosition_Feature(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -54,14 +53,14 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                bool val = KInternalUtils.ToBool(InternalNativeMethods.GoProfilePosition_RegionEnabled(Handle));
+                bool val = KInternalUtils.ToBool(Module1.GoProfilePosition_RegionEnabled(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
             set
             {
                 // The value is sent as 1 or 0 and the status goes through Check.
-                KInternalUtils.Check(InternalNativeMethods.GoProfilePosition_EnableRegion(Handle, value ? 1 : 0));
+                KInternalUtils.Check(Module1.GoProfilePosition_EnableRegion(Handle, value ? 1 : 0));
                 System.GC.KeepAlive(this);
             }
         }
@@ -77,7 +76,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // X and Z are separate native measurements of the same feature point.
-                GoProfilePositionX val = KInternalUtils.ToObject<GoProfilePositionX>(InternalNativeMethods.GoProfilePosition_XMeasurement(Handle));
+                GoProfilePositionX val = KInternalUtils.ToObject<GoProfilePositionX>(Module1.GoProfilePosition_XMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -93,7 +92,7 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                GoProfilePositionZ val = KInternalUtils.ToObject<GoProfilePositionZ>(InternalNativeMethods.GoProfilePosition_ZMeasurement(Handle));
+                GoProfilePositionZ val = KInternalUtils.ToObject<GoProfilePositionZ>(Module1.GoProfilePosition_ZMeasurement(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -110,7 +109,7 @@ namespace Valmerex.GoSdk.Tools
             get
             {
                 // The point output is read separately from the X and Z measurements.
-                GoProfilePositionPoint val = KInternalUtils.ToObject<GoProfilePositionPoint>(InternalNativeMethods.GoProfilePosition_Point(Handle));
+                GoProfilePositionPoint val = KInternalUtils.ToObject<GoProfilePositionPoint>(Module1.GoProfilePosition_Point(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }
@@ -119,5 +118,24 @@ namespace Valmerex.GoSdk.Tools
 
 
         #endregion Getter/Setter
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfilePosition_EnableRegion(IntPtr self, int value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfilePosition_Feature(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfilePosition_Point(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfilePosition_RegionEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoProfilePosition_type")] internal static extern IntPtr GoProfilePosition_Type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfilePosition_XMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfilePosition_ZMeasurement(IntPtr self);
     }
 }

@@ -4,9 +4,6 @@ using Valmerex.Zen;
 using Valmerex.Zen.Utils;
 using Valmerex.Zen.Utils.Internal;
 using Valmerex.GoSdk;
-using Valmerex.GoSdk.Internal;
-using Valmerex.GoSdk.Messaging;
-using Valmerex.GoSdk.Tools.Internal;
 
 namespace Valmerex.GoSdk.Tools
 {
@@ -170,5 +167,27 @@ namespace Valmerex.GoSdk.Tools
         /// Gets a <see cref="GoProfileXLineZ"/> object that represents whether the line was found by the profile X measure tool (null if no measurement).
         /// </summary>
         public GoProfileXLineZ ValidityMeasurement => KInternalUtils.ToObject<GoProfileXLineZ>(Module1.GoProfileXLine_ValidityMeasurement(this.Handle));
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileXLine_EnableRegion(IntPtr self, byte value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern double GoProfileXLine_MaxTrackingSpeed(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileXLine_Region(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte GoProfileXLine_RegionEnabled(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoProfileXLine_SetMaxTrackingSpeed(IntPtr self, double value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileXLine_ValidityMeasurement(IntPtr self);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr GoProfileXLine_ZMeasurement(IntPtr self);
+        internal static unsafe void** __imp_xxGoProfileXLine_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileXLineValidity_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoProfileXLineZ_type = (void**)-1;
     }
 }

@@ -16,43 +16,43 @@ namespace Valmerex.GoSdk.Tools
         /// </summary>
         internal static unsafe GoSurfaceTool GetSurfaceToolInstance(void* tool)
         {
-            if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceBox_type()) != 0)
+            if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceBox_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceBox>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceCountersunkHole_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceCountersunkHole_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceCountersunkHole>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceDim_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceDim_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceDim>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceEllipse_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceEllipse_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceEllipse>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceHole_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceHole_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceHole>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceOpening_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceOpening_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceOpening>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfacePlane_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfacePlane_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfacePlane>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfacePosition_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfacePosition_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfacePosition>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceStud_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceStud_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceStud>(tool);
             }
-            else if (xxModule.TypeIsKindOf(tool, GoSdkModule.Instance().xxGoSurfaceVolume_type()) != 0)
+            else if (Module1.TypeIsKindOf(tool, Module1.xxGoSurfaceVolume_type()) != 0)
             {
                 return KInternalUtils.ToObject<GoSurfaceVolume>(tool);
             }
@@ -60,5 +60,27 @@ namespace Valmerex.GoSdk.Tools
             // Reached when the handle matches none of the listed surface tool types.
             return null;
         }
+    }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kObject_Is")] internal static extern int TypeIsKindOf(void* self, IntPtr value);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceBox_type")] internal static extern IntPtr xxGoSurfaceBox_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceCountersunkHole_type")] internal static extern IntPtr xxGoSurfaceCountersunkHole_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceDim_type")] internal static extern IntPtr xxGoSurfaceDim_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceEllipse_type")] internal static extern IntPtr xxGoSurfaceEllipse_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceHole_type")] internal static extern IntPtr xxGoSurfaceHole_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceOpening_type")] internal static extern IntPtr xxGoSurfaceOpening_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfacePlane_type")] internal static extern IntPtr xxGoSurfacePlane_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfacePosition_type")] internal static extern IntPtr xxGoSurfacePosition_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceVolume_type")] internal static extern IntPtr xxGoSurfaceVolume_type();
     }
 }

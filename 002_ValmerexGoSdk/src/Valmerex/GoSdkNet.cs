@@ -164,6 +164,16 @@ public partial struct GoFeatureOption
         return Equals((GoFeatureOption) obj);
     }
 
+    /// <summary>
+    /// Compares the name, the counts, the data type and the type.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoFeatureOption other)
+    {
+        return Name.ToString() == other.Name.ToString() && (ulong)MinCount == (ulong)other.MinCount && (ulong)MaxCount == (ulong)other.MaxCount
+            && DataType.Equals(other.DataType) && Type.ToString() == other.Type.ToString();
+    }
+
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator == (GoFeatureOption a, GoFeatureOption b) { return a.Equals(b); }
 
@@ -206,6 +216,15 @@ public partial struct GoMeasurementOption
         // Unboxes and calls the Equals(GoMeasurementOption) overload from the partial declaration;
         // null or any other type returns false first.
         return Equals((GoMeasurementOption) obj);
+    }
+
+    /// <summary>
+    /// Compares the name and the counts.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool Equals(GoMeasurementOption other)
+    {
+        return Name.ToString() == other.Name.ToString() && (ulong)MinCount == (ulong)other.MinCount && (ulong)MaxCount == (ulong)other.MaxCount;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -301,4 +320,21 @@ public struct GoDataType
     public static bool operator != (GoDataType a, GoDataType b) { return !a.Equals(b); }
 }
 }
+}
+
+namespace Valmerex.GoSdk
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Valmerex.Zen;
+    using Valmerex.Zen.Utils.Internal;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxGoDataType_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoFeatureDataType_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoFeatureOption_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoMeasurementOption_type = (void**)-1;
+        internal static unsafe void** __imp_xxGoSurfaceRivetType_type = (void**)-1;
+    }
 }
