@@ -135,4 +135,13 @@ public class KMemory : KStream
     GC.KeepAlive(this);
     return local2;
   }
+
+  /// <summary>Makes an empty memory stream that grows as it is written.
+  /// </summary>
+  public unsafe KMemory() : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kMemory_Construct(&handle, IntPtr.Zero));
+    Handle = handle;
+  }
 }

@@ -71,4 +71,13 @@ public class KStreamSizeCounter : KStream
     KInternalUtils.Check(Module1.kStreamSizeCounter_Reset(Handle));
     GC.KeepAlive(this);
   }
+
+  /// <summary>Makes a counter that starts at zero.
+  /// </summary>
+  public unsafe KStreamSizeCounter() : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kStreamSizeCounter_Construct(&handle, IntPtr.Zero));
+    Handle = handle;
+  }
 }

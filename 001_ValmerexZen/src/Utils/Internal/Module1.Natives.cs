@@ -27,6 +27,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kMemory_Position(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMemory_SetLength(IntPtr self, ulong value);
         internal static unsafe void** __imp_xxkMemory_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMemory_Construct(IntPtr* memory, IntPtr allocator);
 
         // ../../Io/KPath.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kPath_IsSeparator(sbyte value);
@@ -64,6 +65,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kStreamSizeCounter_Position(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStreamSizeCounter_Reset(IntPtr self);
         internal static unsafe void** __imp_xxkStreamSizeCounter_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kStreamSizeCounter_Construct(IntPtr* counter, IntPtr allocator);
 
         // ../../Io/KTcpClient.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kTcpClient_Available(IntPtr self);
