@@ -237,6 +237,12 @@ namespace Valmerex.Zen.Io {
             using (Data.KString filePathTmp = new Data.KString(filePath)) { sbyte* __filePath = filePathTmp.CharPtr; long __expectedType = *xkDat5Serializer_type.__Internal; Utils.Internal.KInternalUtils.Check(Module1.kSerializer_LoadObject(&__object, __expectedType, __filePath, __allocator)); }
             return Utils.Internal.KInternalUtils.ToObject<T>(__object);
         }
+        /// <summary>
+        /// Makes a serializer that writes to and reads from the stream.
+        /// </summary>
+        public unsafe KDat5Serializer(KStream stream) : base(KRefStyle.Auto) {
+            IntPtr handle; Utils.Internal.KInternalUtils.Check(Module1.kDat5Serializer_Construct(&handle, (IntPtr)Utils.Internal.KInternalUtils.ToHandle(stream), IntPtr.Zero)); Handle = handle;
+        }
     }
     public partial class KDat6Serializer : KSerializer {
         #region Constructors
@@ -273,6 +279,12 @@ namespace Valmerex.Zen.Io {
             void* __object; void* __allocator = Utils.Internal.KInternalUtils.ToHandle(allocator);
             using (Data.KString filePathTmp = new Data.KString(filePath)) { sbyte* __filePath = filePathTmp.CharPtr; long __expectedType = *xkDat6Serializer_type.__Internal; Utils.Internal.KInternalUtils.Check(Module1.kSerializer_LoadObject(&__object, __expectedType, __filePath, __allocator)); }
             return Utils.Internal.KInternalUtils.ToObject<T>(__object);
+        }
+        /// <summary>
+        /// Makes a serializer that writes to and reads from the stream.
+        /// </summary>
+        public unsafe KDat6Serializer(KStream stream) : base(KRefStyle.Auto) {
+            IntPtr handle; Utils.Internal.KInternalUtils.Check(Module1.kDat6Serializer_Construct(&handle, (IntPtr)Utils.Internal.KInternalUtils.ToHandle(stream), IntPtr.Zero)); Handle = handle;
         }
     }
 }
@@ -493,6 +505,8 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int xkSerializer_WritePrimitives(__Internal* self, void* arg1, ulong arg2, int arg3);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSerializer_ReadObject(__Internal* self, void** obj, void* allocator);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSerializer_LoadObject(void** obj, long serializerType, sbyte* filePath, void* allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDat5Serializer_Construct(IntPtr* serializer, IntPtr stream, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDat6Serializer_Construct(IntPtr* serializer, IntPtr stream, IntPtr allocator);
     }
 }
 
