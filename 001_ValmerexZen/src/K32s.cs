@@ -12,6 +12,14 @@ namespace Valmerex.Zen
             m_value = value;
         }
 
+        /// <summary>
+        /// The native type of the value, for containers of K32s (or int) items.
+        /// </summary>
+        public static unsafe KType KTypeId
+        {
+            get { return new KType(new System.IntPtr(*((long*)(Utils.Internal.Module1.__imp_xxk32s_type)))); }
+        }
+
         public static implicit operator K32s(int value)
         {
             return new K32s(value);
@@ -21,5 +29,16 @@ namespace Valmerex.Zen
         {
             return value.m_value;
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    unsafe partial class Module1
+    {
+        internal static unsafe void** __imp_xxk32s_type = (void**)-1;
     }
 }

@@ -37,6 +37,13 @@ namespace Valmerex.Zen.Threads {
                 base(handle, KRefStyle.Manual) {
         }
         
+        public unsafe KLock() : 
+                base(KRefStyle.Manual) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kLock_Construct(&handle, IntPtr.Zero));
+            Handle = handle;
+        }
+        
         /// <summary>
         /// The timeout is converted to an unsigned 64-bit value and passed to the native timed
         /// enter.
@@ -73,5 +80,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kLock_EnterEx(IntPtr self, ulong value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kLock_Exit(IntPtr self);
         internal static unsafe void** __imp_xxkLock_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kLock_Construct(IntPtr* lockObject, IntPtr allocator);
     }
 }

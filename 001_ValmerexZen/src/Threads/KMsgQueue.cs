@@ -59,6 +59,16 @@ namespace Valmerex.Zen.Threads {
         }
         
         /// <summary>
+        /// Makes an empty queue of items of the given type (K32s.KTypeId for int items).
+        /// </summary>
+        public unsafe KMsgQueue(KType itemType) : 
+                base(KRefStyle.Manual) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kMsgQueue_Construct(&handle, (IntPtr)KInternalUtils.ToHandle(itemType), IntPtr.Zero));
+            Handle = handle;
+        }
+        
+        /// <summary>
         /// Getters return native unsigned counts as long, so a value above long.MaxValue would read
         /// back negative.
         /// </summary>
@@ -255,5 +265,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Remove(IntPtr self, void* item, ulong timeout);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Clear(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_SetDropHandler(IntPtr self, IntPtr function, IntPtr receiver);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMsgQueue_Construct(IntPtr* queue, IntPtr itemType, IntPtr allocator);
     }
 }

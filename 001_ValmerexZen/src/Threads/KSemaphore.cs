@@ -37,6 +37,16 @@ namespace Valmerex.Zen.Threads {
                 base(handle, KRefStyle.Manual) {
         }
         
+        /// <summary>
+        /// Makes a semaphore whose count starts at zero.
+        /// </summary>
+        public unsafe KSemaphore() : 
+                base(KRefStyle.Manual) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kSemaphore_Construct(&handle, 0, IntPtr.Zero));
+            Handle = handle;
+        }
+        
         public unsafe void Post() {
             KInternalUtils.Check(Module1.kSemaphore_Post(this.Handle));
             GC.KeepAlive(this);
@@ -76,5 +86,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSemaphore_Post(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSemaphore_Wait(IntPtr self, ulong value);
         internal static unsafe void** __imp_xxkSemaphore_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSemaphore_Construct(IntPtr* semaphore, ulong initialCount, IntPtr allocator);
     }
 }

@@ -36,6 +36,27 @@ namespace Valmerex.Zen.Threads {
         }
         
         /// <summary>
+        /// Keeps the started function reachable for native code until a join sees the thread end.
+        /// </summary>
+        private KCallbackState m_function;
+        
+        public unsafe KThread() : 
+                base(KRefStyle.Manual) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kThread_Construct(&handle, IntPtr.Zero));
+            Handle = handle;
+        }
+        
+        /// <summary>
+        /// Runs the function on a new native thread; Join gives back its result.
+        /// </summary>
+        public unsafe void Start(KThreadFx function) {
+            m_function = new KCallbackState(function);
+            KInternalUtils.Check(Module1.kThread_Start(this.Handle, m_function.Function, IntPtr.Zero));
+            GC.KeepAlive(this);
+        }
+        
+        /// <summary>
         /// A negative duration becomes a huge unsigned value after the cast.
         /// </summary>
         public static void Sleep(long duration) {
@@ -99,6 +120,9 @@ namespace Valmerex.Zen.Threads {
             int exitCode_native = 0;
             int status = Module1.kThread_Join(this.Handle, (ulong)timeout, &exitCode_native);
             GC.KeepAlive(this);
+            if (status == 1 && m_function != null) {
+                m_function.Free();
+            }
             exitCode = new KStatus(exitCode_native);
             return new KStatus(status);
         }
@@ -183,6 +207,13 @@ namespace Valmerex.Zen.Threads {
         
         public KTimer(IntPtr handle) : 
                 base(handle, KRefStyle.Auto) {
+        }
+        
+        public unsafe KTimer() : 
+                base(KRefStyle.Auto) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kTimer_Construct(&handle, IntPtr.Zero));
+            Handle = handle;
         }
         
         public static long Now {
@@ -270,5 +301,8 @@ namespace Valmerex.Zen.Utils.Internal
         internal static unsafe void** __imp_xxkThreadPool_type = (void**)-1;
         internal static unsafe void** __imp_xxkTimer_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_Join(IntPtr self, ulong timeout, int* exitCode);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_Construct(IntPtr* thread, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_Start(IntPtr self, IntPtr function, IntPtr receiver);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTimer_Construct(IntPtr* timer, IntPtr allocator);
     }
 }

@@ -3,5 +3,5 @@ namespace Valmerex.Zen.Threads
     /// <summary>
     /// Thread entry point; the int result is handed back to the native thread.
     /// </summary>
-    internal unsafe delegate int KThreadFx(void* receiver);
+    public unsafe delegate int KThreadFx(void* receiver);
 }
