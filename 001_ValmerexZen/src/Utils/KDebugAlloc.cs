@@ -136,6 +136,12 @@ namespace Valmerex.Zen.Utils {
             }
         }
         
+        public unsafe KDebugAlloc() {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kDebugAlloc_Construct(&handle, IntPtr.Zero));
+            this.Handle = handle;
+        }
+        
         public unsafe void Clear() {
             KInternalUtils.Check(Module1.kDebugAlloc_Clear(this.Handle));
             global::System.GC.KeepAlive(this);
@@ -200,5 +206,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDebugAlloc_LogAllocations(IntPtr self, ulong value);
         internal static unsafe void** __imp_xxkDebugAlloc_type = (void**)-1;
         internal static unsafe void** __imp_xxkDebugAllocation_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDebugAlloc_Construct(IntPtr* alloc, IntPtr allocator);
     }
 }

@@ -77,6 +77,16 @@ namespace Valmerex.Zen.Utils
             }
         }
 
+        /// <summary>
+        ///   Makes a pool allocator that takes its memory from the given allocator (null: the heap).
+        /// </summary>
+        public unsafe KPoolAlloc(KAlloc allocator)
+        {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kPoolAlloc_Construct(&handle, (IntPtr)KInternalUtils.ToHandle(allocator)));
+            Handle = handle;
+        }
+
         // sdk properties
 
         /// <summary>
@@ -378,5 +388,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kPoolAlloc_TotalCapacity(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kPoolAlloc_TotalSize(IntPtr self);
         internal static IntPtr xxkPoolAlloc_type;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kPoolAlloc_Construct(IntPtr* alloc, IntPtr allocator);
     }
 }
