@@ -35,6 +35,12 @@ public class KPipeStream : KStream
     }
   }
 
+  /// <summary>Wraps a native pipe stream, such as a process's standard stream.
+  /// </summary>
+  public KPipeStream(IntPtr handle) : base(handle, KRefStyle.Manual)
+  {
+  }
+
   /// <summary>Gets the stream connected to the standard input of a process.
   /// </summary>
   public static unsafe @KStream StdIn

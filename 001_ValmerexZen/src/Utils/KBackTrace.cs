@@ -42,6 +42,16 @@ namespace Valmerex.Zen.Utils {
         public KBackTrace(IntPtr handle) : 
                 base(handle, KRefStyle.Auto) {
         }
+        
+        /// <summary>
+        /// Makes an empty back-trace; the allocator may be null.
+        /// </summary>
+        public unsafe KBackTrace(KAlloc allocator) : 
+                base(KRefStyle.Auto) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kBackTrace_Construct(&handle, (IntPtr)KInternalUtils.ToHandle(allocator)));
+            Handle = handle;
+        }
 
         /// <summary>
         /// skip is how many frames to leave out; a negative value casts to a huge unsigned count.
@@ -75,5 +85,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kBackTrace_Capture(IntPtr self, ulong value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kBackTrace_Depth(IntPtr self);
         internal static unsafe void** __imp_xxkBackTrace_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kBackTrace_Construct(IntPtr* trace, IntPtr allocator);
     }
 }

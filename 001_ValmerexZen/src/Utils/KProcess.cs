@@ -28,6 +28,16 @@ namespace Valmerex.Zen.Utils
         }
 
         /// <summary>
+        /// Makes a process for the program (looked up on PATH); Start runs it.
+        /// </summary>
+        public unsafe KProcess(string program) : base(KRefStyle.Manual)
+        {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kProcess_Construct(&handle, KInternalUtils.StringToChar(program), IntPtr.Zero));
+            Handle = handle;
+        }
+
+        /// <summary>
         /// Deallocation policy.
         /// </summary>
         protected override KRefStyle InternalDefaultRefStyle
@@ -237,5 +247,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kProcess_Terminate(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kProcess_WaitImpl(IntPtr self, ulong value);
         internal static IntPtr xxkProcess_type;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kProcess_Construct(IntPtr* process, sbyte* program, IntPtr allocator);
     }
 }
