@@ -84,10 +84,4 @@ public class KPipeStream : KStream
       return KInternalUtils.ToObject<KStream>(local1);
     }
   }
-
-  /// <summary>Wraps a standard stream's handle, as StdIn, StdOut and StdErr get it.
-  /// </summary>
-  public KPipeStream(IntPtr handle) : base(handle, KRefStyle.Manual)
-  {
-  }
 }
