@@ -63,6 +63,15 @@ namespace Valmerex.Zen.Data
         }
 
 
+        public unsafe KDataTree()
+            : base(KRefStyle.Auto)
+        {
+            IntPtr handle;
+            KInternalUtils.Check(kDataTree_Construct(&handle, IntPtr.Zero));
+            Handle = handle;
+        }
+
+
         public unsafe void Move(Valmerex.Zen.Data.KDataTreeItem source, Valmerex.Zen.Data.KDataTreeItem destParent, Valmerex.Zen.Data.KDataTreeItem destBefore)
         {
             void *hDestBefore;
@@ -658,5 +667,6 @@ namespace Valmerex.Zen.Data
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemSSize(IntPtr self, void* arg1, long arg2);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_SetItemText(IntPtr self, void* arg1, sbyte* arg2);
         internal static unsafe void** __imp_xxkDataTree_type = (void**)Module1.Export("xxkDataTree_type");
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kDataTree_Construct(IntPtr* tree, IntPtr allocator);
     }
 }
