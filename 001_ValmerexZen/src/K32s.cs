@@ -12,6 +12,14 @@ namespace Valmerex.Zen
             m_value = value;
         }
 
+        /// <summary>
+        /// The native type of the value, for container items.
+        /// </summary>
+        public static KType KTypeId
+        {
+            get { return Valmerex.Zen.Utils.Internal.Module1.k32s_type; }
+        }
+
         public static implicit operator K32s(int value)
         {
             return new K32s(value);
@@ -21,5 +29,13 @@ namespace Valmerex.Zen
         {
             return value.m_value;
         }
+    }
+}
+
+namespace Valmerex.Zen.Utils.Internal
+{
+    unsafe partial class Module1
+    {
+        internal static KType k32s_type;
     }
 }

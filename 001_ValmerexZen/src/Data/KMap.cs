@@ -23,6 +23,13 @@ namespace Valmerex.Zen.Data
             : base(handle, refStyle) { }
         public KMap(IntPtr handle)
             : base(handle, KRefStyle.Auto) { }
+        public unsafe KMap()
+            : base(KRefStyle.Auto)
+        {
+            IntPtr handle;
+            Check(kMap_Construct(&handle, IntPtr.Zero));
+            Handle = handle;
+        }
         public unsafe void Allocate(
           KType keyType,
           KType valueType,
@@ -200,5 +207,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kMap_Value(IntPtr self, void* item);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kMap_KeyType(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern IntPtr kMap_ValueType(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMap_Construct(IntPtr* map, IntPtr allocator);
     }
 }

@@ -59,6 +59,16 @@ namespace Valmerex.Zen.Data
         {
         }
         /// <summary>
+        /// Constructor.<br/>
+        /// Creates an empty queue; Allocate gives it its item type.<br/>
+        /// </summary>
+        public unsafe KQueue() : base(KRefStyle.Auto)
+        {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kQueue_Construct(&handle, IntPtr.Zero));
+            Handle = handle;
+        }
+        /// <summary>
         /// Allocates storage.<br/>
         /// </summary>
         /// <param name="itemType">The type of an element in the container.</param>
@@ -301,5 +311,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Remove(IntPtr self, void* item);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_SetItem(IntPtr self, ulong index, void* item);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Item(IntPtr self, ulong index, void* item);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Construct(IntPtr* queue, IntPtr allocator);
     }
 }
