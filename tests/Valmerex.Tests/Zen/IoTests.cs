@@ -90,7 +90,7 @@ namespace Valmerex.Tests.Zen
         }
 
         [Fact]
-        public void AStringSavedWithKDat6SerializerLoadsBackEqual()
+        public void ObjectsSavedWithKDat6SerializerLoadBackEqual()
         {
             string path = TempPath();
             try
@@ -101,6 +101,14 @@ namespace Valmerex.Tests.Zen
                     using (KString loaded = KDat6Serializer.LoadObject<KString>(path))
                     {
                         Assert.True(text.Equals(loaded));
+                    }
+                }
+                using (KXml xml = KXml.Parse("<Setup><Layout Spacing=\"0.2\"/></Setup>"))
+                {
+                    KDat6Serializer.SaveObject(xml, path);
+                    using (KXml loaded = KDat6Serializer.LoadObject<KXml>(path))
+                    {
+                        Assert.Equal(xml.ToString(), loaded.ToString());
                     }
                 }
             }
