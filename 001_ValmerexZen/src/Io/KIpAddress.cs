@@ -88,6 +88,16 @@ public unsafe partial struct KIpAddress {
     KIpAddress self = this;
     return new ReadOnlySpan<byte>(&self, 20).SequenceEqual(new ReadOnlySpan<byte>(&other, 20));
   }
+
+  /// <summary>
+  /// Makes an address from its text form, such as "127.0.0.1".
+  /// </summary>
+  public static KIpAddress Parse( string text )
+  {
+    KIpAddress address;
+    KInternalUtils.Check(Module1.kIpAddress_Parse(&address, KInternalUtils.StringToChar(text)));
+    return address;
+  }
 }
 
 
@@ -101,5 +111,6 @@ namespace Valmerex.Zen.Utils.Internal
   unsafe partial class Module1
   {
     internal static IntPtr __Global_NET_xxkIpAddress_type;
+    [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kIpAddress_Parse(KIpAddress* address, sbyte* text);
   }
 }

@@ -50,6 +50,15 @@ public partial class KSocket : KObject
   {
   }
 
+  /// <summary>Constructs a socket of the given IP version and type.
+  /// </summary>
+  public unsafe KSocket(@KIpVersion ipVersion, @KSocketType socketType) : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kSocket_Construct(&handle, ipVersion.Value, socketType.Value, IntPtr.Zero));
+    Handle = handle;
+  }
+
   /// <summary>Sets the address and port for a server socket.
   /// </summary>
   /// <param name="address">The address used to set the socket. If set to empty string, INADDR_ANY is set. Otherwise address should be a valid IPv4 or IPv6 address.</param>

@@ -226,4 +226,13 @@ public class KTcpClient : KStream
   public KTcpClient(IntPtr handle) : base(handle, KRefStyle.Manual)
   {
   }
+
+  /// <summary>Constructs a client for the given IP version.
+  /// </summary>
+  public unsafe KTcpClient(@KIpVersion ipVersion) : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kTcpClient_Construct(&handle, ipVersion.Value, IntPtr.Zero));
+    Handle = handle;
+  }
 }

@@ -46,6 +46,15 @@ public partial class KTcpServer : KObject
   {
   }
 
+  /// <summary>Constructs a server for the given IP version.
+  /// </summary>
+  public unsafe KTcpServer(@KIpVersion ipVersion) : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kTcpServer_Construct(&handle, ipVersion.Value, IntPtr.Zero));
+    Handle = handle;
+  }
+
  /// <summary>Sets the client buffer size in bytes (windows buffer for this tcp client).
   /// </summary>
   public unsafe long ClientWriteBufferSize

@@ -39,6 +39,15 @@ namespace Valmerex.Zen.Io {
         }
         
         /// <summary>
+        /// Constructs a client for the given IP version.
+        /// </summary>
+        public unsafe KUdpClient(KIpVersion ipVersion) : base(KRefStyle.Manual) {
+            IntPtr handle;
+            KInternalUtils.Check(Module1.kUdpClient_Construct(&handle, ipVersion.Value, IntPtr.Zero));
+            this.Handle = handle;
+        }
+        
+        /// <summary>
         /// A negative port turns into a large unsigned value when cast to uint, and it is passed on
         /// unchecked.
         /// </summary>
@@ -153,5 +162,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kUdpClient_Socket(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_WriteTo(IntPtr self, void* arg1, ulong arg2, kIpAddress arg3, uint arg4, ulong arg5);
         internal static unsafe void** __imp_xxkUdpClient_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kUdpClient_Construct(IntPtr* client, int ipVersion, IntPtr allocator);
     }
 }

@@ -52,6 +52,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSocket_WriteTo(IntPtr self, kIpAddress arg1, uint arg2, void* arg3, ulong arg4);
         internal static unsafe void** __imp_xxkSocket_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSocket_Accept(IntPtr self, IntPtr* connection, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSocket_Construct(IntPtr* socket, int ipVersion, int socketType, IntPtr allocator);
 
         // ../../Io/KPipeStream.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kStdErr();
@@ -78,6 +79,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern long kTcpClient_Status(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpClient_Wait(IntPtr self, ulong value);
         internal static unsafe void** __imp_xxkTcpClient_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpClient_Construct(IntPtr* client, int ipVersion, IntPtr allocator);
 
         // ../../Io/KTcpServer.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpServer_EnableReuseAddress(IntPtr self, int value);
@@ -87,6 +89,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kTcpServer_Socket(IntPtr self);
         internal static unsafe void** __imp_xxkTcpServer_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpServer_Accept(IntPtr self, ulong timeout, IntPtr* client, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpServer_Construct(IntPtr* server, int ipVersion, IntPtr allocator);
 
         // ../../Io/KWebSocket.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_Cancel(IntPtr self);

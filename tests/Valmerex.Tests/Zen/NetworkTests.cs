@@ -1,0 +1,144 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using Valmerex.Zen;
+using Valmerex.Zen.Io;
+using Xunit;
+
+namespace Valmerex.Tests.Zen
+{
+    public class NetworkTests : IDisposable
+    {
+        private readonly KApiLib m_lib = KApiLib.Construct();
+        private readonly KIpAddress m_loopback;
+
+        public NetworkTests()
+        {
+            m_loopback = KIpAddress.Parse("127.0.0.1");
+        }
+
+        public void Dispose()
+        {
+            m_lib.Dispose();
+        }
+
+        [Fact]
+        public void AddressesParseFromTextAndCompare()
+        {
+            KIpAddress other = KIpAddress.Parse("127.0.0.2");
+            Assert.Equal(m_loopback, KIpAddress.Parse("127.0.0.1"));
+            Assert.NotEqual(m_loopback, other);
+            Assert.True(new KIpEndPoint(m_loopback, 80) == new KIpEndPoint(KIpAddress.Parse("127.0.0.1"), 80));
+            Assert.True(new KIpEndPoint(m_loopback, 80) != new KIpEndPoint(m_loopback, 81));
+            Assert.NotEqual(new KIpEntry { Address = m_loopback }, new KIpEntry { Address = other });
+            Assert.Throws<KException>(() => KIpAddress.Parse("127.0.0"));
+        }
+
+        [Fact]
+        public void TcpClientGetsItsBytesBackFromTheAcceptedConnection()
+        {
+            int port = FreeTcpPort();
+            byte[] sent = Encoding.ASCII.GetBytes("profile");
+            byte[] echo = new byte[sent.Length];
+            byte[] back = new byte[sent.Length];
+            using (KTcpServer server = new KTcpServer(KIpVersion.Ipv4))
+            using (KTcpClient client = new KTcpClient(KIpVersion.Ipv4))
+            {
+                server.Listen(m_loopback, port, 4);
+                client.Connect(m_loopback, port, 1000000);
+                using (KTcpClient accepted = server.Accept(1000000))
+                {
+                    Write(client, sent);
+                    Assert.True(accepted.Wait(1000000));
+                    accepted.Read(echo, 0, echo.Length);
+                    Write(accepted, echo);
+                    client.Read(back, 0, back.Length);
+                }
+                Assert.Equal(sent, back);
+                Assert.Null(server.Accept(10000));
+            }
+        }
+
+        [Fact]
+        public void ConnectToAClosedPortThrows()
+        {
+            int port = FreeTcpPort();
+            using (KTcpClient client = new KTcpClient(KIpVersion.Ipv4))
+            {
+                Assert.Throws<KException>(() => client.Connect(m_loopback, port, 1000000));
+            }
+        }
+
+        [Fact]
+        public unsafe void UdpDatagramsGoFromOneClientToAnother()
+        {
+            int port = FreeUdpPort();
+            byte[] first = Encoding.ASCII.GetBytes("stamp");
+            byte[] second = Encoding.ASCII.GetBytes("frame");
+            byte[] got = new byte[first.Length + second.Length];
+            using (KUdpClient receiver = new KUdpClient(KIpVersion.Ipv4))
+            using (KUdpClient sender = new KUdpClient(KIpVersion.Ipv4))
+            {
+                receiver.Bind(m_loopback, port);
+                receiver.Socket.ReadTimeout = 1000000;
+                Write(sender, first);
+                sender.Send(m_loopback, port, 1000000, true);
+                fixed (byte* data = second)
+                {
+                    sender.WriteTo(m_loopback, port, (IntPtr)data, second.Length, 1000000);
+                }
+                receiver.Read(got, 0, got.Length);
+            }
+            Assert.Equal("stampframe", Encoding.ASCII.GetString(got));
+        }
+
+        [Fact]
+        public unsafe void SocketWaitReturnsFalseAfterItsTimeout()
+        {
+            int port = FreeUdpPort();
+            byte[] datagram = { 7 };
+            using (KSocket socket = new KSocket(KIpVersion.Ipv4, KSocketType.Udp))
+            using (KSocket sender = new KSocket(KIpVersion.Ipv4, KSocketType.Udp))
+            {
+                socket.Bind(m_loopback, port);
+                Stopwatch watch = Stopwatch.StartNew();
+                Assert.False(socket.Wait(50000));
+                Assert.True(watch.ElapsedMilliseconds >= 40);
+                fixed (byte* data = datagram)
+                {
+                    sender.WriteTo(m_loopback, port, (IntPtr)data, datagram.Length);
+                }
+                Assert.True(socket.Wait(1000000));
+                Assert.Equal(KSocketEvent.Read, socket.Events.Value);
+            }
+        }
+
+        private static unsafe void Write(KStream stream, byte[] bytes)
+        {
+            fixed (byte* data = bytes)
+            {
+                stream.Write((IntPtr)data, bytes.Length);
+            }
+            stream.Flush();
+        }
+
+        private static int FreeTcpPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static int FreeUdpPort()
+        {
+            using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)client.Client.LocalEndPoint).Port;
+            }
+        }
+    }
+}
