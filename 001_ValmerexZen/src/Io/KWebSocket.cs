@@ -32,6 +32,15 @@ public class KWebSocket : KStream
     }
   }
 
+  /// <summary>Constructs a websocket client.
+  /// </summary>
+  public unsafe KWebSocket() : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kWebSocket_Construct(&handle, IntPtr.Zero));
+    Handle = handle;
+  }
+
   /// <summary>Sets the socket and client buffer sizes for writing.
   /// </summary>
   /// <param name="socketSize">The size of the socket buffer.</param>

@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Net.WebSockets;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using Valmerex.Zen;
 using Valmerex.Zen.Io;
 using Xunit;
@@ -115,6 +118,35 @@ namespace Valmerex.Tests.Zen
             }
         }
 
+        [Fact]
+        public async Task WebSocketMessageGoesToThePeerAndBack()
+        {
+            int port = FreeTcpPort();
+            byte[] sent = Encoding.UTF8.GetBytes("hello, peer");
+            byte[] back = new byte[sent.Length];
+            using (HttpListener listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                Task<WebSocketMessageType> peer = Task.Run(() => EchoOneMessage(listener));
+                using (KWebSocket socket = new KWebSocket())
+                {
+                    socket.Connect(m_loopback, (uint)port, "127.0.0.1:" + port, "/", 2000000);
+                    socket.SendPing();
+                    socket.SetSendType(KWebSocketDataType.Text);
+                    WriteMessage(socket, sent);
+                    socket.Send();
+                    socket.Receive(2000000);
+                    Assert.Equal(KWebSocketDataType.Text, socket.ReceiveType.Value);
+                    socket.Read(back, 0, back.Length);
+                    Assert.NotEqual(0UL, socket.LastPong);
+                    Close(socket);
+                }
+                Assert.Equal(sent, back);
+                Assert.Equal(WebSocketMessageType.Close, await peer);
+            }
+        }
+
         private static unsafe void Write(KStream stream, byte[] bytes)
         {
             fixed (byte* data = bytes)
@@ -122,6 +154,32 @@ namespace Valmerex.Tests.Zen
                 stream.Write((IntPtr)data, bytes.Length);
             }
             stream.Flush();
+        }
+
+        /// <summary>The test's WebSocket peer: echoes one message, then answers the close.</summary>
+        private static async Task<WebSocketMessageType> EchoOneMessage(HttpListener listener)
+        {
+            HttpListenerContext context = await listener.GetContextAsync();
+            WebSocket socket = (await context.AcceptWebSocketAsync(null)).WebSocket;
+            byte[] buffer = new byte[256];
+            WebSocketReceiveResult result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+            await socket.SendAsync(new ArraySegment<byte>(buffer, 0, result.Count), result.MessageType, true, CancellationToken.None);
+            result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+            await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None);
+            return result.MessageType;
+        }
+
+        private static unsafe void WriteMessage(KWebSocket socket, byte[] bytes)
+        {
+            fixed (byte* data = bytes)
+            {
+                socket.WriteMessage((IntPtr)data, bytes.Length);
+            }
+        }
+
+        private static unsafe void Close(KWebSocket socket)
+        {
+            socket.Close(null);
         }
 
         private static int FreeTcpPort()

@@ -107,5 +107,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_SetWriteBuffers(IntPtr self, long arg1, long arg2);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_WriteMessage(IntPtr self, void* arg1, ulong arg2);
         internal static unsafe void** __imp_xxkWebSocket_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_Construct(IntPtr* socket, IntPtr allocator);
     }
 }
