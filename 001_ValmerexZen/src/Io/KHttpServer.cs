@@ -42,6 +42,55 @@ public partial class KHttpServer : KObject
   {
   }
 
+  /// <summary>The request handler, kept alive while it is set.
+  /// </summary>
+  private KCallbackState m_handler;
+
+  /// <summary>Constructs a server (port 80 until Port is set).
+  /// </summary>
+  public unsafe KHttpServer() : base(KRefStyle.Manual)
+  {
+    IntPtr handle;
+    KInternalUtils.Check(Module1.kHttpServer_Construct(&handle, IntPtr.Zero));
+    Handle = handle;
+  }
+
+  /// <summary>Gets or sets the port to listen on; 0 picks a free port, which this gives once the server is started.
+  /// </summary>
+  public unsafe int Port
+  {
+    get
+    {
+      uint num = Module1.kHttpServer_Port(Handle);
+      GC.KeepAlive(this);
+      return (int)num;
+    }
+    set
+    {
+      KInternalUtils.Check(Module1.kHttpServer_SetPort(Handle, (uint)value));
+      GC.KeepAlive(this);
+    }
+  }
+
+  /// <summary>Sets the function called for each request, on a server thread, with the server as sender and the KHttpServerChannel handle as args.
+  /// </summary>
+  public unsafe void SetHandler(KCallbackFx handler)
+  {
+    KCallbackState state = new KCallbackState(handler);
+    KInternalUtils.Check(Module1.kHttpServer_SetHandler(Handle, state.Function, IntPtr.Zero));
+    m_handler?.Free();
+    m_handler = state;
+    GC.KeepAlive(this);
+  }
+
+  /// <summary>Starts listening and serving requests.
+  /// </summary>
+  public unsafe void Start()
+  {
+    KInternalUtils.Check(Module1.kHttpServer_Start(Handle));
+    GC.KeepAlive(this);
+  }
+
   /// <summary>Stops the server and clear handlers.
   /// </summary>
   public unsafe void Stop()
@@ -69,6 +118,8 @@ public partial class KHttpServer : KObject
   public unsafe void ClearHandler()
   {
     KInternalUtils.Check(Module1.kHttpServer_SetHandler(Handle, IntPtr.Zero, IntPtr.Zero));
+    m_handler?.Free();
+    m_handler = null;
     GC.KeepAlive(this);
   }
 }

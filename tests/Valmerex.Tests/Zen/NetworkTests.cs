@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Text;
@@ -145,6 +147,38 @@ namespace Valmerex.Tests.Zen
                 Assert.Equal(sent, back);
                 Assert.Equal(WebSocketMessageType.Close, await peer);
             }
+        }
+
+        [Fact]
+        public unsafe void HttpServerAnswersWithTheStatusAndHeaderItsHandlerSets()
+        {
+            string seen = null;
+            using (KHttpServer server = new KHttpServer())
+            {
+                server.Port = 0;
+                server.SetHandler((receiver, sender, args) =>
+                {
+                    KHttpServerChannel channel = new KHttpServerChannel((IntPtr)args);
+                    KHttpServerRequest request = channel.Request;
+                    seen = request.Method + " " + request.UriPath + " " + request.FindHeaderValue("X-Probe");
+                    channel.Response.SetStatus(KHttpStatus.NotFound);
+                    channel.Response.SetHeader("X-Served-By", "valmerex");
+                    return 1;
+                });
+                server.Start();
+                using (HttpClient http = new HttpClient(new HttpClientHandler { UseProxy = false }))
+                using (HttpRequestMessage message = new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1:" + server.Port + "/probe?x=1"))
+                {
+                    message.Headers.Add("X-Probe", "42");
+                    using (HttpResponseMessage reply = http.Send(message))
+                    {
+                        Assert.Equal(HttpStatusCode.NotFound, reply.StatusCode);
+                        Assert.Equal("valmerex", reply.Headers.GetValues("X-Served-By").Single());
+                    }
+                }
+                server.Stop();
+            }
+            Assert.Equal("GET /probe 42", seen);
         }
 
         private static unsafe void Write(KStream stream, byte[] bytes)

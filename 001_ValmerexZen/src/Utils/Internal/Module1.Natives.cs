@@ -17,6 +17,10 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_Stop(IntPtr self);
         internal static unsafe void** __imp_xxkHttpServer_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_SetHandler(IntPtr self, IntPtr function, IntPtr receiver);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_Construct(IntPtr* server, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_SetPort(IntPtr self, uint port);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint kHttpServer_Port(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_Start(IntPtr self);
 
         // ../../Io/KMemory.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMemory_Allocate(IntPtr self, ulong value);
