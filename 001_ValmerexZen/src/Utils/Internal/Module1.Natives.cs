@@ -17,6 +17,10 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_Stop(IntPtr self);
         internal static unsafe void** __imp_xxkHttpServer_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_SetHandler(IntPtr self, IntPtr function, IntPtr receiver);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_Construct(IntPtr* server, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_SetPort(IntPtr self, uint port);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern uint kHttpServer_Port(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kHttpServer_Start(IntPtr self);
 
         // ../../Io/KMemory.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMemory_Allocate(IntPtr self, ulong value);
@@ -53,6 +57,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSocket_WriteTo(IntPtr self, kIpAddress arg1, uint arg2, void* arg3, ulong arg4);
         internal static unsafe void** __imp_xxkSocket_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSocket_Accept(IntPtr self, IntPtr* connection, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kSocket_Construct(IntPtr* socket, int ipVersion, int socketType, IntPtr allocator);
 
         // ../../Io/KPipeStream.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kStdErr();
@@ -80,6 +85,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern long kTcpClient_Status(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpClient_Wait(IntPtr self, ulong value);
         internal static unsafe void** __imp_xxkTcpClient_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpClient_Construct(IntPtr* client, int ipVersion, IntPtr allocator);
 
         // ../../Io/KTcpServer.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpServer_EnableReuseAddress(IntPtr self, int value);
@@ -89,6 +95,7 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kTcpServer_Socket(IntPtr self);
         internal static unsafe void** __imp_xxkTcpServer_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpServer_Accept(IntPtr self, ulong timeout, IntPtr* client, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kTcpServer_Construct(IntPtr* server, int ipVersion, IntPtr allocator);
 
         // ../../Io/KWebSocket.cs
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_Cancel(IntPtr self);
@@ -106,5 +113,6 @@ namespace Valmerex.Zen.Utils.Internal
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_SetWriteBuffers(IntPtr self, long arg1, long arg2);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_WriteMessage(IntPtr self, void* arg1, ulong arg2);
         internal static unsafe void** __imp_xxkWebSocket_type = (void**)-1;
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kWebSocket_Construct(IntPtr* socket, IntPtr allocator);
     }
 }
