@@ -16,23 +16,25 @@ public struct GoState
 
     public const int Offline = 0;
 
-    public const int Resetting = 1;
+    public const int Online = 1;
 
-    public const int Incompatible = 2;
+    public const int Resetting = 2;
 
-    public const int Inconsistent = 3;
+    public const int Incompatible = 3;
 
-    public const int Unresponsive = 4;
+    public const int Inconsistent = 4;
 
-    public const int Cancelled = 5;
+    public const int Unresponsive = 5;
 
-    public const int Incomplete = 6;
+    public const int Cancelled = 6;
 
-    public const int Busy = 7;
+    public const int Incomplete = 7;
 
-    public const int Ready = 8;
+    public const int Busy = 8;
 
-    public const int Running = 9;
+    public const int Ready = 9;
+
+    public const int Running = 10;
 
     private int ev;
 

@@ -49,6 +49,16 @@ namespace Valmerex.GoSdk
         /// </remarks>
         public GoSystem(IntPtr handle) : base(handle) { }
         /// <summary>
+        /// Create a system, which finds the sensors on the network.
+        /// </summary>
+        /// <remarks>
+        /// The instance owns the native system; Dispose releases it.
+        /// </remarks>
+        public GoSystem() : base(KRefStyle.Auto)
+        {
+            unsafe { IntPtr handle; KInternalUtils.Check(GoSystem_Construct(&handle, IntPtr.Zero)); Handle = handle; }
+        }
+        /// <summary>
         /// Connect to and initialize all sensors on the network
         /// </summary>
         public void Connect()
@@ -371,6 +381,7 @@ namespace Valmerex.GoSdk
 
     unsafe partial class GoSystem
     {
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_Construct(IntPtr* system, IntPtr allocator);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_Cancel(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_ClearData(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_ClearHealth(IntPtr self);

@@ -38,6 +38,13 @@ typedef struct GoList
     kSize capacity;
 } GoList;
 
+typedef struct GoExt
+{
+    kChar* name;
+    void* block;
+    void (*release)(void* block);
+} GoExt;
+
 /* Every configuration object starts with this block: its properties, its child objects (made once,
  * with their type) and its lists. */
 typedef struct GoObject
@@ -50,6 +57,8 @@ typedef struct GoObject
     kSize childCount;
     GoList* lists;
     kSize listCount;
+    GoExt* exts;
+    kSize extCount;
     void (*releaseMore)(void* object);   /* frees what a kind-specific object owns beyond this block */
 } GoObject;
 
@@ -62,6 +71,9 @@ void* GoObj_New(kType type, kSize size, void* parent, void (*releaseMore)(void* 
 #define GoObj_Make(TYPE, PARENT) GoObj_New(&xx##TYPE##_type, sizeof(GoObject), (PARENT), NULL)
 /* The child of that name, made with the type on first use (size 0: a plain GoObject). */
 kObject GoObj_Child(void* object, const char* name, kType type, kSize size);
+/* A named block of kind-specific state, made zeroed on first use and freed with the object; release, if
+ * given, frees what the block owns. */
+void* GoObj_Ext(void* object, const char* name, kSize size, void (*release)(void* block));
 /* Whether the object has a child of that name already. */
 kObject GoObj_FindChild(void* object, const char* name);
 /* The nearest owner (the object itself included) of the type, or NULL. */
@@ -80,6 +92,8 @@ void GoProp_SetLimits(void* object, const char* name, k64f min, k64f max);
 k64f GoProp_LimitMin(void* object, const char* name);
 k64f GoProp_LimitMax(void* object, const char* name);
 void GoProp_Clear(void* object, const char* name);
+/* Counts the stored changes of every object (the system's HasChanges compares it). */
+k64u GoProp_ChangeCount(void);
 
 /* Lists */
 GoList* GoObj_List(void* object, const char* name);
@@ -112,5 +126,19 @@ kStatus GoSetS64(void* object, const char* name, k64s value, const char* functio
 kStatus GoSetText(void* object, const char* name, const kChar* value, const char* function);
 /* Copies a text into a caller's buffer (kERROR_INCOMPLETE when it does not fit). */
 kStatus GoCopyText(const kChar* text, kChar* buffer, kSize capacity, const char* function);
+
+/* The stored-setting natives, one line each: getter and setter of a stored number (KIND F64 or S64),
+ * its limits, its used flag, its options, a switch (a 0/1 number), a text, and a child object. */
+#define GO_GET(RET, FN, PROP, KIND) RET FN(kObject self) { return (RET)GoProp_##KIND(self, PROP, 0); }
+#define GO_SET(T, FN, PROP, KIND) kStatus FN(kObject self, T value) { return GoSet##KIND(self, PROP, value, __func__); }
+#define GO_LIMIT(RET, FN, PROP, WHICH) RET FN(kObject self) { return (RET)GoProp_Limit##WHICH(self, PROP); }
+#define GO_USED(FN, PROP) kBool FN(kObject self) { return (kBool)GoProp_S64(self, PROP ".Used", kTRUE); }
+#define GO_OPTION_COUNT(FN, PROP) k64u FN(kObject self) { return GoOpt_Count(self, PROP); }
+#define GO_OPTION_AT(RET, FN, PROP) RET FN(kObject self, k64u index) { return (RET)GoOpt_At(self, PROP, index); }
+#define GO_ENABLE(T, FN, PROP) kStatus FN(kObject self, T value) { return GoSetS64(self, PROP, value != 0, __func__); }
+#define GO_ENABLED(FN, PROP) kBool FN(kObject self) { return (kBool)GoProp_S64(self, PROP, kFALSE); }
+#define GO_TEXT(FN, PROP) const kChar* FN(kObject self) { return GoProp_Text(self, PROP, ""); }
+#define GO_SET_TEXT(FN, PROP) kStatus FN(kObject self, const kChar* value) { return GoSetText(self, PROP, value, __func__); }
+#define GO_CHILD(FN, PROP, TYPE) kObject FN(kObject self) { return GoObj_Child(self, PROP, &xx##TYPE##_type, 0); }
 
 #endif

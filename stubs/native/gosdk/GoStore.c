@@ -51,9 +51,19 @@ static void GoObj_Release(void* object)
         free(go->props[i].name);
         free(go->props[i].value.text);
     }
+    for (kSize i = 0; i < go->extCount; i++)
+    {
+        if (go->exts[i].release)
+        {
+            go->exts[i].release(go->exts[i].block);
+        }
+        free(go->exts[i].block);
+        free(go->exts[i].name);
+    }
     free(go->children);
     free(go->lists);
     free(go->props);
+    free(go->exts);
 }
 
 typedef struct GoInitEntry
@@ -139,6 +149,35 @@ kObject GoObj_Child(void* object, const char* name, kType type, kSize size)
     return child;
 }
 
+void* GoObj_Ext(void* object, const char* name, kSize size, void (*release)(void*))
+{
+    GoObject* go = object;
+    void* block = NULL;
+    GoLock();
+    for (kSize i = 0; i < go->extCount && !block; i++)
+    {
+        if (strcmp(go->exts[i].name, name) == 0)
+        {
+            block = go->exts[i].block;
+        }
+    }
+    if (!block)
+    {
+        GoExt* exts = realloc(go->exts, (go->extCount + 1) * sizeof(GoExt));
+        if (exts)
+        {
+            go->exts = exts;
+            block = calloc(1, size);
+            go->exts[go->extCount].name = strdup(name);
+            go->exts[go->extCount].block = block;
+            go->exts[go->extCount].release = release;
+            go->extCount++;
+        }
+    }
+    GoUnlock();
+    return block;
+}
+
 void* GoObj_Owner(void* object, kType type)
 {
     for (GoObject* go = object; go; go = go->parent)
@@ -212,6 +251,13 @@ kBool GoProp_IsSet(void* object, const char* name)
     return isSet;
 }
 
+static k64u s_changeCount = 0;
+
+k64u GoProp_ChangeCount(void)
+{
+    return __atomic_load_n(&s_changeCount, __ATOMIC_SEQ_CST);
+}
+
 static kStatus GoProp_Store(void* object, const char* name, k64f f64, k64s s64)
 {
     GoLock();
@@ -230,6 +276,7 @@ static kStatus GoProp_Store(void* object, const char* name, k64f f64, k64s s64)
         prop->value.f64 = f64;
         prop->value.s64 = s64;
         prop->isSet = kTRUE;
+        __atomic_add_fetch(&s_changeCount, 1, __ATOMIC_SEQ_CST);
     }
     GoUnlock();
     return status;
@@ -255,6 +302,7 @@ kStatus GoProp_SetText(void* object, const char* name, const kChar* value)
         free(prop->value.text);
         prop->value.text = strdup(value ? value : "");
         prop->isSet = kTRUE;
+        __atomic_add_fetch(&s_changeCount, 1, __ATOMIC_SEQ_CST);
         status = kOK;
     }
     GoUnlock();

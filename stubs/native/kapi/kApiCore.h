@@ -40,6 +40,7 @@ typedef void* kPointer;
 #define kERROR_NETWORK (-10)
 #define kERROR_ALREADY_EXISTS (-11)
 #define kERROR_UNIMPLEMENTED (-12)
+#define kERROR_PERMISSION (-13)
 #define kERROR_TIMEOUT (-993)
 
 #define kINFINITE UINT64_MAX
