@@ -42,6 +42,31 @@ namespace Valmerex.Zen
             KInternalUtils.Check(Module1.kArrayList_Construct(&handle, (IntPtr)KInternalUtils.ToHandle(itemType), 0, IntPtr.Zero));
             Handle = handle;
         }
+
+        /// <summary>
+        /// The number of items in the list.
+        /// </summary>
+        public unsafe long Count
+        {
+            get
+            {
+                long result = (long)Module1.kArrayList_Count(Handle);
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Gets the item at the index.
+        /// </summary>
+        public unsafe T Get<T>(long index)
+        {
+            byte* data = stackalloc byte[KInternalUtils.ItemSize<T>()];
+            KInternalUtils.Check(Module1.kArrayList_Item(Handle, (ulong)index, data));
+            T result = KInternalUtils.ReadItem<T>(data);
+            GC.KeepAlive(this);
+            return result;
+        }
     }
 }
 
@@ -54,5 +79,7 @@ namespace Valmerex.Zen.Utils.Internal
     {
         internal static unsafe void** __imp_xxkArrayList_type = (void**)-1;
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kArrayList_Construct(IntPtr* list, IntPtr itemType, ulong initialCapacity, IntPtr allocator);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kArrayList_Count(IntPtr self);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kArrayList_Item(IntPtr self, ulong index, void* item);
     }
 }
