@@ -136,6 +136,7 @@ namespace Valmerex.GoSdk {
     public static unsafe KType KTypeId { get { return new KType(new IntPtr(*(long*)Module1.__imp_xxGoAccelerator_type)); } }
     public static KRefStyle DefaultRefStyle { get { return default(KRefStyle); } }
     public GoAccelerator(IntPtr handle):base(handle){}
+    public unsafe GoAccelerator():base(KRefStyle.Auto){ IntPtr handle; KInternalUtils.Check(Module1.GoAccelerator_Construct(&handle, IntPtr.Zero)); Handle = handle; }
     public unsafe bool IsRunning { 
       [return: MarshalAs(UnmanagedType.U1)]
       get { bool ret=KInternalUtils.ToBool(Module1.GoAccelerator_IsRunning(Handle)); System.GC.KeepAlive(this); return ret;} 
@@ -226,5 +227,6 @@ namespace Valmerex.GoSdk
         internal static unsafe void** __imp_xxGoMeshMsgChannelId_type = (void**)-1;
         internal static unsafe void** __imp_xxGoMeshMsgChannelState_type = (void**)-1;
         internal static unsafe void** __imp_xxGoMeshMsgChannelType_type = (void**)-1;
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAccelerator_Construct(IntPtr* accelerator, IntPtr allocator);
     }
 }

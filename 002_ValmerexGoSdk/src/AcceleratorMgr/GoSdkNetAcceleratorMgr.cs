@@ -238,6 +238,7 @@ namespace Valmerex.GoSdk.AcceleratorMgr {
     public static unsafe KType KTypeId { get { return new KType(new IntPtr(*(long*)Module1.__imp_xxGoAcceleratorMgr_type)); } }
     public static KRefStyle DefaultRefStyle { get { return default(KRefStyle); } }
     public GoAcceleratorMgr(IntPtr handle):base(handle){}
+    public unsafe GoAcceleratorMgr():base(KRefStyle.Auto){ IntPtr handle; KInternalUtils.Check(Module1.GoAcceleratorMgr_Construct(&handle, IntPtr.Zero)); Handle = handle; }
     /// <summary>
     /// Hands the system's native handle to the manager. Whether the system object must outlive the
     /// manager is left to the native layer.
@@ -302,5 +303,6 @@ namespace Valmerex.GoSdk
         internal static unsafe void** __imp_xxGoAcceleratorMgrSensorBackup_type = (void**)-1;
         internal static unsafe void** __imp_xxGoAcceleratorMgrSensorInfo_type = (void**)-1;
         internal static unsafe void** __imp_xxGoAcceleratorMgrSensorParam_type = (void**)-1;
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoAcceleratorMgr_Construct(IntPtr* manager, IntPtr allocator);
     }
 }
