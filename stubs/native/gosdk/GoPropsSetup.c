@@ -259,11 +259,6 @@ GO_LIMIT(k64f, GoSection_SpacingIntervalLimitMax, "SpacingInterval", Max)
 GO_LIMIT(k64f, GoSection_SpacingIntervalLimitMin, "SpacingInterval", Min)
 GO_GET(k64f, GoSection_SpacingIntervalSystemValue, "SpacingInterval", F64)
 
-GO_LIMIT(k64f, GoSections_XLimitMax, "X", Max)
-GO_LIMIT(k64f, GoSections_XLimitMin, "X", Min)
-GO_LIMIT(k64f, GoSections_YLimitMax, "Y", Max)
-GO_LIMIT(k64f, GoSections_YLimitMin, "Y", Min)
-
 GO_GET(k32s, GoSurfaceGeneration_GenerationType, "GenerationType", S64)
 GO_SET(k32s, GoSurfaceGeneration_SetGenerationType, "GenerationType", S64)
 
