@@ -87,6 +87,9 @@ void GoInit_Register(kType type, GoInitFx function)
     }
 }
 
+/* Set-ups store defaults, which are no changes. */
+static __thread int s_initDepth = 0;
+
 static void GoInit_Apply(void* object, kType type)
 {
     if (!type)
@@ -110,7 +113,9 @@ void* GoObj_New(kType type, kSize size, void* parent, void (*releaseMore)(void*)
     {
         object->parent = parent;
         object->releaseMore = releaseMore;
+        s_initDepth++;
         GoInit_Apply(object, type);
+        s_initDepth--;
     }
     return object;
 }
@@ -253,6 +258,14 @@ kBool GoProp_IsSet(void* object, const char* name)
 
 static k64u s_changeCount = 0;
 
+static void GoProp_Changed(void)
+{
+    if (s_initDepth == 0)
+    {
+        __atomic_add_fetch(&s_changeCount, 1, __ATOMIC_SEQ_CST);
+    }
+}
+
 k64u GoProp_ChangeCount(void)
 {
     return __atomic_load_n(&s_changeCount, __ATOMIC_SEQ_CST);
@@ -276,7 +289,7 @@ static kStatus GoProp_Store(void* object, const char* name, k64f f64, k64s s64)
         prop->value.f64 = f64;
         prop->value.s64 = s64;
         prop->isSet = kTRUE;
-        __atomic_add_fetch(&s_changeCount, 1, __ATOMIC_SEQ_CST);
+        GoProp_Changed();
     }
     GoUnlock();
     return status;
@@ -302,7 +315,7 @@ kStatus GoProp_SetText(void* object, const char* name, const kChar* value)
         free(prop->value.text);
         prop->value.text = strdup(value ? value : "");
         prop->isSet = kTRUE;
-        __atomic_add_fetch(&s_changeCount, 1, __ATOMIC_SEQ_CST);
+        GoProp_Changed();
         status = kOK;
     }
     GoUnlock();
