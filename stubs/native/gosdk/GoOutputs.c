@@ -12,7 +12,6 @@ GoDECLARE(GoEthernet);
 GoDECLARE(GoSerial);
 GoDECLARE(GoDigital);
 GoDECLARE(GoAnalog);
-kDeclareType(kArrayList);
 kDeclareType(k32s);
 
 /* Values shared with the wrappers' enum-like structs (GoOutputSource, GoEventType, GoEthernetProtocol,
@@ -389,33 +388,16 @@ kStatus GoSerial_ClearSources(kObject self)
     return GoItems_Clear(self, "Sources", __func__);
 }
 
-/* An option list as a kArrayList of 32-bit items. The serial output keeps one list per setting and fills
- * it with the setting's current options on each call. */
-typedef struct GoOptionList
-{
-    kObjectHeader header;
-    kType itemType;
-    kSize count;
-    k32s* items;
-} GoOptionList;
-
+/* An option list as a kArrayList of 32-bit items. The serial output keeps one list per setting and makes
+ * it anew with the setting's current options on each call. */
 typedef struct GoOptionListSlot
 {
-    GoOptionList* list;
+    kObject list;
 } GoOptionListSlot;
-
-static void GoOptionList_Release(void* object)
-{
-    free(((GoOptionList*)object)->items);
-}
 
 static void GoOptionListSlot_Release(void* block)
 {
-    GoOptionListSlot* slot = block;
-    if (slot->list)
-    {
-        kObject_Destroy(slot->list);
-    }
+    kObject_Destroy(((GoOptionListSlot*)block)->list);
 }
 
 static kObject GoSerial_OptionList(kObject self, const char* name)
@@ -428,31 +410,19 @@ static kObject GoSerial_OptionList(kObject self, const char* name)
     snprintf(slotName, sizeof(slotName), "%s.OptionList", name);
     GoLock();
     GoOptionListSlot* slot = GoObj_Ext(self, slotName, sizeof(GoOptionListSlot), GoOptionListSlot_Release);
-    if (slot && !slot->list)
-    {
-        slot->list = kObj_New(&xxkArrayList_type, sizeof(GoOptionList), GoOptionList_Release);
-        if (slot->list)
-        {
-            slot->list->itemType = &xxk32s_type;
-        }
-    }
-    GoOptionList* list = slot ? slot->list : NULL;
-    if (list)
+    kObject_Destroy(slot->list);
+    slot->list = NULL;
+    if (kArrayList_Construct(&slot->list, &xxk32s_type, 0, NULL) == kOK)
     {
         k64u count = GoOpt_Count(self, name);
-        k32s* items = realloc(list->items, (count ? count : 1) * sizeof(k32s));
-        if (items)
+        for (k64u i = 0; i < count; i++)
         {
-            list->items = items;
-            list->count = count;
-            for (k64u i = 0; i < count; i++)
-            {
-                items[i] = (k32s)GoOpt_At(self, name, i);
-            }
+            k32s item = (k32s)GoOpt_At(self, name, i);
+            kArrayList_Add(slot->list, &item);
         }
     }
     GoUnlock();
-    return list;
+    return slot->list;
 }
 
 kObject GoSerial_SelcomRateOptionList(kObject self)

@@ -117,6 +117,10 @@ kDeclareType(kAssembly);
 kDeclareType(kAlloc);
 kDeclareType(kString);
 
+/* Makes a kArrayList of items of the type, and adds a copy of an item (used by other parts of the stand-in). */
+kStatus kArrayList_Construct(kObject* list, kType itemType, kSize initialCapacity, kAlloc allocator);
+kStatus kArrayList_Add(kObject list, const void* item);
+
 /* Makes a kString holding a copy of the text (used by other parts of the stand-in). */
 kStatus kString_Construct(kObject* string, const kChar* text, kAlloc allocator);
 const kChar* kString_Chars(kObject string);
