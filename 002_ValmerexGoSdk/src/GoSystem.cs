@@ -247,6 +247,15 @@ namespace Valmerex.GoSdk
             this);  return KInternalUtils.ToObject<GoMultiplexBank>(__ret); }
         }
         /// <summary>
+        /// Add a multiplex bank
+        /// </summary>
+        public GoMultiplexBank AddMultiplexBank()
+        {
+            // The system owns the new bank, as it owns the banks GetMultiplexBank returns.
+            unsafe { IntPtr bank; KInternalUtils.Check(GoSystem_AddMultiplexBank(this.Handle, &bank)); GC.KeepAlive(
+            this);  return KInternalUtils.ToObject<GoMultiplexBank>(bank); }
+        }
+        /// <summary>
         /// Remove the multiplex bank
         /// </summary>
         public void RemoveMultiplexBank(Int64 index)
@@ -382,6 +391,7 @@ namespace Valmerex.GoSdk
     unsafe partial class GoSystem
     {
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_Construct(IntPtr* system, IntPtr allocator);
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_AddMultiplexBank(IntPtr self, IntPtr* bank);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_Cancel(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_ClearData(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_ClearHealth(IntPtr self);
