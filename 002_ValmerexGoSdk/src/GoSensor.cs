@@ -1270,6 +1270,63 @@ namespace Valmerex.GoSdk
             }
         }
 
+        private GoSensorHeartbeatState m_heartbeatDisconnectState;
+        private GoSensorHeartbeatState m_heartbeatReconnectState;
+
+        /// <summary>
+        /// Registers the handler called when the heartbeat loses the sensor; null clears it. The
+        /// handler is called on the thread that sees the loss.
+        /// </summary>
+        public unsafe void SetHeartbeatDisconnectHandler( HeartbeatDisconnectFx handler )
+        {
+            GoSensorHeartbeatState state = handler == null ? null : new GoSensorHeartbeatState( handler, new GoSensorHbDisconnectNativeFx( OnHeartbeatDisconnect ) );
+            try
+            {
+                KInternalUtils.Check( Module1.GoSensor_SetHeartbeatDisconnectHandler( Handle, state == null ? 0L : Marshal.GetFunctionPointerForDelegate( state.NativeDelegate ).ToInt64(), state == null ? 0L : (long) state.NativeContext ) );
+            }
+            catch
+            {
+                state?.Dispose();
+                throw;
+            }
+            m_heartbeatDisconnectState?.Dispose();
+            m_heartbeatDisconnectState = state;
+            GC.KeepAlive( this );
+        }
+
+        /// <summary>
+        /// Registers the handler called when the heartbeat finds the sensor again after a loss;
+        /// null clears it.
+        /// </summary>
+        public unsafe void SetHeartbeatReconnectHandler( HeartbeatReconnectFx handler )
+        {
+            GoSensorHeartbeatState state = handler == null ? null : new GoSensorHeartbeatState( handler, new GoSensorHbReconnectNativeFx( OnHeartbeatReconnect ) );
+            try
+            {
+                KInternalUtils.Check( Module1.GoSensor_SetHeartbeatReconnectHandler( Handle, state == null ? 0L : Marshal.GetFunctionPointerForDelegate( state.NativeDelegate ).ToInt64(), state == null ? 0L : (long) state.NativeContext ) );
+            }
+            catch
+            {
+                state?.Dispose();
+                throw;
+            }
+            m_heartbeatReconnectState?.Dispose();
+            m_heartbeatReconnectState = state;
+            GC.KeepAlive( this );
+        }
+
+        private static unsafe void OnHeartbeatDisconnect( void* receiver, void* sensor )
+        {
+            var handler = (HeartbeatDisconnectFx) GoSensorHeartbeatState.FromNativeContext( receiver ).Handler;
+            handler( KInternalUtils.ToObject<GoSensor>( sensor ) );
+        }
+
+        private static unsafe void OnHeartbeatReconnect( void* receiver, void* sensor )
+        {
+            var handler = (HeartbeatReconnectFx) GoSensorHeartbeatState.FromNativeContext( receiver ).Handler;
+            handler( KInternalUtils.ToObject<GoSensor>( sensor ) );
+        }
+
         /// <summary>
         /// Order matters here. Both heartbeat handlers are cleared before the heartbeat is turned
         /// off, so native code cannot call back into managed state while this object is being torn
