@@ -4,6 +4,7 @@
  *   "AlignResult.Status", "AlignResult.Count" (results so far);
  *   "ExposureResult.Status", "ExposureResult.Role", "ExposureResult.Exposure" (us), "ExposureResult.Count". */
 #include "GoSensor.h"
+#include "GoSetup.h"
 #include <stdio.h>
 
 /* Values shared with the wrappers' GoAlignmentState and GoAlignmentRef. */
@@ -22,11 +23,14 @@ k32s GoSensor_State(kObject sensor);
 
 /* The exposure (us) of the sensor in the role (main: its own camera, buddy: its buddy's), kept in its
  * setup. */
+static const char* GoAlign_ExposureName(k32s role)
+{
+    return role == GO_ROLE_MAIN ? GO_SETUP_EXPOSURE : "BuddyExposure";
+}
+
 k64f GoAlign_Exposure(kObject sensor, k32s role)
 {
-    char name[32];
-    snprintf(name, sizeof(name), "Exposure.%d", (int)role);
-    return GoProp_F64(GoObj_Child(sensor, "Setup", &xxGoSetup_type, 0), name, GO_DEFAULT_EXPOSURE);
+    return GoProp_F64(GoObj_Child(sensor, "Setup", &xxGoSetup_type, 0), GoAlign_ExposureName(role), GO_DEFAULT_EXPOSURE);
 }
 
 /* Alignment and auto-set need a connected sensor that is not running. */
@@ -86,11 +90,9 @@ kStatus GoSensor_ExposureAutoSet(kObject sensor, k32s role)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    char name[32];
-    snprintf(name, sizeof(name), "Exposure.%d", (int)role);
     GoLock();
     k64f exposure = GoAlign_Exposure(sensor, role);
-    kStatus status = GoProp_SetF64(GoObj_Child(sensor, "Setup", &xxGoSetup_type, 0), name, exposure);
+    kStatus status = GoProp_SetF64(GoObj_Child(sensor, "Setup", &xxGoSetup_type, 0), GoAlign_ExposureName(role), exposure);
     GoProp_SetS64(sensor, "ExposureResult.Role", role);
     GoProp_SetF64(sensor, "ExposureResult.Exposure", exposure);
     GoAlign_Result(sensor, "ExposureResult", status);
