@@ -77,9 +77,11 @@ GoDECLARE(GoProfilePositionZ);
 GoDECLARE(GoProfileRegion);
 GoDECLARE(GoProfileRoundCornerAngle);
 GoDECLARE(GoProfileRoundCornerCenterPoint);
+GoDECLARE(GoProfileRoundCornerEdgePoint);
 GoDECLARE(GoProfileRoundCornerPoint);
 GoDECLARE(GoProfileRoundCornerX);
 GoDECLARE(GoProfileRoundCornerZ);
+GoDECLARE(GoProfileXLineValidity);
 GoDECLARE(GoProfileXLineZ);
 GoDECLARE(GoRangePositionZ);
 GoDECLARE(GoRangeThicknessThickness);
@@ -337,7 +339,7 @@ GO_GET(k64f, GoProfileRegion_Z, "Z", F64)
 GO_CHILD(GoProfileRoundCorner_AngleMeasurement, "AngleMeasurement", GoProfileRoundCornerAngle)
 GO_CHILD(GoProfileRoundCorner_CenterPoint, "CenterPoint", GoProfileRoundCornerCenterPoint)
 GO_CHILD(GoProfileRoundCorner_Edge, "Edge", GoProfileEdge)
-GO_CHILD(GoProfileRoundCorner_EdgePoint, "EdgePoint", GoProfileRoundCornerPoint)
+GO_CHILD(GoProfileRoundCorner_EdgePoint, "EdgePoint", GoProfileRoundCornerEdgePoint)
 GO_CHILD(GoProfileRoundCorner_Point, "Point", GoProfileRoundCornerPoint)
 GO_GET(k32s, GoProfileRoundCorner_RefDirection, "RefDirection", S64)
 GO_SET(k32s, GoProfileRoundCorner_SetRefDirection, "RefDirection", S64)
@@ -413,7 +415,7 @@ GO_GET(k64f, GoProfileXLine_MaxTrackingSpeed, "MaxTrackingSpeed", F64)
 GO_CHILD(GoProfileXLine_Region, "Region", GoProfileRegion)
 GO_ENABLED(GoProfileXLine_RegionEnabled, "RegionEnabled")
 GO_SET(k64f, GoProfileXLine_SetMaxTrackingSpeed, "MaxTrackingSpeed", F64)
-GO_CHILD(GoProfileXLine_ValidityMeasurement, "ValidityMeasurement", GoProfileXLineZ)
+GO_CHILD(GoProfileXLine_ValidityMeasurement, "ValidityMeasurement", GoProfileXLineValidity)
 GO_CHILD(GoProfileXLine_ZMeasurement, "ZMeasurement", GoProfileXLineZ)
 
 GO_CHILD(GoRangePosition_ZMeasurement, "ZMeasurement", GoRangePositionZ)
