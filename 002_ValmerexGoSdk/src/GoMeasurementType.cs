@@ -152,6 +152,10 @@ public struct GoMeasurementType
 
     public const int ProfileStripHeight = 68;
 
+    public const int ProfileXLineZ = 137;
+
+    public const int ProfileXLineValidity = 138;
+
     public const int SurfaceBoxX = 69;
 
     public const int SurfaceBoxY = 70;

@@ -146,6 +146,8 @@ public struct GoToolType
 	public const int ProfilePanel = 8;   // GoProfilePanel type.
 	public const int ProfilePosition = 9;   // GoProfilePosition type.
 	public const int ProfileStrip = 10;   // GoProfileStrip type.
+	public const int ProfileRoundCorner = 26;   // GoProfileRoundCorner type.
+	public const int ProfileXLine = 27;   // GoProfileXLine type.
 
 	/* Surface tools */
 	public const int SurfaceBoundingBox = 11;   // GoSurfaceBoundingBox type.

@@ -11,7 +11,7 @@ internal static class GoMeasurements {
 /// Maps a native measurement handle to the managed wrapper type that matches its native class,
 /// testing the candidates one after another and returning on the first hit. Each test is a separate
 /// native call. A handle of the last kind listed, or of no listed kind, costs one call per entry:
-/// 138 calls in all. Kinds that appear often are cheaper if they sit near the top.
+/// 140 calls in all. Kinds that appear often are cheaper if they sit near the top.
 /// </summary>
 internal static unsafe GoMeasurement GetMeasurementInstance(void* measurement) {
 // The order of the tests matters. ObjectIs is a class-membership test, and a native object can
@@ -238,6 +238,12 @@ return KInternalUtils.ToObject<GoProfileStripWidth>(measurement);
 if ((Module1.ObjectIs(measurement, Module1.xxGoProfileStripHeight_type)) != 0) {
 return KInternalUtils.ToObject<GoProfileStripHeight>(measurement);
 }
+if ((Module1.ObjectIs(measurement, Module1.xxGoProfileXLineZ_type)) != 0) {
+return KInternalUtils.ToObject<GoProfileXLineZ>(measurement);
+}
+if ((Module1.ObjectIs(measurement, Module1.xxGoProfileXLineValidity_type)) != 0) {
+return KInternalUtils.ToObject<GoProfileXLineValidity>(measurement);
+}
 // Surface measurements follow the same one-entry-per-native-type rule. New surface kinds must be
 // added here explicitly or they fall through to the null return.
 if ((Module1.ObjectIs(measurement, Module1.xxGoSurfaceBoxX_type)) != 0) {
@@ -444,12 +450,12 @@ return KInternalUtils.ToObject<GoSurfaceCountersunkHoleAxisTilt>(measurement);
 if ((Module1.ObjectIs(measurement, Module1.xxGoSurfaceCountersunkHoleAxisOrientation_type)) != 0) {
 return KInternalUtils.ToObject<GoSurfaceCountersunkHoleAxisOrientation>(measurement);
 }
-// Script output is tested last. A handle that passes this test costs the full 138 calls before it
+// Script output is tested last. A handle that passes this test costs the full 140 calls before it
 // is wrapped, and every earlier test has already had the chance to claim it.
 if ((Module1.ObjectIs(measurement, Module1.xxGoScriptOutput_type)) != 0) {
 return KInternalUtils.ToObject<GoScriptOutput>(measurement);
 }
-// Reached only when none of the 138 type tests succeeded. Callers get null rather than an
+// Reached only when none of the 140 type tests succeeded. Callers get null rather than an
 // exception, so every caller must check for null before using the result. A measurement kind added
 // to the native library but not listed above also ends up here.
 return null;
@@ -541,6 +547,8 @@ namespace Valmerex.GoSdk
         internal static IntPtr xxGoProfileStripWidth_type;
         internal static IntPtr xxGoProfileStripX_type;
         internal static IntPtr xxGoProfileStripZ_type;
+        internal static IntPtr xxGoProfileXLineValidity_type;
+        internal static IntPtr xxGoProfileXLineZ_type;
         internal static IntPtr xxGoRangePositionZ_type;
         internal static IntPtr xxGoRangeThicknessThickness_type;
         internal static IntPtr xxGoScriptOutput_type;

@@ -142,8 +142,6 @@ namespace Valmerex.GoSdk.Tools
         {
             get
             {
-                // Point and EdgePoint share the GoProfileRoundCornerPoint type but come from
-                // different native outputs.
                 GoProfileRoundCornerPoint val = KInternalUtils.ToObject<GoProfileRoundCornerPoint>(Module1.GoProfileRoundCorner_Point(Handle));
                 System.GC.KeepAlive(this);
                 return val;
@@ -156,11 +154,11 @@ namespace Valmerex.GoSdk.Tools
         /// <summary>
         /// Edge point output
         /// </summary>
-        public GoProfileRoundCornerPoint EdgePoint
+        public GoProfileRoundCornerEdgePoint EdgePoint
         {
             get
             {
-                GoProfileRoundCornerPoint val = KInternalUtils.ToObject<GoProfileRoundCornerPoint>(Module1.GoProfileRoundCorner_EdgePoint(Handle));
+                GoProfileRoundCornerEdgePoint val = KInternalUtils.ToObject<GoProfileRoundCornerEdgePoint>(Module1.GoProfileRoundCorner_EdgePoint(Handle));
                 System.GC.KeepAlive(this);
                 return val;
             }

@@ -70,6 +70,10 @@ namespace Valmerex.GoSdk.Tools
         {
           return KInternalUtils.ToObject<GoProfileStrip>(tool);
         }
+        if (KInternalUtils.IsOfType(tool, GoProfileXLine.KTypeId))
+        {
+          return KInternalUtils.ToObject<GoProfileXLine>(tool);
+        }
         // Reached for any unlisted type, including one added natively without a matching check
         // here.
         return null;

@@ -164,9 +164,9 @@ namespace Valmerex.GoSdk.Tools
         public GoProfileXLineZ ZMeasurement => KInternalUtils.ToObject<GoProfileXLineZ>(Module1.GoProfileXLine_ZMeasurement(this.Handle));
 
         /// <summary>
-        /// Gets a <see cref="GoProfileXLineZ"/> object that represents whether the line was found by the profile X measure tool (null if no measurement).
+        /// Gets a <see cref="GoProfileXLineValidity"/> object that represents whether the line was found by the profile X measure tool (null if no measurement).
         /// </summary>
-        public GoProfileXLineZ ValidityMeasurement => KInternalUtils.ToObject<GoProfileXLineZ>(Module1.GoProfileXLine_ValidityMeasurement(this.Handle));
+        public GoProfileXLineValidity ValidityMeasurement => KInternalUtils.ToObject<GoProfileXLineValidity>(Module1.GoProfileXLine_ValidityMeasurement(this.Handle));
     }
 }
 

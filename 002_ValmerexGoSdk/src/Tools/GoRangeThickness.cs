@@ -75,15 +75,13 @@ namespace Valmerex.GoSdk.Tools
       }
     }
 
-    public GoRangeThickness ThicknessMeasurement
+    public GoRangeThicknessThickness ThicknessMeasurement
     {
       get
       {
         unsafe
         {
-          // The measurement is wrapped as GoRangeThickness, the tool type itself, not a
-          // measurement type.
-          var refResult = KInternalUtils.ToObject<GoRangeThickness>(Module1.GoRangeThickness_ThicknessMeasurement(Handle));
+          var refResult = KInternalUtils.ToObject<GoRangeThicknessThickness>(Module1.GoRangeThickness_ThicknessMeasurement(Handle));
           GC.KeepAlive(this);
           return refResult;
         }

@@ -81,6 +81,20 @@ namespace Valmerex.GoSdk.Tools
         }
 
         /// <summary>
+        /// Adds a tool of the specified type.
+        /// </summary>
+        /// <param name="type">The type of the tool to add.</param>
+        /// <returns>The <see cref="GoTool">tool</see> that was added.</returns>
+        public unsafe GoTool AddTool(GoToolType type)
+        {
+            void* tool;
+            KInternalUtils.Check(Module1.GoTools_AddTool(Handle, type.Value, &tool));
+
+            // Picks the managed wrapper that matches the new tool's type, as GetTool does.
+            return GetToolInstance(tool);
+        }
+
+        /// <summary>
         /// Moves the tool from the specified index to the new index where indices are between zero
         /// and <see cref="ToolCount"/> minus one.
         /// </summary>
@@ -262,5 +276,6 @@ namespace Valmerex.GoSdk
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoRangeTool_type")] internal static extern IntPtr xxGoRangeTool_type();
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoSurfaceTool_type")] internal static extern IntPtr xxGoSurfaceTool_type();
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="GoTools_type")] internal static extern IntPtr xxGoTools_type();
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoTools_AddTool(IntPtr self, int arg1, void** arg2);
     }
 }
