@@ -2,9 +2,10 @@
  * types that the tools list offers (those that GoTools.GetTool hands out as typed tools), each with the
  * children that its wrapper class hands out, and the GoMeasurementType value of each measurement type.
  * To offer another tool type, add its row here (its GoToolType value, option name, type record and the
- * child names and types that its GO_CHILD getters read). */
+ * child names and types that its GO_CHILD getters read; for an extensible tool type, what it adds). */
 #include "GoTools.h"
 
+GoDECLARE(GoExtFeature);
 GoDECLARE(GoExtMeasurement);
 GoDECLARE(GoExtTool);
 GoDECLARE(GoProfileArea);
@@ -209,6 +210,42 @@ GoDECLARE(GoSurfaceVolumeVolume);
 
 #define GO_CHILDREN(...) (const GoToolChild[]){ __VA_ARGS__, { NULL, NULL } }
 #define GO_NO_CHILDREN (const GoToolChild[]){ { NULL, NULL } }
+
+/* The extensible tool type that the stand-in offers: the step between a region of a surface and a
+ * reference region, with one parameter of each kind, the parameters of its measurements and its data
+ * outputs. */
+static const GoExtOptionDef s_stepMethods[] = { { 0, "Mean" }, { 1, "Median" }, { 2, "Maximum" }, { 0, NULL } };
+static const GoExtOptionDef s_stepInputs[] = { { 0, "Top" }, { 1, "Bottom" }, { 0, NULL } };
+static const GoExtOptionDef s_stepFeatures[] = { { 0, "Plane" }, { 1, "Point" }, { 0, NULL } };
+
+static const GoExtParamDef s_stepParams[] =
+{
+    { "UseRegion", "Use Region", GO_EXT_PARAM_BOOL, "", 1 },
+    { "Region", "Region", GO_EXT_PARAM_SURFACE_REGION_3D, "mm" },
+    { "RefRegion", "Reference Region", GO_EXT_PARAM_SURFACE_REGION_2D, "mm" },
+    { "Outline", "Outline", GO_EXT_PARAM_POINT_SET_REGION, "mm", 4 },
+    { "ProfileRegion", "Profile Region", GO_EXT_PARAM_PROFILE_REGION, "mm" },
+    { "Input", "Input", GO_EXT_PARAM_DATA_INPUT, "", 0, NULL, kFALSE, 0, 0, s_stepInputs },
+    { "RefFeature", "Reference Feature", GO_EXT_PARAM_FEATURE, "", 0, NULL, kTRUE, 0, 1, s_stepFeatures },
+    { "SampleCount", "Sample Count", GO_EXT_PARAM_INT, "", 3, NULL, kTRUE, 1, 10 },
+    { "Method", "Method", GO_EXT_PARAM_INT, "", 0, NULL, kTRUE, 0, 2, s_stepMethods },
+    { "Threshold", "Threshold", GO_EXT_PARAM_FLOAT, "mm", 0.5, NULL, kTRUE, 0, 10 },
+    { "Label", "Label", GO_EXT_PARAM_STRING, "", 0, "step" },
+    { NULL }
+};
+
+static const GoExtParamDef s_stepHeightParams[] =
+{
+    { "Side", "Side", GO_EXT_PARAM_INT, "", 0, NULL, kTRUE, 0, 1, s_stepInputs },
+    { NULL }
+};
+
+static const GoExtKind s_step =
+{
+    "1.0.0", "Surface Step", s_stepParams,
+    (const GoExtMeasurementDef[]){ { "Height", s_stepHeightParams }, { NULL, NULL } },
+    (const GoExtOutputDef[]){ { "Step Profile", "GoProfilePointCloudMsg", 4 }, { "Step Surface", "GoUniformSurfaceMsg", 5 }, { NULL, NULL, 0 } },
+};
 
 static const GoToolKind s_kinds[] =
 {
@@ -431,7 +468,10 @@ static const GoToolKind s_kinds[] =
         { "AreaMeasurement", &xxGoSurfaceVolumeArea_type },
         { "ThicknessMeasurement", &xxGoSurfaceVolumeThickness_type }) },
     { 19, "Script", &xxGoScript_type, GO_NO_CHILDREN },
-    { 1000, "Extensible", &xxGoExtTool_type, GO_NO_CHILDREN },
+    { 1000, "SurfaceStep", &xxGoExtTool_type, GO_CHILDREN(
+        { "Height", &xxGoExtMeasurement_type },
+        { "Width", &xxGoExtMeasurement_type },
+        { "StepPoint", &xxGoExtFeature_type }), &s_step },
 };
 
 kSize GoToolKind_Count(void)

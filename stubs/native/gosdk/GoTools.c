@@ -56,7 +56,7 @@ static void GoOutput_DefaultName(const char* childName, kChar* name, kSize capac
 }
 
 /* The tool options: one per tool type that the stand-in offers, with the GoMeasurementType values of
- * its measurements and the positions of its features. */
+ * its measurements, the positions of its features and the GoDataType values of its data outputs. */
 GO_INIT(GoTools)
 {
     kSize count = GoToolKind_Count();
@@ -86,6 +86,13 @@ GO_INIT(GoTools)
             GoProp_SetS64(option, "ToolType", kind->toolType);
             GoOpt_Set(option, "Measurement", measurementCount, measurements);
             GoOpt_Set(option, "Feature", featureCount, features);
+            k64f outputs[64];
+            kSize outputCount = 0;
+            for (const GoExtOutputDef* output = kind->ext ? kind->ext->outputs : NULL; output && output->name && outputCount < 64; output++)
+            {
+                outputs[outputCount++] = output->dataType;
+            }
+            GoOpt_Set(option, "ToolDataOutput", outputCount, outputs);
             GoList_Add(GoTools_Options(object), option);
         }
     }
@@ -226,6 +233,10 @@ kStatus GoTools_AddTool(kObject tools, k32s type, kObject* tool)
             object = GoObj_Child(made, child->name, child->type, 0);
         }
         status = object ? kOK : kERROR_MEMORY;
+    }
+    if (status == kOK && kind->ext)
+    {
+        status = GoExtTool_Make(made, kind);
     }
     GoUnlock();
     if (status != kOK)
