@@ -20,6 +20,8 @@ kDeclareType(GoSetup);
 
 kBool GoSensor_HasBuddy(kObject sensor);
 k32s GoSensor_State(kObject sensor);
+/* The data producer's hook (GoData.c): queues a data set with the result just recorded. */
+void GoData_OnResult(kObject sensor, const char* kind) __attribute__((weak));
 
 /* The exposure (us) of the sensor in the role (main: its own camera, buddy: its buddy's), kept in its
  * setup. */
@@ -47,6 +49,10 @@ static void GoAlign_Result(kObject sensor, const char* kind, kStatus status)
     GoProp_SetS64(sensor, name, status);
     snprintf(name, sizeof(name), "%s.Count", kind);
     GoProp_SetS64(sensor, name, GoProp_S64(sensor, name, 0) + 1);
+    if (GoData_OnResult)
+    {
+        GoData_OnResult(sensor, kind);
+    }
 }
 
 /* The stand-in sensor sees its alignment target at once: it becomes aligned and reports success. */
