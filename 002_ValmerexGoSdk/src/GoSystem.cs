@@ -135,6 +135,18 @@ namespace Valmerex.GoSdk
             GC.KeepAlive(this);
                     }
         /// <summary>
+        /// Receive the oldest data set that the sensors sent, waiting up to timeout (us) for one.
+        /// </summary>
+        /// <remarks>
+        /// The caller owns the data set; Dispose releases it. Fails with the timeout status when none
+        /// comes in time.
+        /// </remarks>
+        public Messages.GoDataSet ReceiveData(Int64 timeout)
+        {
+            unsafe { IntPtr dataSet; KInternalUtils.Check(GoSystem_ReceiveData(this.Handle, &dataSet, (System.UInt64)timeout)); GC.KeepAlive(
+            this);  return new Messages.GoDataSet(dataSet); }
+        }
+        /// <summary>
         /// Clear all buffered data and flush subsequently arriving data.
         /// </summary>
         public void ClearData()
@@ -428,5 +440,6 @@ namespace Valmerex.GoSdk
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_UpdateMultiplexDelay(IntPtr self);
         [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_UpdateMultiplexPeriod(IntPtr self, double value);
         internal static unsafe void** xxGoSystem_type = (void**)Module1.Export("xxGoSystem_type");
+        [DllImport("GoSdk32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int GoSystem_ReceiveData(IntPtr self, IntPtr* dataSet, ulong timeout);
     }
 }
