@@ -102,30 +102,6 @@ void* kArray1_At(kObject array, kSize index);
 #define GO_TARGET_BLOCK_HALF_WIDTH 15.0
 #define GO_TARGET_BLOCK_HEIGHT 20.0
 
-/* GoStamp and GoMeasurementData as the wrappers read them. */
-typedef struct GoStampValue
-{
-    k64u frameIndex;
-    k64u timestamp;
-    k64s encoder;
-    k64s encoderAtZ;
-    k64u status;
-    k32u id;
-    k32u reserved32u;
-    k64u reserved64u;
-    k64u ptpTimestamp;
-} GoStampValue;
-
-typedef struct GoMeasurementValue
-{
-    k64f value;
-    k8u decision;
-    k8u decisionCode;
-} GoMeasurementValue;
-
-_Static_assert(sizeof(GoStampValue) == 64, "GoStamp is 64 bytes");
-_Static_assert(sizeof(GoMeasurementValue) == 16, "GoMeasurementData is 16 bytes");
-
 typedef struct GoPoint3d16s { k16s x, y, z; } GoPoint3d16s;
 typedef struct GoPoint3d32f { k32f x, y, z; } GoPoint3d32f;
 typedef struct GoFacet32u { k32u a, b, c; } GoFacet32u;

@@ -78,6 +78,30 @@ typedef struct GoMsg
     GoMeshChannel channels[GO_MESH_CHANNELS];
 } GoMsg;
 
+/* The items of stamp and measurement messages: GoStamp and GoMeasurementData as the wrappers read them. */
+typedef struct GoStampValue
+{
+    k64u frameIndex;
+    k64u timestamp;
+    k64s encoder;
+    k64s encoderAtZ;
+    k64u status;
+    k32u id;
+    k32u reserved32u;
+    k64u reserved64u;
+    k64u ptpTimestamp;
+} GoStampValue;
+
+typedef struct GoMeasurementValue
+{
+    k64f value;
+    k8u decision;
+    k8u decisionCode;
+} GoMeasurementValue;
+
+_Static_assert(sizeof(GoStampValue) == 64, "GoStamp is 64 bytes");
+_Static_assert(sizeof(GoMeasurementValue) == 16, "GoMeasurementData is 16 bytes");
+
 /* Makes a message of the message class's type with zeroed items, or NULL when out of memory. */
 GoMsg* GoMsg_New(kType type, k32s messageType, kSize itemSize, k64u count, k64u length, k64u width);
 /* Item index of a flat list, or the first item of row (or profile) index; NULL past the end. */
@@ -92,7 +116,9 @@ kStatus GoDataSet_Add(kObject dataSet, kObject msg);
 kStatus GoDataSet_Clone(kObject dataSet, kObject* copy);
 
 /* Puts a data set at the end of the system's queue, taking the caller's reference: the oldest sets
- * beyond the system's DataCapacity are dropped, and a waiting ReceiveData wakes. */
+ * beyond the system's DataCapacity are dropped, and a waiting ReceiveData wakes. The queue has its own
+ * lock, taken after GoLock where both are held (never the other way round). A kept (recorded) set is sent
+ * again as a copy: GoDataSet_Clone(kept, &copy), then GoData_Queue(sensor->system, copy). */
 kStatus GoData_Queue(GoSystemObject* system, kObject dataSet);
 /* Whether the sensor's data reaches its system: the system's and the sensor's data are enabled. */
 kBool GoData_Enabled(GoSensorObject* sensor);
