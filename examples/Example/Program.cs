@@ -10,7 +10,7 @@ using (GoSystem system = new GoSystem())
 {
     GoSensor sensor = system.GetSensor(0);
     sensor.Connect();
-    Console.WriteLine("Sensor {0}: {1} of {2} found", sensor.Id, sensor.State.Value, system.SensorCount);
+    Console.WriteLine("Sensor {0} (1 of {1}) is in state {2}", sensor.Id, system.SensorCount, sensor.State.Value);
 
     var tool = (GoProfilePosition)sensor.Tools.AddTool(GoToolType.ProfilePosition);
     tool.ZMeasurement.Enabled = true;
