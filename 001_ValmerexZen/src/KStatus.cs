@@ -16,10 +16,5 @@ namespace Valmerex.Zen
         {
             get { return m_value; }
         }
-
-        public override string ToString()
-        {
-            return m_value.ToString();
-        }
     }
 }
