@@ -9,9 +9,6 @@
 #define GO_ACCEL_STATE_ACCELERATED 2
 #define GO_ACCEL_OPMODE_ACCELERATOR 3
 
-kDeclareType(GoAccelerator);
-kDeclareType(GoAcceleratorMgr);
-kDeclareType(GoAcceleratorMgrSensorInfo);
 kDeclareType(kArrayList);
 
 /* From the platform library's kArrayList. */

@@ -16,7 +16,6 @@
 /* The exposure of a sensor whose setup does not set one (us). */
 #define GO_DEFAULT_EXPOSURE 100.0
 
-kDeclareType(GoSetup);
 
 kBool GoSensor_HasBuddy(kObject sensor);
 k32s GoSensor_State(kObject sensor);

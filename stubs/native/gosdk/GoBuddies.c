@@ -16,7 +16,6 @@ k32u GoSensor_FirmwareVersion(kObject sensor);
 k32s GoSensor_Family(kObject sensor);
 k32s GoSensor_Role(kObject sensor);
 k32s GoSensor_State(kObject sensor);
-kDeclareType(GoSensorInfo);
 
 /* A sensor's buddies (by id) and, for a buddy, the id of its main sensor. */
 typedef struct GoBuddies

@@ -4,6 +4,7 @@
 #define GO_CORE_H
 
 #include "../kapi/kApiCore.h"
+#include "GoTypes.h"
 
 /* A stored value: a number (kept as both forms), a text or an object reference. */
 typedef struct GoValue
@@ -105,7 +106,6 @@ kStatus GoList_Clear(GoList* list);
 kObject GoList_At(GoList* list, kSize index);
 kSSize GoList_IndexOf(GoList* list, kObject item);
 
-#define GoDECLARE(NAME) kDeclareType(NAME)
 
 /* Per-type set-up of new objects (limits, options, defaults), run for the type and its base types. */
 typedef void (*GoInitFx)(void* object);

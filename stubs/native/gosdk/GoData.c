@@ -54,27 +54,6 @@
 #include <string.h>
 #include <time.h>
 
-GoDECLARE(GoAlignMsg);
-GoDECLARE(GoEdgeMatchMsg);
-GoDECLARE(GoExposureCalMsg);
-GoDECLARE(GoExtTool);
-GoDECLARE(GoGenericMsg);
-GoDECLARE(GoMeasurement);
-GoDECLARE(GoMeasurementMsg);
-GoDECLARE(GoMeshMsg);
-GoDECLARE(GoProfileIntensityMsg);
-GoDECLARE(GoProfilePointCloudMsg);
-GoDECLARE(GoRangeIntensityMsg);
-GoDECLARE(GoRangeMsg);
-GoDECLARE(GoRegion3d);
-GoDECLARE(GoSectionIntensityMsg);
-GoDECLARE(GoSectionMsg);
-GoDECLARE(GoStampMsg);
-GoDECLARE(GoSurfaceIntensityMsg);
-GoDECLARE(GoSurfacePointCloudMsg);
-GoDECLARE(GoUniformProfileMsg);
-GoDECLARE(GoUniformSurfaceMsg);
-GoDECLARE(GoVideoMsg);
 
 kObject GoSensor_Setup(kObject sensor);
 kObject GoSensor_Tools(kObject sensor);

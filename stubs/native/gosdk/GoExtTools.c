@@ -6,22 +6,6 @@
 #include <stdio.h>
 #include <string.h>
 
-GoDECLARE(GoExtMeasurement);
-GoDECLARE(GoExtParam);
-GoDECLARE(GoExtParamBool);
-GoDECLARE(GoExtParamDataInput);
-GoDECLARE(GoExtParamFeature);
-GoDECLARE(GoExtParamFloat);
-GoDECLARE(GoExtParamInt);
-GoDECLARE(GoExtParamPointSetRegion);
-GoDECLARE(GoExtParamProfileRegion);
-GoDECLARE(GoExtParamString);
-GoDECLARE(GoExtParamSurfaceRegion2d);
-GoDECLARE(GoExtParamSurfaceRegion3d);
-GoDECLARE(GoExtParams);
-GoDECLARE(GoExtTool);
-GoDECLARE(GoExtToolDataOutput);
-GoDECLARE(GoPointSetRegion);
 
 kObject GoExtParamPointSetRegion_Value(kObject self);
 

@@ -9,7 +9,6 @@
 kStatus kArray1_Construct(kObject* array, kType itemType, kSize length, kAlloc allocator);
 void* kArray1_At(kObject array, kSize index);
 kDeclareType(k64f);
-kDeclareType(GoGeoCal);
 
 #define GO_GEOCAL_CAMERAS 1
 #define GO_IMAGER_WIDTH 1280

@@ -5,26 +5,6 @@
 #include <stdlib.h>
 #include <string.h>
 
-GoDECLARE(GoAlignMsg);
-GoDECLARE(GoDataMsg);
-GoDECLARE(GoDataSet);
-GoDECLARE(GoEdgeMatchMsg);
-GoDECLARE(GoExposureCalMsg);
-GoDECLARE(GoGenericMsg);
-GoDECLARE(GoMeasurementMsg);
-GoDECLARE(GoMeshMsg);
-GoDECLARE(GoProfileIntensityMsg);
-GoDECLARE(GoProfilePointCloudMsg);
-GoDECLARE(GoRangeIntensityMsg);
-GoDECLARE(GoRangeMsg);
-GoDECLARE(GoSectionIntensityMsg);
-GoDECLARE(GoSectionMsg);
-GoDECLARE(GoStampMsg);
-GoDECLARE(GoSurfaceIntensityMsg);
-GoDECLARE(GoSurfacePointCloudMsg);
-GoDECLARE(GoUniformProfileMsg);
-GoDECLARE(GoUniformSurfaceMsg);
-GoDECLARE(GoVideoMsg);
 
 kStatus kArray1_Construct(kObject* array, kType itemType, kSize length, kAlloc allocator);
 void* kArray1_At(kObject array, kSize index);

@@ -5,10 +5,6 @@
  * layout (GoSetup's "Layout" child). */
 #include "GoSensor.h"
 
-kDeclareType(GoMultiplexBank);
-kDeclareType(GoSetup);
-kDeclareType(GoLayout);
-
 /* The exposure (us) of the sensor in a role, from its setup (GoAlign.c). */
 k64f GoAlign_Exposure(kObject sensor, k32s role);
 

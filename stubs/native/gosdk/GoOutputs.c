@@ -7,11 +7,6 @@
 #include <stdio.h>
 #include <stdlib.h>
 
-GoDECLARE(GoOutput);
-GoDECLARE(GoEthernet);
-GoDECLARE(GoSerial);
-GoDECLARE(GoDigital);
-GoDECLARE(GoAnalog);
 kDeclareType(k32s);
 
 /* Values shared with the wrappers' enum-like structs (GoOutputSource, GoEventType, GoEthernetProtocol,

@@ -5,8 +5,6 @@
 #include "GoSensor.h"
 #include <string.h>
 
-GoDECLARE(GoPartModel);
-GoDECLARE(GoPartModelEdge);
 
 kObject GoSensor_Setup(kObject sensor);
 

@@ -5,15 +5,6 @@
 #include "GoTools.h"
 #include <stdio.h>
 
-GoDECLARE(GoProfileEdge);
-GoDECLARE(GoProfileGroove);
-GoDECLARE(GoProfileLineFittingRegion);
-GoDECLARE(GoProfileLineRegion);
-GoDECLARE(GoProfileRegion);
-GoDECLARE(GoProfileRoundCorner);
-GoDECLARE(GoProfileStrip);
-GoDECLARE(GoProfileTool);
-GoDECLARE(GoRangeTool);
 
 kObject GoProfileRoundCorner_Edge(kObject self);
 k64u GoTool_MeasurementCount(kObject tool);

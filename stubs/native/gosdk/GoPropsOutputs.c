@@ -3,10 +3,6 @@
  * bounds that the limits give, and child objects are made once, with their type. */
 #include "GoCore.h"
 
-GoDECLARE(GoAnalog);
-GoDECLARE(GoEthernet);
-GoDECLARE(GoSerial);
-
 GO_GET(k32u, GoEthernet_AsciiControlPort, "AsciiControlPort", S64)
 GO_TEXT(GoEthernet_AsciiCustomDataFormat, "AsciiCustomDataFormat")
 GO_ENABLED(GoEthernet_AsciiCustomFormatEnabled, "AsciiCustomFormatEnabled")

@@ -4,11 +4,6 @@
  * type. */
 #include "GoCore.h"
 
-GoDECLARE(GoRecordingFilter);
-GoDECLARE(GoReplayAnyData);
-GoDECLARE(GoReplayAnyMeasurement);
-GoDECLARE(GoReplayMeasurement);
-
 GO_CHILD(GoRecordingFilter_AnyData, "AnyData", GoReplayAnyData)
 GO_CHILD(GoRecordingFilter_AnyMeasurement, "AnyMeasurement", GoReplayAnyMeasurement)
 GO_GET(k32s, GoRecordingFilter_ConditionCombineType, "ConditionCombineType", S64)

@@ -4,11 +4,6 @@
  * are made once, with their type. */
 #include "GoCore.h"
 
-GoDECLARE(GoOutput);
-GoDECLARE(GoSetup);
-GoDECLARE(GoTools);
-GoDECLARE(GoTransform);
-
 GO_ENABLED(GoSensor_AutoStartEnabled, "AutoStartEnabled")
 GO_GET(k32u, GoSensor_ControlPort, "ControlPort", S64)
 GO_GET(k32u, GoSensor_DataPort, "DataPort", S64)

@@ -15,11 +15,6 @@
 #include "GoData.h"
 #include <string.h>
 
-GoDECLARE(GoRecordingFilter);
-GoDECLARE(GoReplay);
-GoDECLARE(GoReplayAnyData);
-GoDECLARE(GoReplayAnyMeasurement);
-GoDECLARE(GoReplayMeasurement);
 
 k64u GoDataSet_Count(kObject dataSet);
 kObject GoDataSet_At(kObject dataSet, k64u index);

@@ -3,10 +3,6 @@
  * id that it was added with. */
 #include "GoTools.h"
 
-GoDECLARE(GoScript);
-GoDECLARE(GoScriptOutput);
-GoDECLARE(GoTools);
-
 kObject GoTools_FindMeasurementById(kObject tools, k32u id);
 
 kStatus GoScript_SetCode(kObject tool, const kChar* code)

@@ -54,8 +54,6 @@ struct GoSystemObject
     k64u changesSeen;          /* change count when the system last applied its configuration */
 };
 
-kDeclareType(GoSystem);
-kDeclareType(GoSensor);
 
 /* The system's sensors, in the order found. */
 GoList* GoSystem_Sensors(GoSystemObject* system);

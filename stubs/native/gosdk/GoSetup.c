@@ -7,17 +7,6 @@
 #include <math.h>
 #include <stdio.h>
 
-GoDECLARE(GoSetup);
-GoDECLARE(GoLayout);
-GoDECLARE(GoAdvanced);
-GoDECLARE(GoProfileGeneration);
-GoDECLARE(GoSurfaceGeneration);
-GoDECLARE(GoSections);
-GoDECLARE(GoSection);
-GoDECLARE(GoPartDetection);
-GoDECLARE(GoPartMatching);
-GoDECLARE(GoTracheid);
-GoDECLARE(GoTransform);
 
 #define GO_MODE_SURFACE 3       /* GoMode.Surface */
 #define GO_CAMERA_COUNT 2       /* cameras of a stand-in sensor */

@@ -5,18 +5,6 @@
 #include "GoTools.h"
 #include <stdio.h>
 
-GoDECLARE(GoPointSetRegion);
-GoDECLARE(GoRegion3d);
-GoDECLARE(GoSurfaceBox);
-GoDECLARE(GoSurfaceCountersunkHole);
-GoDECLARE(GoSurfaceEllipse);
-GoDECLARE(GoSurfaceFeature);
-GoDECLARE(GoSurfaceHole);
-GoDECLARE(GoSurfaceOpening);
-GoDECLARE(GoSurfacePlane);
-GoDECLARE(GoSurfaceRegion2d);
-GoDECLARE(GoSurfaceStud);
-GoDECLARE(GoSurfaceTool);
 
 /* GoDataStream: a data step and a stream id. */
 typedef struct GoDataStreamValue

@@ -5,12 +5,6 @@
 #include "GoTools.h"
 #include <string.h>
 
-GoDECLARE(GoExtTool);
-GoDECLARE(GoFeature);
-GoDECLARE(GoMeasurement);
-GoDECLARE(GoTool);
-GoDECLARE(GoToolOption);
-GoDECLARE(GoTools);
 
 /* GoMeasurementOption: a measurement that a tool type gives, with how many of it a tool has. */
 typedef struct GoMeasurementOptionValue
