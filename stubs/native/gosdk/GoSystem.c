@@ -1,11 +1,15 @@
 /* Stand-in for the sensor SDK (GoSdk32) and the sensors that the Valmerex.GoSdk wrappers load: the system,
  * which finds the stand-in sensors named by the GO_STANDIN_SENSORS setting (a comma list of sensor ids;
- * two sensors when it is unset) and runs them together. */
+ * two sensors when it is unset), starts their scan from the GO_STANDIN_SCAN setting (a comma list: one
+ * of video, range, profile or surface; points for uniform spacing off; intensity for intensities on)
+ * and runs them together. */
 #include "GoSensor.h"
 #include <stdlib.h>
 #include <string.h>
 
 #define GO_DEFAULT_SENSORS "60001,60002"
+
+kObject GoSensor_Setup(kObject sensor);
 
 GoList* GoSystem_Sensors(GoSystemObject* system)
 {
@@ -26,12 +30,50 @@ static GoSensorObject* GoSystem_FindSensor(GoSystemObject* system, k32u id)
     return NULL;
 }
 
+/* The scan that the GO_STANDIN_SCAN setting gives new sensors (unset: uniform profiles without intensities). */
+static kStatus GoSystem_ScanSetting(k64s* mode, kBool* uniform, kBool* intensity)
+{
+    static const char* modes[] = { "video", "range", "profile", "surface" };
+    const char* setting = getenv("GO_STANDIN_SCAN");
+    char* words = strdup(setting ? setting : "");
+    kStatus status = kOK;
+    *mode = GO_MODE_PROFILE, *uniform = kTRUE, *intensity = kFALSE;
+    for (char* next = NULL, *item = strtok_r(words, ", ", &next); item && status == kOK; item = strtok_r(NULL, ", ", &next))
+    {
+        k64s found = 3;
+        while (found >= 0 && strcmp(item, modes[found]) != 0)
+        {
+            found--;
+        }
+        if (found >= 0)
+        {
+            *mode = found;
+        }
+        else if (strcmp(item, "points") == 0)
+        {
+            *uniform = kFALSE;
+        }
+        else if (strcmp(item, "intensity") == 0)
+        {
+            *intensity = kTRUE;
+        }
+        else
+        {
+            status = kERROR_PARAMETER;
+        }
+    }
+    free(words);
+    return status;
+}
+
 /* Adds the sensors named by the setting that the system does not have yet. */
 static kStatus GoSystem_Discover(GoSystemObject* system)
 {
     const char* setting = getenv("GO_STANDIN_SENSORS");
     char* ids = strdup(setting && *setting ? setting : GO_DEFAULT_SENSORS);
-    kStatus status = kOK;
+    k64s mode;
+    kBool uniform, intensity;
+    kStatus status = GoSystem_ScanSetting(&mode, &uniform, &intensity);
     GoLock();
     for (char* next = NULL, *item = strtok_r(ids, ", ", &next); item && status == kOK; item = strtok_r(NULL, ", ", &next))
     {
@@ -47,6 +89,9 @@ static kStatus GoSystem_Discover(GoSystemObject* system)
             sensor->system = system;
             sensor->id = (k32u)id;
             sensor->state = GO_STATE_ONLINE;
+            GoProp_SetS64(sensor, "ScanMode", mode);
+            GoProp_SetS64(GoSensor_Setup(sensor), "UniformSpacingEnabled", uniform);
+            GoProp_SetS64(GoSensor_Setup(sensor), "IntensityEnabled", intensity);
             status = GoList_Add(GoSystem_Sensors(system), sensor);
         }
     }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Valmerex.GoSdk;
 using Valmerex.GoSdk.Messages;
 using Valmerex.GoSdk.Tools;
@@ -80,6 +82,47 @@ namespace Valmerex.Tests.Go
                 // The target: a block 20 mm high over -15 <= x <= 15 on a base at 0.
                 Assert.Equal(20.0, profile.ZOffset / 1000.0 + profile.Get(250) * profile.ZResolution / 1e6, 2);
                 Assert.Equal(0.0, profile.ZOffset / 1000.0 + profile.Get(1250) * profile.ZResolution / 1e6, 2);
+            }
+        }
+
+        [Theory]
+        [InlineData("surface,points,intensity", GoMode.Surface, typeof(GoProfilePointCloudMsg), typeof(GoProfileIntensityMsg),
+            typeof(GoSurfacePointCloudMsg), typeof(GoSurfaceIntensityMsg), typeof(GoSectionIntensityMsg), typeof(GoMeshMsg))]
+        [InlineData("video", GoMode.Video, typeof(GoVideoMsg))]
+        [InlineData("range,intensity", GoMode.Range, typeof(GoRangeMsg), typeof(GoRangeIntensityMsg))]
+        public void TheScanSettingChoosesTheMessagesThatArrive(string scan, int mode, params Type[] kinds)
+        {
+            SetNativeEnvironment("GO_STANDIN_SCAN", scan, 1);
+            try
+            {
+                using (GoSystem system = new GoSystem())
+                {
+                    GoSensor sensor = system.GetSensor(0);
+                    sensor.Connect();
+                    Assert.Equal(mode, sensor.ScanMode.Value);
+                    sensor.Setup.SurfaceGeneration.GenerationType = GoSurfaceGenerationType.FixedLength;
+                    sensor.Setup.SurfaceGeneration.FixedLengthLength = 1.0;
+                    system.EnableData(true);
+                    system.Start();
+                    sensor.Trigger();
+                    using (GoDataSet set = system.ReceiveData(Second))
+                    {
+                        Type[] arrived = Enumerable.Range(0, (int)set.Count).Select(i => set.Get(i).GetType()).ToArray();
+                        Assert.All(kinds, kind => Assert.Contains(kind, arrived));
+                        GoProfilePointCloudMsg points = Find<GoProfilePointCloudMsg>(set);
+                        if (points != null)
+                        {
+                            // The target's 20 mm block at x 0, over the base's 100 mm view from x -50.
+                            KPoint16s top = points.Get(500);
+                            Assert.Equal(0.0, points.XOffset / 1000.0 + top.X * points.XResolution / 1e6, 2);
+                            Assert.Equal(20.0, points.ZOffset / 1000.0 + top.Y * points.ZResolution / 1e6, 2);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                UnsetNativeEnvironment("GO_STANDIN_SCAN");
             }
         }
 
