@@ -29,7 +29,7 @@ static void GoMsg_Release(void* object)
 
 GoMsg* GoMsg_New(kType type, k32s messageType, kSize itemSize, k64u count, k64u length, k64u width)
 {
-    GoMsg* msg = kObj_New(type, sizeof(GoMsg), GoMsg_Release);
+    GoMsg* msg = kObj_New(type, sizeof(GoMsg), NULL, GoMsg_Release);
     kSize size = (kSize)(count * length * width) * itemSize;
     void* data = calloc(size ? size : 1, 1);
     if (!msg || !data)
@@ -323,7 +323,7 @@ static void GoDataSet_Release(void* object)
 
 kStatus GoDataSet_New(k32u senderId, kObject* dataSet)
 {
-    GoDataSetObject* set = kObj_New(&xxGoDataSet_type, sizeof(GoDataSetObject), GoDataSet_Release);
+    GoDataSetObject* set = kObj_New(&xxGoDataSet_type, sizeof(GoDataSetObject), NULL, GoDataSet_Release);
     if (!set)
     {
         return kERROR_MEMORY;

@@ -108,7 +108,7 @@ static void GoInit_Apply(void* object, kType type)
 
 void* GoObj_New(kType type, kSize size, void* parent, void (*releaseMore)(void*))
 {
-    GoObject* object = kObj_New(type, size < sizeof(GoObject) ? sizeof(GoObject) : size, GoObj_Release);
+    GoObject* object = kObj_New(type, size < sizeof(GoObject) ? sizeof(GoObject) : size, NULL, GoObj_Release);
     if (object)
     {
         object->parent = parent;

@@ -1,6 +1,7 @@
 /* Stand-in for the native platform library (kApi32) that the Valmerex.Zen wrappers load: the allocator
- * base. Every allocator object starts with this block; kAlloc_Get/kAlloc_Free dispatch to it, so memory
- * that other stand-in files take through an allocator shows in that allocator's statistics. */
+ * base. Every allocator object starts with this block; kAlloc_Get/kAlloc_Free dispatch to it, so an object
+ * made with an allocator shows in that allocator's statistics (what the object takes later, such as its
+ * buffers, comes from the heap). */
 #ifndef K_ALLOC_H
 #define K_ALLOC_H
 

@@ -75,6 +75,7 @@ typedef struct kObjectHeader
     int32_t refCount;
     kBool isStatic;
     void (*release)(void* object);   /* frees what the object owns; the block itself is freed after */
+    void* alloc;                     /* the allocator that the block came from (NULL: the heap) */
 } kObjectHeader;
 
 typedef void* kObject;
@@ -84,8 +85,9 @@ typedef kObject kAssembly;
 /* Callback form of the wrappers' KCallbackFx: receiver, sender, args. */
 typedef kStatus (*kCallbackFx)(void* receiver, void* sender, void* args);
 
-/* Makes a zeroed object of the given type and size (size includes the header), with one reference. */
-void* kObj_New(kType type, size_t size, void (*release)(void* object));
+/* Makes a zeroed object of the given type and size (size includes the header), with one reference, in a
+ * block from the allocator (NULL: the heap), which the object holds a reference to until it is freed. */
+void* kObj_New(kType type, size_t size, kAlloc allocator, void (*release)(void* object));
 /* Like kObj_New, for a process-wide object that is never freed and is not counted as a leak. */
 void* kObj_NewStatic(kType type, size_t size, void (*release)(void* object));
 /* Whether the pointer is a live object of the type (or of a type derived from it). */

@@ -27,7 +27,7 @@ kStatus kArray1_Construct(kObject* array, kType itemType, kSize length, kAlloc a
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kArray1Object* object = kObj_New(&xxkArray1_type, sizeof(kArray1Object), kArray1_Release);
+    kArray1Object* object = kObj_New(&xxkArray1_type, sizeof(kArray1Object), allocator, kArray1_Release);
     k8u* items = calloc(length ? length : 1, itemType->size);
     if (!object || !items)
     {

@@ -44,7 +44,7 @@ kStatus kArrayList_Construct(kObject* list, kType itemType, kSize initialCapacit
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kArrayListObject* object = kObj_New(&xxkArrayList_type, sizeof(kArrayListObject), kArrayList_Release);
+    kArrayListObject* object = kObj_New(&xxkArrayList_type, sizeof(kArrayListObject), allocator, kArrayList_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

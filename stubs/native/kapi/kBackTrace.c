@@ -20,7 +20,7 @@ kStatus kBackTrace_Construct(kObject* trace, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kBackTraceObject* object = kObj_New(&xxkBackTrace_type, sizeof(kBackTraceObject), NULL);
+    kBackTraceObject* object = kObj_New(&xxkBackTrace_type, sizeof(kBackTraceObject), allocator, NULL);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -62,7 +62,7 @@ static void kDataTree_Release(void* object)
 
 static kItem kDataTree_NewItem(kObject tree, const char* name, size_t length)
 {
-    kItem item = kObj_New(&xxkDataTreeItem_type, sizeof(kDataTreeItemObject), kDataTreeItem_Release);
+    kItem item = kObj_New(&xxkDataTreeItem_type, sizeof(kDataTreeItemObject), NULL, kDataTreeItem_Release);
     if (!item)
     {
         return NULL;
@@ -83,7 +83,7 @@ kStatus kDataTree_Construct(kObject* tree, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kDataTreeObject* object = kObj_New(&xxkDataTree_type, sizeof(kDataTreeObject), kDataTree_Release);
+    kDataTreeObject* object = kObj_New(&xxkDataTree_type, sizeof(kDataTreeObject), allocator, kDataTree_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -110,7 +110,7 @@ kStatus kDebugAlloc_Construct(kObject* alloc, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kDebugAllocObject* object = kObj_New(&xxkDebugAlloc_type, sizeof(kDebugAllocObject), kDebugAlloc_Release);
+    kDebugAllocObject* object = kObj_New(&xxkDebugAlloc_type, sizeof(kDebugAllocObject), allocator, kDebugAlloc_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

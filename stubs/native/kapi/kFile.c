@@ -207,7 +207,7 @@ kStatus kFile_Construct(kObject* file, const kChar* path, k32s mode, kAlloc allo
         /* Update keeps what the file holds; a plain write starts it empty. */
         flags |= O_CREAT | ((mode & kFILE_MODE_UPDATE) ? 0 : O_TRUNC);
     }
-    kFileObject* object = kObj_New(&xxkFile_type, sizeof(kFileObject), kFile_Release);
+    kFileObject* object = kObj_New(&xxkFile_type, sizeof(kFileObject), allocator, kFile_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

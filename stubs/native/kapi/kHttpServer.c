@@ -305,14 +305,14 @@ static kStatus kHttp_ReadMore(kHttpConnection* connection, char* buffer, kSize* 
  * request's version up to 1.1). */
 static kStatus kHttp_NewChannel(char* head, kHttpServerChannelObject** result)
 {
-    kHttpServerChannelObject* channel = kObj_New(&xxkHttpServerChannel_type, sizeof(kHttpServerChannelObject), kHttpServerChannel_Release);
+    kHttpServerChannelObject* channel = kObj_New(&xxkHttpServerChannel_type, sizeof(kHttpServerChannelObject), NULL, kHttpServerChannel_Release);
     *result = channel;
     if (!channel)
     {
         return kERROR_MEMORY;
     }
-    channel->request = kObj_New(&xxkHttpServerRequest_type, sizeof(kHttpServerRequestObject), kHttpServerRequest_Release);
-    channel->response = kObj_New(&xxkHttpServerResponse_type, sizeof(kHttpServerResponseObject), kHttpServerResponse_Release);
+    channel->request = kObj_New(&xxkHttpServerRequest_type, sizeof(kHttpServerRequestObject), NULL, kHttpServerRequest_Release);
+    channel->response = kObj_New(&xxkHttpServerResponse_type, sizeof(kHttpServerResponseObject), NULL, kHttpServerResponse_Release);
     kStatus status = channel->request && channel->response ? kHttp_Parse(head, channel->request) : kERROR_MEMORY;
     if (channel->response)
     {
@@ -496,7 +496,7 @@ kStatus kHttpServer_Construct(kObject* server, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kHttpServerObject* object = kObj_New(&xxkHttpServer_type, sizeof(kHttpServerObject), kHttpServer_Release);
+    kHttpServerObject* object = kObj_New(&xxkHttpServer_type, sizeof(kHttpServerObject), allocator, kHttpServer_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -32,7 +32,7 @@ kStatus kLock_Construct(kObject* lock, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kLockObject* object = kObj_New(&xxkLock_type, sizeof(kLockObject), kLock_Release);
+    kLockObject* object = kObj_New(&xxkLock_type, sizeof(kLockObject), allocator, kLock_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);
@@ -82,7 +82,7 @@ kStatus kSemaphore_Construct(kObject* semaphore, kSize initialCount, kAlloc allo
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kSemaphoreObject* object = kObj_New(&xxkSemaphore_type, sizeof(kSemaphoreObject), kSemaphore_Release);
+    kSemaphoreObject* object = kObj_New(&xxkSemaphore_type, sizeof(kSemaphoreObject), allocator, kSemaphore_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

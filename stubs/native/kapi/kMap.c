@@ -61,7 +61,7 @@ kStatus kMap_Construct(kObject* map, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kMapObject* object = kObj_New(&xxkMap_type, sizeof(kMapObject), kMap_Release);
+    kMapObject* object = kObj_New(&xxkMap_type, sizeof(kMapObject), allocator, kMap_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -102,7 +102,7 @@ kStatus kMemory_Construct(kObject* memory, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kMemoryObject* object = kObj_New(&xxkMemory_type, sizeof(kMemoryObject), kMemory_Release);
+    kMemoryObject* object = kObj_New(&xxkMemory_type, sizeof(kMemoryObject), allocator, kMemory_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -105,7 +105,7 @@ kStatus kMsgQueue_Construct(kObject* queue, kType itemType, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kMsgQueueObject* object = kObj_New(&xxkMsgQueue_type, sizeof(kMsgQueueObject), kMsgQueue_Release);
+    kMsgQueueObject* object = kObj_New(&xxkMsgQueue_type, sizeof(kMsgQueueObject), allocator, kMsgQueue_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -39,7 +39,7 @@ typedef struct kSocketObject
 kDeclareType(kSocket);
 
 /* Makes a socket object that owns the descriptor (a new one when fd is -1). */
-kStatus kNet_NewSocket(int fd, k32s type, kSocketObject** socket);
+kStatus kNet_NewSocket(int fd, k32s type, kSocketObject** socket, kAlloc allocator);
 
 /* The socket address for an address and port; a zero address (or version 0) means any address. */
 kStatus kNet_SockAddr(kIpAddress address, k32u port, struct sockaddr_in* result);

@@ -1,6 +1,6 @@
 /* Stand-in for the native platform library (kApi32) that the Valmerex.Zen wrappers load: objects,
  * reference counts, type queries, the library's start and end, logging and the leak counter. */
-#include "kApiCore.h"
+#include "kAlloc.h"
 #include <stdarg.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -21,13 +21,20 @@ static kCallbackFx s_assertHandler = NULL;
 static void* s_assertReceiver = NULL;
 static kObject s_assembly = NULL;
 
-static void* kObj_Make(kType type, size_t size, void (*release)(void*), kBool isStatic)
+static void* kObj_Make(kType type, size_t size, kAlloc allocator, void (*release)(void*), kBool isStatic)
 {
-    kObjectHeader* header = calloc(1, size < sizeof(kObjectHeader) ? sizeof(kObjectHeader) : size);
-    if (!header)
+    kObjectHeader* header = NULL;
+    size = size < sizeof(kObjectHeader) ? sizeof(kObjectHeader) : size;
+    if (kAlloc_Get(allocator, size, &header) != kOK)
     {
         return NULL;
     }
+    memset(header, 0, size);
+    if (allocator)
+    {
+        kObject_Share(allocator);
+    }
+    header->alloc = allocator;
     header->type = type;
     header->magic = kOBJECT_MAGIC;
     header->refCount = 1;
@@ -40,14 +47,14 @@ static void* kObj_Make(kType type, size_t size, void (*release)(void*), kBool is
     return header;
 }
 
-void* kObj_New(kType type, size_t size, void (*release)(void*))
+void* kObj_New(kType type, size_t size, kAlloc allocator, void (*release)(void*))
 {
-    return kObj_Make(type, size, release, kFALSE);
+    return kObj_Make(type, size, allocator, release, kFALSE);
 }
 
 void* kObj_NewStatic(kType type, size_t size, void (*release)(void*))
 {
-    return kObj_Make(type, size, release, kTRUE);
+    return kObj_Make(type, size, NULL, release, kTRUE);
 }
 
 kBool kType_Is(kType type, kType base)
@@ -86,8 +93,10 @@ kStatus kObject_Destroy(kObject object)
         {
             header->release(object);
         }
+        kAlloc allocator = header->alloc;
         header->magic = 0;
-        free(header);
+        kAlloc_Free(allocator, header);
+        kObject_Destroy(allocator);
         __atomic_sub_fetch(&s_liveObjects, 1, __ATOMIC_SEQ_CST);
     }
     return kOK;
@@ -198,7 +207,7 @@ kStatus kApiLib_Construct(kAssembly* assembly)
         return kFAIL(kERROR_STATE);
     }
     xkApiLib_leaksDetected = 0;
-    s_assembly = kObj_New(&xxkAssembly_type, sizeof(kObjectHeader), kAssembly_Release);
+    s_assembly = kObj_New(&xxkAssembly_type, sizeof(kObjectHeader), NULL, kAssembly_Release);
     if (!s_assembly)
     {
         return kFAIL(kERROR_MEMORY);

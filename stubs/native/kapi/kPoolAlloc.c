@@ -141,7 +141,7 @@ kStatus kPoolAlloc_Construct(kObject* alloc, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kPoolAllocObject* pool = kObj_New(&xxkPoolAlloc_type, sizeof(kPoolAllocObject), kPoolAlloc_Release);
+    kPoolAllocObject* pool = kObj_New(&xxkPoolAlloc_type, sizeof(kPoolAllocObject), allocator, kPoolAlloc_Release);
     if (!pool)
     {
         return kFAIL(kERROR_MEMORY);

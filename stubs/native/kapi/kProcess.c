@@ -75,7 +75,7 @@ static void kProcessPipe_Release(void* stream)
 
 static kProcessPipe* kProcessPipe_New(int fd, kBool isInput)
 {
-    kProcessPipe* stream = kObj_New(&xxkPipeStream_type, sizeof(kProcessPipe), kProcessPipe_Release);
+    kProcessPipe* stream = kObj_New(&xxkPipeStream_type, sizeof(kProcessPipe), NULL, kProcessPipe_Release);
     if (!stream)
     {
         close(fd);
@@ -152,7 +152,7 @@ kStatus kProcess_Construct(kObject* process, const kChar* program, kAlloc alloca
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kProcessObject* object = kObj_New(&xxkProcess_type, sizeof(kProcessObject), kProcess_Release);
+    kProcessObject* object = kObj_New(&xxkProcess_type, sizeof(kProcessObject), allocator, kProcess_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

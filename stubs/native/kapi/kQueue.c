@@ -29,7 +29,7 @@ kStatus kQueue_Construct(kObject* queue, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kQueueObject* object = kObj_New(&xxkQueue_type, sizeof(kQueueObject), kQueue_Release);
+    kQueueObject* object = kObj_New(&xxkQueue_type, sizeof(kQueueObject), allocator, kQueue_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

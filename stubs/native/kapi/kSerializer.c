@@ -125,14 +125,14 @@ static void kSerializer_Release(void* object)
     kObject_Destroy(serializer->stream);
 }
 
-static kStatus kSerializer_Make(kObject* serializer, kType type, kObject stream, kSize sizeEncoding)
+static kStatus kSerializer_Make(kObject* serializer, kType type, kObject stream, kSize sizeEncoding, kAlloc allocator)
 {
     if (!serializer)
     {
         return kFAIL(kERROR_PARAMETER);
     }
     kCHECK_OBJ(stream, &xxkStream_type);
-    kSerializerObject* object = kObj_New(type, sizeof(kSerializerObject), kSerializer_Release);
+    kSerializerObject* object = kObj_New(type, sizeof(kSerializerObject), allocator, kSerializer_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);
@@ -146,13 +146,13 @@ static kStatus kSerializer_Make(kObject* serializer, kType type, kObject stream,
 
 kStatus kDat5Serializer_Construct(kObject* serializer, kObject stream, kAlloc allocator)
 {
-    kCHECK(kSerializer_Make(serializer, &xxkDat5Serializer_type, stream, 4));
+    kCHECK(kSerializer_Make(serializer, &xxkDat5Serializer_type, stream, 4, allocator));
     return kOK;
 }
 
 kStatus kDat6Serializer_Construct(kObject* serializer, kObject stream, kAlloc allocator)
 {
-    kCHECK(kSerializer_Make(serializer, &xxkDat6Serializer_type, stream, 8));
+    kCHECK(kSerializer_Make(serializer, &xxkDat6Serializer_type, stream, 8, allocator));
     return kOK;
 }
 

@@ -184,7 +184,7 @@ static void kSocket_Release(void* object)
     }
 }
 
-kStatus kNet_NewSocket(int fd, k32s type, kSocketObject** result)
+kStatus kNet_NewSocket(int fd, k32s type, kSocketObject** result, kAlloc allocator)
 {
     if (fd < 0)
     {
@@ -194,7 +194,7 @@ kStatus kNet_NewSocket(int fd, k32s type, kSocketObject** result)
             return kNet_Error();
         }
     }
-    kSocketObject* object = kObj_New(&xxkSocket_type, sizeof(kSocketObject), kSocket_Release);
+    kSocketObject* object = kObj_New(&xxkSocket_type, sizeof(kSocketObject), allocator, kSocket_Release);
     if (!object)
     {
         close(fd);
@@ -233,7 +233,7 @@ kStatus kSocket_Construct(kObject* socket, k32s ipVersion, k32s socketType, kAll
         return kFAIL(kERROR_PARAMETER);
     }
     kSocketObject* object;
-    kCHECK(kNet_NewSocket(-1, socketType, &object));
+    kCHECK(kNet_NewSocket(-1, socketType, &object, allocator));
     *socket = object;
     return kOK;
 }
@@ -283,7 +283,7 @@ kStatus kSocket_Accept(kSocketObject* socket, kObject* connection, kAlloc alloca
         return kSOCKET_RESULT(socket, kNet_Error());
     }
     kSocketObject* accepted;
-    kCHECK(kNet_NewSocket(fd, socket->type, &accepted));
+    kCHECK(kNet_NewSocket(fd, socket->type, &accepted, allocator));
     *connection = accepted;
     return kOK;
 }

@@ -40,7 +40,7 @@ kStatus kStreamSizeCounter_Construct(kObject* counter, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kStreamSizeCounterObject* object = kObj_New(&xxkStreamSizeCounter_type, sizeof(kStreamSizeCounterObject), NULL);
+    kStreamSizeCounterObject* object = kObj_New(&xxkStreamSizeCounter_type, sizeof(kStreamSizeCounterObject), allocator, NULL);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

@@ -24,7 +24,8 @@ static kStatus kString_Grow(kStringObject* string, size_t capacity)
     {
         return kOK;
     }
-    kChar* chars = realloc(string->chars, capacity + 1);
+    /* A capacity that wraps capacity + 1 to 0 is refused: realloc would free the text. */
+    kChar* chars = capacity + 1 > capacity ? realloc(string->chars, capacity + 1) : NULL;
     if (!chars)
     {
         return kERROR_MEMORY;
@@ -53,7 +54,7 @@ kStatus kString_Construct(kObject* string, const kChar* text, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kStringObject* object = kObj_New(&xxkString_type, sizeof(kStringObject), kString_Release);
+    kStringObject* object = kObj_New(&xxkString_type, sizeof(kStringObject), allocator, kString_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

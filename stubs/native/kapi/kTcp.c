@@ -169,9 +169,9 @@ static kStatus kTcpClient_Resize(k8u** buffer, kSize* capacity, kSize used, k64s
 }
 
 /* Makes a client over the socket, which it then owns. */
-static kStatus kTcp_NewClient(kSocketObject* socket, kTcpClientObject** result)
+static kStatus kTcp_NewClient(kSocketObject* socket, kTcpClientObject** result, kAlloc allocator)
 {
-    kTcpClientObject* client = kObj_New(&xxkTcpClient_type, sizeof(kTcpClientObject), kTcpClient_Release);
+    kTcpClientObject* client = kObj_New(&xxkTcpClient_type, sizeof(kTcpClientObject), allocator, kTcpClient_Release);
     if (!client)
     {
         kObject_Destroy(socket);
@@ -202,9 +202,9 @@ kStatus kTcpClient_Construct(kObject* client, k32s ipVersion, kAlloc allocator)
         return kFAIL(kERROR_PARAMETER);
     }
     kSocketObject* socket;
-    kCHECK(kNet_NewSocket(-1, kSOCKET_TYPE_TCP, &socket));
+    kCHECK(kNet_NewSocket(-1, kSOCKET_TYPE_TCP, &socket, NULL));
     kTcpClientObject* object;
-    kCHECK(kTcp_NewClient(socket, &object));
+    kCHECK(kTcp_NewClient(socket, &object, allocator));
     *client = object;
     return kOK;
 }
@@ -323,13 +323,13 @@ kStatus kTcpServer_Construct(kObject* server, k32s ipVersion, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kTcpServerObject* object = kObj_New(&xxkTcpServer_type, sizeof(kTcpServerObject), kTcpServer_Release);
+    kTcpServerObject* object = kObj_New(&xxkTcpServer_type, sizeof(kTcpServerObject), allocator, kTcpServer_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);
     }
     object->clientSocketRead = object->clientSocketWrite = object->clientRead = object->clientWrite = -1;
-    kStatus status = kNet_NewSocket(-1, kSOCKET_TYPE_TCP, &object->socket);
+    kStatus status = kNet_NewSocket(-1, kSOCKET_TYPE_TCP, &object->socket, NULL);
     if (status != kOK)
     {
         kObject_Destroy(object);
@@ -400,9 +400,9 @@ kStatus kTcpServer_Accept(kTcpServerObject* server, k64u timeout, kObject* clien
         return kFAIL(kNet_Error());
     }
     kSocketObject* socket;
-    kCHECK(kNet_NewSocket(fd, kSOCKET_TYPE_TCP, &socket));
+    kCHECK(kNet_NewSocket(fd, kSOCKET_TYPE_TCP, &socket, NULL));
     kTcpClientObject* accepted;
-    kCHECK(kTcp_NewClient(socket, &accepted));
+    kCHECK(kTcp_NewClient(socket, &accepted, allocator));
     status = kTcpClient_SetReadBuffers(accepted, server->clientSocketRead, server->clientRead);
     if (status == kOK)
     {

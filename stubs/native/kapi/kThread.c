@@ -93,7 +93,7 @@ kStatus kThread_Construct(kObject* thread, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kThreadObject* object = kObj_New(&xxkThread_type, sizeof(kThreadObject), kThread_Release);
+    kThreadObject* object = kObj_New(&xxkThread_type, sizeof(kThreadObject), allocator, kThread_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);
@@ -241,7 +241,7 @@ kStatus kTimer_Construct(kObject* timer, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kTimerObject* object = kObj_New(&xxkTimer_type, sizeof(kTimerObject), NULL);
+    kTimerObject* object = kObj_New(&xxkTimer_type, sizeof(kTimerObject), allocator, NULL);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

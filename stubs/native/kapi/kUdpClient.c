@@ -84,7 +84,7 @@ kStatus kUdpClient_Construct(kObject* client, k32s ipVersion, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kUdpClientObject* object = kObj_New(&xxkUdpClient_type, sizeof(kUdpClientObject), kUdpClient_Release);
+    kUdpClientObject* object = kObj_New(&xxkUdpClient_type, sizeof(kUdpClientObject), allocator, kUdpClient_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);
@@ -94,7 +94,7 @@ kStatus kUdpClient_Construct(kObject* client, k32s ipVersion, kAlloc allocator)
     object->readCapacity = kUDP_READ_BUFFER;
     object->writeCapacity = kUDP_MAX_DATAGRAM;
     object->readBuffer = malloc(object->readCapacity);
-    kStatus status = object->readBuffer ? kNet_NewSocket(-1, kSOCKET_TYPE_UDP, &object->socket) : kERROR_MEMORY;
+    kStatus status = object->readBuffer ? kNet_NewSocket(-1, kSOCKET_TYPE_UDP, &object->socket, NULL) : kERROR_MEMORY;
     if (status != kOK)
     {
         kObject_Destroy(object);

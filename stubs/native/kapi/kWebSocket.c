@@ -430,7 +430,7 @@ kStatus kWebSocket_Construct(kObject* socket, kAlloc allocator)
     {
         return kFAIL(kERROR_PARAMETER);
     }
-    kWebSocketObject* object = kObj_New(&xxkWebSocket_type, sizeof(kWebSocketObject), kWebSocket_Release);
+    kWebSocketObject* object = kObj_New(&xxkWebSocket_type, sizeof(kWebSocketObject), allocator, kWebSocket_Release);
     if (!object)
     {
         return kFAIL(kERROR_MEMORY);

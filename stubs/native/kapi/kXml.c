@@ -29,13 +29,13 @@ static void kXml_Release(void* object)
 }
 
 /* Makes a kXml that owns the document (an empty one when doc is NULL). */
-static kStatus kXml_Wrap(kObject* xml, xmlDocPtr doc)
+static kStatus kXml_Wrap(kObject* xml, xmlDocPtr doc, kAlloc allocator)
 {
     if (!doc)
     {
         doc = xmlNewDoc(BAD_CAST "1.0");
     }
-    kXmlObject* object = doc ? kObj_New(&xxkXml_type, sizeof(kXmlObject), kXml_Release) : NULL;
+    kXmlObject* object = doc ? kObj_New(&xxkXml_type, sizeof(kXmlObject), allocator, kXml_Release) : NULL;
     if (!object)
     {
         xmlFreeDoc(doc);
@@ -57,7 +57,7 @@ kStatus kXml_Parse(kObject* xml, const kChar* text, kAlloc allocator)
     {
         return kFAIL(kERROR_FORMAT);
     }
-    kCHECK(kXml_Wrap(xml, doc));
+    kCHECK(kXml_Wrap(xml, doc, allocator));
     return kOK;
 }
 
@@ -76,7 +76,7 @@ kStatus kXml_Load(kObject* xml, const kChar* fileName, kAlloc allocator)
     {
         return kFAIL(kERROR_FORMAT);
     }
-    kCHECK(kXml_Wrap(xml, doc));
+    kCHECK(kXml_Wrap(xml, doc, allocator));
     return kOK;
 }
 
@@ -601,7 +601,7 @@ static kStatus kXml_ReadObject(kObject serializer, kObject* xml, kAlloc allocato
     {
         text[count] = 0;
         xmlDocPtr doc = xmlReadMemory(text, (int)count, NULL, "UTF-8", kXML_PARSE_OPTIONS);
-        status = doc ? kXml_Wrap(xml, doc) : kERROR_FORMAT;
+        status = doc ? kXml_Wrap(xml, doc, allocator) : kERROR_FORMAT;
     }
     free(text);
     return status;

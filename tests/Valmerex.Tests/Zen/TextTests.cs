@@ -24,6 +24,9 @@ namespace Valmerex.Tests.Zen
             {
                 Assert.Equal("  profile  ", text.ToString());
                 Assert.Equal(11, text.Length);
+                // A size that wraps is refused and leaves the text as it was.
+                Assert.Throws<KException>(() => text.Reserve(-1));
+                Assert.Equal("  profile  ", text.ToString());
                 Assert.False(text.Equals(other));
                 text.Trim();
                 Assert.True(text.Equals(other));

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using Valmerex.Zen;
+using Valmerex.Zen.Data;
 using Valmerex.Zen.Io;
 using Valmerex.Zen.Utils;
 using Xunit;
@@ -17,18 +19,38 @@ namespace Valmerex.Tests.Zen
         }
 
         [Fact]
-        public void DebugAllocatorCountsAPoolsReserveAndItsRelease()
+        public void DebugAllocatorCountsAndNamesWhatIsMadeWithIt()
         {
             using (KDebugAlloc debug = new KDebugAlloc())
             using (KPoolAlloc pool = new KPoolAlloc(debug))
             {
+                // The pool object itself is made with the debug allocator.
+                long own = debug.Allocated;
+                Assert.True(own > 0);
                 pool.BlockSize = 1000;
                 pool.Start();
                 pool.Reserve(2500);
-                Assert.True(debug.Allocated >= 3000);
-                Assert.Equal(debug.Allocated, pool.TotalSize);
+                Assert.True(pool.TotalSize >= 3000);
+                Assert.Equal(own + pool.TotalSize, debug.Allocated);
                 pool.ClearAll();
-                Assert.Equal(0, debug.Allocated);
+                Assert.Equal(own, debug.Allocated);
+
+                long since = debug.Checkpoint;
+                KXml xml = KXml.Parse("<a/>", debug);
+                var messages = new List<string>();
+                KLogHandler handler = message => messages.Add(message);
+                KApiLib.MessageLogged += handler;
+                try
+                {
+                    debug.DetectLeakedObjects(since);
+                }
+                finally
+                {
+                    KApiLib.MessageLogged -= handler;
+                }
+                Assert.Contains(messages, m => m.StartsWith("Leaked: kXml"));
+                xml.Dispose();
+                Assert.Equal(own, debug.Allocated);
             }
         }
 
