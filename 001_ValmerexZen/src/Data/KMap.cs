@@ -117,6 +117,14 @@ namespace Valmerex.Zen.Data
 
         private void RemoveRefAll(KRefStyle? refStyle) => AdjustRefAll(0U, refStyle);
 
+        /// <summary>
+        /// Gives back the references of the entries that the map still holds.
+        /// </summary>
+        protected override void OnDisposing()
+        {
+            RemoveRefAll(new KRefStyle?());
+        }
+
 
         public unsafe TValue Find<TKey, TValue>(TKey key, KRefStyle? refStyle)
         {

@@ -207,6 +207,13 @@ namespace Valmerex.Zen.Data
             AdjustRefRange(start, count, 0, refStyle);
         }
         /// <summary>
+        /// Gives back the references of the elements that the queue still holds.
+        /// </summary>
+        protected override void OnDisposing()
+        {
+            RemoveRefRange(0, Count, new KRefStyle?());
+        }
+        /// <summary>
         /// The number of elements.<br/>
         /// </summary>
         public unsafe long Count

@@ -8,11 +8,23 @@ namespace Valmerex.Tests.Zen
 {
     public class DataTests : IDisposable
     {
-        private readonly KApiLib m_lib = KApiLib.Construct();
+        private KApiLib m_lib = KApiLib.Construct();
 
         public void Dispose()
         {
             m_lib.Dispose();
+        }
+
+        /// <summary>
+        /// Ends the library and starts it again; gives the number of objects alive at its end
+        /// (those that earlier tests left count as well).
+        /// </summary>
+        private long RestartLibrary()
+        {
+            m_lib.Dispose();
+            long leaks = KApiLib.LeaksDetected;
+            m_lib = KApiLib.Construct();
+            return leaks;
         }
 
         [Fact]
@@ -90,6 +102,21 @@ namespace Valmerex.Tests.Zen
                 Assert.Equal(60, queue.Get<int>(0));
                 Assert.Equal(2, queue.Count);
             }
+            // Disposed while they still hold object items, they release them.
+            long leaks = RestartLibrary();
+            using (KMap map = new KMap())
+            using (KQueue queue = new KQueue())
+            using (KString one = new KString("one"))
+            using (KString two = new KString("two"))
+            {
+                map.Allocate(KString.KTypeId, K32s.KTypeId, 4);
+                map.Add(one, 1);
+                map.Add(two, 2);
+                queue.Allocate(KString.KTypeId, 2);
+                queue.Add(one);
+                queue.Add(two);
+            }
+            Assert.Equal(leaks, RestartLibrary());
         }
 
         [Fact]
