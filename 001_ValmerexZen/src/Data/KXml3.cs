@@ -215,7 +215,7 @@ public partial class KXml : KObject
 		try {
 			KString kPath = new KString(path);
 			disposePath = kPath;
-			sbyte* pszPath = kPath;
+			sbyte* pszPath = kPath.CharPtr;
 			// Parent and path are resolved natively; a null parent is passed as a null pointer,
 			// and the result comes from ToBool without a Check.
 			void* pParent = ((parent==null) ? null : parent.m_element);

@@ -35,7 +35,7 @@ public partial class KXmlElement
 				// only after the call.
 				KString kValue = new KString(value);
 				disposeValue = kValue;
-				sbyte* pszValue = kValue;
+				sbyte* pszValue = kValue.CharPtr;
 				void* pElement = this.m_element;
 				// Check throws when the native status signals failure, so a rejected name raises
 				// an exception and is not silently ignored.
@@ -83,7 +83,7 @@ public partial class KXmlElement
 			// The value is loaded with Set after construction, unlike the other setters, which
 			// pass it to the KString constructor; either way a native copy exists before the call.
 			kValue.Set(value);
-			sbyte* pszValue = kValue;
+			sbyte* pszValue = kValue.CharPtr;
 			void* pElement = this.m_element;
 			KInternalUtils.Check(Valmerex.Zen.Utils.Internal.Module1.kXml_SetItemText(this.m_xml,pElement,pszValue));
 		}
@@ -177,7 +177,7 @@ public partial class KXmlElement
 		try {
 			KString kName = new KString(name);
 			disposeName = kName;
-			sbyte* pszName = kName;
+			sbyte* pszName = kName.CharPtr;
 			void* pElement = this.m_element;
 			// The native result is turned into a managed bool by ToBool; this method does not go
 			// through Check, so a missing attribute just gives false.
@@ -224,7 +224,7 @@ public partial class KXmlElement
 		try {
 			KString kName = new KString(name);
 			disposeName = kName;
-			sbyte* pszName = kName;
+			sbyte* pszName = kName.CharPtr;
 			void* pElement = this.m_element;
 			KInternalUtils.Check(Valmerex.Zen.Utils.Internal.Module1.kXml_DeleteAttr(this.m_xml,pElement,pszName));
 		}
@@ -250,7 +250,7 @@ public partial class KXmlElement
 		try {
 			KString kName = new KString(name);
 			disposeName = kName;
-			sbyte* pszName = kName;
+			sbyte* pszName = kName.CharPtr;
 			string result;
 			void* pElement;
 			void* pValue;

@@ -113,13 +113,6 @@ namespace Valmerex.Zen.Data
             return Handle;
         }
         /// <summary>
-        /// The characters, for native calls that take text.<br/>
-        /// </summary>
-        public static unsafe implicit operator sbyte*(KString text)
-        {
-            return text.CharPtr;
-        }
-        /// <summary>
         /// The text.<br/>
         /// </summary>
         public override unsafe string ToString()
