@@ -144,6 +144,7 @@ public class KWebSocket : KStream
     // returns.
     void* local1 = KInternalUtils.ToHandle((KObject) memory);
     KInternalUtils.Check(Module1.kWebSocket_ReadMessage(Handle, local1, timeout));
+    GC.KeepAlive(memory);
     GC.KeepAlive(this);
   }
 
