@@ -80,7 +80,7 @@ namespace Valmerex.Zen.Data
         {
             // The result comes back as an int from the native comparison rather than a bool;
             // callers test it against zero.
-            int result = Module1.cv(a, b);
+            int result = Module1.kMath_NearlyEquals64f(a, b);
             return result;
         }
         /// <summary>
@@ -92,7 +92,7 @@ namespace Valmerex.Zen.Data
         /// <returns>Negligible difference</returns>
         public static int NearlyEquals(float a, float b)
         {
-            int result = Module1.cu(a, b);
+            int result = Module1.kMath_NearlyEquals32f(a, b);
             return result;
         }
         /// <summary>
@@ -394,8 +394,8 @@ namespace Valmerex.Zen.Utils.Internal
 
     unsafe partial class Module1
     {
-        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kMath_NearlyEquals32f")] internal static extern int cu(float arg0, float value);
-        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kMath_NearlyEquals64f")] internal static extern int cv(double arg0, double value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_NearlyEquals32f(float arg0, float value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_NearlyEquals64f(double arg0, double value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Abs32s(int* arg0, int* arg1, ulong arg2);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Abs64f(double* arg0, double* arg1, ulong arg2);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kMath_Add32s(int* arg0, int* arg1, int* arg2, ulong arg3);

@@ -193,7 +193,7 @@ namespace Valmerex.Zen.Data
         {
             // The pointer addresses native storage and is only valid while this queue is alive and
             // unchanged; KeepAlive holds the wrapper until after the call.
-            IntPtr result = new IntPtr(Module1.cw(Handle, (ulong)index));
+            IntPtr result = new IntPtr(Module1.kQueue_GetDataAt(Handle, (ulong)index));
             GC.KeepAlive(this);
             return result;
         }
@@ -293,7 +293,7 @@ namespace Valmerex.Zen.Data
             }
             for (long i = start; i < start + count; i++)
             {
-                KInternalUtils.AdjustRef(*(void**)Module1.cw(Handle, (ulong)i), adjustment, refStyle);
+                KInternalUtils.AdjustRef(*(void**)Module1.kQueue_GetDataAt(Handle, (ulong)i), adjustment, refStyle);
             }
         }
     }
@@ -306,7 +306,7 @@ namespace Valmerex.Zen.Utils.Internal
 
     unsafe partial class Module1
     {
-        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kQueue_GetDataAt")] internal static extern void* cw(IntPtr self, ulong value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kQueue_GetDataAt(IntPtr self, ulong value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Allocate(IntPtr self, void* arg1, ulong arg2);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Assign(IntPtr self, void* value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kQueue_Reserve(IntPtr self, ulong value);

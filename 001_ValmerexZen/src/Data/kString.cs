@@ -187,7 +187,7 @@ namespace Valmerex.Zen.Data
                 void* hOther = KInternalUtils.ToHandle(asKString);
                 // KeepAlive follows the native call so this wrapper is not finalized while its
                 // handle is in use.
-                bool result = KInternalUtils.ToBool(Module1.bm(Handle, hOther));
+                bool result = KInternalUtils.ToBool(Module1.kString_Equals(Handle, hOther));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -214,7 +214,7 @@ namespace Valmerex.Zen.Utils.Internal
 
     unsafe partial class Module1
     {
-        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kString_Equals")] internal static extern byte bm(IntPtr self, void* value);
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern byte kString_Equals(IntPtr self, void* value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Assign(IntPtr self, void* value);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Clear(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kString_Reserve(IntPtr self, ulong value);

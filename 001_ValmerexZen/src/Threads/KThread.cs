@@ -219,7 +219,7 @@ namespace Valmerex.Zen.Threads {
         public static long Now {
             get {
                 // Reads the current time from the native clock and returns it as long.
-                return ((long)(Module1.dl()));
+                return ((long)(Module1.kTimer_Now()));
             }
         }
         
@@ -286,7 +286,7 @@ namespace Valmerex.Zen.Utils.Internal
 
     unsafe partial class Module1
     {
-        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true, EntryPoint="kTimer_Now")] internal static extern ulong dl();
+        [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kTimer_Now();
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern ulong kThreadPool_Count(IntPtr self);
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern void* kThreadPool_Default();
         [DllImport("kApi32", CallingConvention=CallingConvention.Cdecl, ExactSpelling=true)] internal static extern int kThread_Sleep(ulong value);
