@@ -61,9 +61,9 @@ public partial class KHttpServer : KObject
   {
     get
     {
-      uint num = Module1.kHttpServer_Port(Handle);
+      uint port = Module1.kHttpServer_Port(Handle);
       GC.KeepAlive(this);
-      return (int)num;
+      return (int)port;
     }
     set
     {

@@ -57,10 +57,9 @@ public class KHttpServerChannel : KObject
     get
     {
       // Wraps the native request in a new wrapper object on each call.
-      IntPtr local1 = new(Module1.kHttpServerChannel_Request(Handle));
-      @KHttpServerRequest local2 = new(local1);
+      @KHttpServerRequest request = new(new IntPtr(Module1.kHttpServerChannel_Request(Handle)));
       GC.KeepAlive(this);
-      return local2;
+      return request;
     }
   }
 
@@ -71,10 +70,9 @@ public class KHttpServerChannel : KObject
     get
     {
       // Wraps the native response in a new wrapper object on each call.
-      IntPtr local1 = new(Module1.kHttpServerChannel_Response(Handle));
-      @KHttpServerResponse local2 = new(local1);
+      @KHttpServerResponse response = new(new IntPtr(Module1.kHttpServerChannel_Response(Handle)));
       GC.KeepAlive(this);
-      return local2;
+      return response;
     }
   }
 

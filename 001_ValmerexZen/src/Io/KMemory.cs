@@ -42,10 +42,9 @@ public class KMemory : KStream
   {
     // The buffer is attached by pointer, so it must stay valid and unmoved for as long as it is
     // attached.
-    void* local1 = buffer.ToPointer();
     // Position and length are cast to ulong, so negative values wrap to very large values instead
     // of being rejected here.
-    KInternalUtils.Check(Module1.kMemory_Attach(Handle, local1, (ulong)position, (ulong)length, (ulong)capacity));
+    KInternalUtils.Check(Module1.kMemory_Attach(Handle, buffer.ToPointer(), (ulong)position, (ulong)length, (ulong)capacity));
     GC.KeepAlive(this);
   }
 
@@ -64,9 +63,9 @@ public class KMemory : KStream
   {
     get
     {
-      ulong num = Module1.kMemory_Length(Handle);
+      ulong length = Module1.kMemory_Length(Handle);
       GC.KeepAlive(this);
-      return (long)num;
+      return (long)length;
     }
   }
 
@@ -76,9 +75,9 @@ public class KMemory : KStream
   {
     get
     {
-      ulong num = Module1.kMemory_Position(Handle);
+      ulong position = Module1.kMemory_Position(Handle);
       GC.KeepAlive(this);
-      return (long)num;
+      return (long)position;
     }
   }
 
@@ -88,9 +87,9 @@ public class KMemory : KStream
   {
     get
     {
-      ulong num = Module1.kMemory_Capacity(Handle);
+      ulong capacity = Module1.kMemory_Capacity(Handle);
       GC.KeepAlive(this);
-      return (long)num;
+      return (long)capacity;
     }
   }
 
@@ -119,10 +118,9 @@ public class KMemory : KStream
     {
       // Offset 0 gives the start of the buffer; the pointer may become invalid once a write
       // reallocates it.
-      IntPtr local1 = new(Module1.kMemory_At(Handle, 0UL));
-      IntPtr local2 = local1;
+      IntPtr data = new(Module1.kMemory_At(Handle, 0UL));
       GC.KeepAlive(this);
-      return local2;
+      return data;
     }
   }
   /// <param name="offset">Byte offset to pointed data</param>
@@ -130,10 +128,9 @@ public class KMemory : KStream
   public unsafe IntPtr GetDataAt(long offset)
   {
     // No bounds check is done here; the offset is passed to native code as it is.
-    IntPtr local1 = new(Module1.kMemory_At(Handle, (ulong)offset));
-    IntPtr local2 = local1;
+    IntPtr data = new(Module1.kMemory_At(Handle, (ulong)offset));
     GC.KeepAlive(this);
-    return local2;
+    return data;
   }
 
   /// <summary>Makes an empty memory stream that grows as it is written.

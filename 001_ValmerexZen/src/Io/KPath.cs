@@ -42,11 +42,10 @@ public class KPath : KObject
   [return: MarshalAs(UnmanagedType.U1)]
   public static unsafe bool IsSeparator(string separator)
   {
-  using (var local1 = new KString(separator))
+  using (var text = new KString(separator))
   {
     // Only the first character of the string is tested; the rest of the string is ignored.
-    bool local2 = KInternalUtils.ToBool(Module1.kPath_IsSeparator(*local1.CharPtr));
-    return local2;
+    return KInternalUtils.ToBool(Module1.kPath_IsSeparator(*text.CharPtr));
   }
   }
 

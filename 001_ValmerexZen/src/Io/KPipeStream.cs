@@ -47,13 +47,12 @@ public class KPipeStream : KStream
   {
     get
     {
-      void* local1 = Module1.kStdIn();
+      void* stream = Module1.kStdIn();
       // A null style lets AdjustRef apply its default reference handling.
-      KRefStyle? nullable1 = null;
       // Adds one reference to the shared standard stream so the returned wrapper can release it
       // without freeing the process-wide stream.
-      KInternalUtils.AdjustRef(local1, 1, nullable1);
-      return KInternalUtils.ToObject<KStream>(local1);
+      KInternalUtils.AdjustRef(stream, 1, null);
+      return KInternalUtils.ToObject<KStream>(stream);
     }
   }
 
@@ -64,10 +63,9 @@ public class KPipeStream : KStream
     get
     {
       // Same pattern as StdIn: one reference is added before wrapping.
-      void* local1 = Module1.kStdOut();
-      KRefStyle? nullable1 = null;
-      KInternalUtils.AdjustRef(local1, 1, nullable1);
-      return KInternalUtils.ToObject<KStream>(local1);
+      void* stream = Module1.kStdOut();
+      KInternalUtils.AdjustRef(stream, 1, null);
+      return KInternalUtils.ToObject<KStream>(stream);
     }
   }
 
@@ -78,10 +76,9 @@ public class KPipeStream : KStream
     get
     {
       // Same pattern as StdIn: one reference is added before wrapping.
-      void* local1 = Module1.kStdErr();
-      KRefStyle? nullable1 = null;
-      KInternalUtils.AdjustRef(local1, 1, nullable1);
-      return KInternalUtils.ToObject<KStream>(local1);
+      void* stream = Module1.kStdErr();
+      KInternalUtils.AdjustRef(stream, 1, null);
+      return KInternalUtils.ToObject<KStream>(stream);
     }
   }
 }

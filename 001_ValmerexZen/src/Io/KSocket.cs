@@ -68,10 +68,9 @@ public partial class KSocket : KObject
   {
     // The address is converted to the native struct before the call, so a conversion failure
     // throws before any native state changes.
-    kIpAddress local1 = (kIpAddress)address;
     // The port is cast to uint, so a negative int becomes a large unsigned value rather than being
     // rejected here.
-    KInternalUtils.Check(Module1.kSocket_Bind(Handle, local1, (uint)port));
+    KInternalUtils.Check(Module1.kSocket_Bind(Handle, (kIpAddress)address, (uint)port));
     // Keeps this object alive until the native call has returned, so a finalizer cannot release
     // Handle while the call is still using it.
     GC.KeepAlive(this);
@@ -84,10 +83,9 @@ public partial class KSocket : KObject
   /// <param name="timeout">The maximum time to wait for connection in microseconds.</param>
   public unsafe void Connect(@KIpAddress address, int port, long timeout)
   {
-    kIpAddress local1 = (kIpAddress)address;
     // Timeout is cast to ulong, so a negative value becomes a very large wait rather than an
     // immediate failure.
-    KInternalUtils.Check(Module1.kSocket_Connect(Handle, local1, (uint)port, (ulong)timeout));
+    KInternalUtils.Check(Module1.kSocket_Connect(Handle, (kIpAddress)address, (uint)port, (ulong)timeout));
     GC.KeepAlive(this);
   }
 
@@ -119,17 +117,17 @@ public partial class KSocket : KObject
   {
     // The native call returns a status code, not a boolean, so each value is mapped separately
     // below.
-    int num = Module1.kSocket_Wait(Handle, (ulong)timeout);
+    int status = Module1.kSocket_Wait(Handle, (ulong)timeout);
     // -993 is read as "no event before the timeout" and reported as false instead of an exception.
-    if (num == -993)
+    if (status == -993)
     {
       GC.KeepAlive(this);
       return false;
     }
     // Any status other than 1 or -993 is treated as an error and thrown with the native code.
-    if (num != 1)
+    if (status != 1)
     {
-      throw new KException(num);
+      throw new KException(status);
     }
     GC.KeepAlive(this);
     return true;
@@ -143,11 +141,9 @@ public partial class KSocket : KObject
   /// <param name="size">The size of the datagram. Be aware that not all network uses the same Maximum Transfer Unit (MTU) size. For reliability concern, it's recommended to keep the size of datagram smaller than 1500.</param>
   public unsafe void WriteTo(@KIpAddress address, int port, IntPtr buffer, long size)
   {
-    kIpAddress local1 = (kIpAddress)address;
     // The pointer is passed straight to native code, so the caller must keep the memory pinned or
     // unmanaged until the write completes.
-    void* local2 = buffer.ToPointer();
-    KInternalUtils.Check(Module1.kSocket_WriteTo(Handle, local1, (uint)port, local2, (ulong)size));
+    KInternalUtils.Check(Module1.kSocket_WriteTo(Handle, (kIpAddress)address, (uint)port, buffer.ToPointer(), (ulong)size));
     GC.KeepAlive(this);
   }
 
@@ -167,13 +163,12 @@ public partial class KSocket : KObject
     {
       // The raw native flags are wrapped without validation, so unknown bits pass through
       // unchanged.
-      int num = Module1.kSocket_Events(Handle);
-      @KSocketEvent local2 = new @KSocketEvent()
+      @KSocketEvent events = new @KSocketEvent()
       {
-        Value = num
+        Value = Module1.kSocket_Events(Handle)
       };
       GC.KeepAlive(this);
-      return local2;
+      return events;
     }
   }
 
@@ -296,11 +291,10 @@ public partial class KSocket : KObject
     {
       // Only a status of exactly 1 counts as healthy; every other value, including 0, reports
       // errors.
-      long num = Module1.kSocket_Status(Handle);
-      int local1 = num != 1 ? 1 : 0;
-      bool local2 = KInternalUtils.ToBool(local1);
+      long status = Module1.kSocket_Status(Handle);
+      bool hasError = KInternalUtils.ToBool(status != 1 ? 1 : 0);
       GC.KeepAlive(this);
-      return local2;
+      return hasError;
     }
   }
 

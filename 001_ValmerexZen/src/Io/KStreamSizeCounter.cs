@@ -45,9 +45,9 @@ public class KStreamSizeCounter : KStream
     get
     {
       // This is the byte count only; no data is stored, so the stream cannot be read back.
-      ulong num = Module1.kStreamSizeCounter_Length(Handle);
+      ulong length = Module1.kStreamSizeCounter_Length(Handle);
       GC.KeepAlive(this);
-      return (long)num;
+      return (long)length;
     }
   }
 
@@ -57,9 +57,9 @@ public class KStreamSizeCounter : KStream
   {
     get
     {
-      ulong num = Module1.kStreamSizeCounter_Position(Handle);
+      ulong position = Module1.kStreamSizeCounter_Position(Handle);
       GC.KeepAlive(this);
-      return (long)num;
+      return (long)position;
     }
   }
 

@@ -141,8 +141,7 @@ public class KTcpClient : KStream
   /// <exception cref="KException">The timeout is reached before the connection is completed.</exception>
   public unsafe void Connect(@KIpAddress address, int port, long timeout)
   {
-    kIpAddress local1 = (kIpAddress)address;
-    KInternalUtils.Check(Module1.kTcpClient_Connect(Handle, local1, (uint)port, (ulong)timeout));
+    KInternalUtils.Check(Module1.kTcpClient_Connect(Handle, (kIpAddress)address, (uint)port, (ulong)timeout));
     GC.KeepAlive(this);
   }
 
@@ -155,13 +154,11 @@ public class KTcpClient : KStream
   [return: MarshalAs(UnmanagedType.U1)]
   public unsafe bool TryConnect(@KIpAddress address, int port, long timeout)
   {
-    bool local1;
-    kIpAddress local2 = (kIpAddress)address;
     // Unlike Connect, a failure status is not thrown; only a result of exactly 1 counts as
     // success, so timeouts and refusals return false.
-    local1 = KInternalUtils.ToBool(Module1.kTcpClient_Connect(Handle, local2, (uint)port, (ulong)timeout) == 1 ? 1 : 0);
+    bool connected = KInternalUtils.ToBool(Module1.kTcpClient_Connect(Handle, (kIpAddress)address, (uint)port, (ulong)timeout) == 1 ? 1 : 0);
     GC.KeepAlive(this);
-    return local1;
+    return connected;
   }
 
  /// <summary>Time to wait a connection in datagram oriented protocol
@@ -172,9 +169,9 @@ public class KTcpClient : KStream
   public unsafe bool Wait(long timeout)
   {
     // Any result other than 1, including errors, is reported as false, and no error is thrown.
-    bool local1 = KInternalUtils.ToBool(Module1.kTcpClient_Wait(Handle, (ulong)timeout) == 1 ? 1 : 0);
+    bool connected = KInternalUtils.ToBool(Module1.kTcpClient_Wait(Handle, (ulong)timeout) == 1 ? 1 : 0);
     GC.KeepAlive(this);
-    return local1;
+    return connected;
   }
 
   /// <summary>Gets the underlying kSocket for this instance.
@@ -185,10 +182,9 @@ public class KTcpClient : KStream
     {
       // The native socket is owned by this client, and the wrapper returned here is a new one made
       // on each call.
-      IntPtr local1 = new(Module1.kTcpClient_Socket(Handle));
-      @KSocket local2 = new(local1);
+      @KSocket socket = new(new IntPtr(Module1.kTcpClient_Socket(Handle)));
       GC.KeepAlive(this);
-      return local2;
+      return socket;
     }
   }
 
@@ -198,9 +194,9 @@ public class KTcpClient : KStream
   {
     get
     {
-      ulong num = Module1.kTcpClient_Available(Handle);
+      ulong available = Module1.kTcpClient_Available(Handle);
       GC.KeepAlive(this);
-      return (long)num;
+      return (long)available;
     }
   }
 
@@ -212,12 +208,11 @@ public class KTcpClient : KStream
     [return: MarshalAs(UnmanagedType.U1)]
     get
     {
-      long local1 = Module1.kTcpClient_Status(Handle);
+      long status = Module1.kTcpClient_Status(Handle);
       // Only a status of exactly 1 counts as healthy; every other value reports an error.
-      int num = local1 != 1 ? 1 : 0;
-      bool local2 = KInternalUtils.ToBool(num);
+      bool hasError = KInternalUtils.ToBool(status != 1 ? 1 : 0);
       GC.KeepAlive(this);
-      return local2;
+      return hasError;
     }
   }
 

@@ -129,10 +129,9 @@ public partial class KTcpServer : KObject
   /// <seealso cref="KTcpServer.Accept(long)"/>
   public unsafe void Listen(@KIpAddress address, int port, long backlog)
   {
-    kIpAddress local1 = (kIpAddress)address;
     // Binding and listening are a single native call; port and backlog are cast to unsigned, so
     // negative values wrap.
-    KInternalUtils.Check(Module1.kTcpServer_Listen(Handle, local1, (uint)port, (ulong)backlog));
+    KInternalUtils.Check(Module1.kTcpServer_Listen(Handle, (kIpAddress)address, (uint)port, (ulong)backlog));
     GC.KeepAlive(this);
   }
   
@@ -153,10 +152,9 @@ public partial class KTcpServer : KObject
     get
     {
       // Each call returns a new wrapper around the server's own socket.
-      IntPtr local1 = new(Module1.kTcpServer_Socket(Handle));
-      @KSocket local2 = new(local1);
+      @KSocket socket = new(new IntPtr(Module1.kTcpServer_Socket(Handle)));
       GC.KeepAlive(this);
-      return local2;
+      return socket;
     }
   }
 

@@ -72,16 +72,13 @@ public class KWebSocket : KStream
   {
   // The native strings live only inside these using blocks, so their pointers must not be kept
   // after the Connect call.
-  using (var local1 = new KString(host))
-  using (var local2 = new KString(uri))
+  using (var hostText = new KString(host))
+  using (var uriText = new KString(uri))
   {
     // The pointers are taken from the KString objects, which stay alive until the native call
     // returns.
-    sbyte* local3 = local2.CharPtr;
-    sbyte* local4 = local1.CharPtr;
-    kIpAddress local5 = (kIpAddress)address;
     // The host and uri are passed as native char pointers in the order host, then uri.
-    KInternalUtils.Check(Module1.kWebSocket_Connect(Handle, local5, port, local4, local3, (ulong)timeout));
+    KInternalUtils.Check(Module1.kWebSocket_Connect(Handle, (kIpAddress)address, port, hostText.CharPtr, uriText.CharPtr, (ulong)timeout));
   }
     GC.KeepAlive(this);
   }
@@ -129,8 +126,7 @@ public class KWebSocket : KStream
   /// <param name="size">Size of the data to add.</param>
   public unsafe void WriteMessage(IntPtr buffer, long size)
   {
-    void* local1 = buffer.ToPointer();
-    KInternalUtils.Check(Module1.kWebSocket_WriteMessage(Handle, local1, (ulong)size));
+    KInternalUtils.Check(Module1.kWebSocket_WriteMessage(Handle, buffer.ToPointer(), (ulong)size));
     GC.KeepAlive(this);
   }
 
@@ -142,8 +138,7 @@ public class KWebSocket : KStream
   {
     // The memory object is passed as its native handle, so it must stay alive until ReadMessage
     // returns.
-    void* local1 = KInternalUtils.ToHandle((KObject) memory);
-    KInternalUtils.Check(Module1.kWebSocket_ReadMessage(Handle, local1, timeout));
+    KInternalUtils.Check(Module1.kWebSocket_ReadMessage(Handle, KInternalUtils.ToHandle(memory), timeout));
     GC.KeepAlive(memory);
     GC.KeepAlive(this);
   }
@@ -171,9 +166,9 @@ public class KWebSocket : KStream
     get
     {
       // The time of the last pong is in microseconds and is returned as the raw native value.
-      ulong num = Module1.kWebSocket_LastPong(Handle);
+      ulong lastPong = Module1.kWebSocket_LastPong(Handle);
       GC.KeepAlive(this);
-      return num;
+      return lastPong;
     }
   }
 
@@ -181,12 +176,12 @@ public class KWebSocket : KStream
   /// </summary>
   public unsafe @KWebSocketDataType SendType()
   {
-    @KWebSocketDataType local2 = new @KWebSocketDataType()
+    @KWebSocketDataType type = new @KWebSocketDataType()
     {
       Value = Module1.kWebSocket_SendType(Handle)
     };
     GC.KeepAlive(this);
-    return local2;
+    return type;
   }
 
   /// <summary>Gets the type of the received datagram.
@@ -195,12 +190,12 @@ public class KWebSocket : KStream
   {
     get
     {
-      @KWebSocketDataType local2 = new @KWebSocketDataType()
+      @KWebSocketDataType type = new @KWebSocketDataType()
       {
         Value = Module1.kWebSocket_ReceiveType(Handle)
       };
       GC.KeepAlive(this);
-      return local2;
+      return type;
     }
   }
 
