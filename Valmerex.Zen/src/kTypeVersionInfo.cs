@@ -7,12 +7,12 @@ namespace Valmerex.Zen
 	/// kTypeVersionInfo information. Contains version and format information about a kType.
 	/// Definition must exactly match the Kapi-C definition.
 	/// </summary>
-	[StructLayout(LayoutKind.Explicit, Pack = 8, Size = 92)]
+	[StructLayout(LayoutKind.Explicit, Pack = 8, Size = 104)]
 	public struct KTypeVersionInfo
 	{
 		/// <summary>
 		/// Offsets 0..16 hold the 16-byte format name, 16..20 the version, 20..84 the 64-byte
-		/// identifier, then two 4-byte pointers ending at 92, the declared Size.
+		/// identifier, then, aligned to 8, two 8-byte pointers at 88 and 96, ending at 104, the declared Size.
 		/// </summary>
 		[FieldOffset(16)]
 		public KVersion FormatVersion;
@@ -24,12 +24,12 @@ namespace Valmerex.Zen
 		private KText64 m_guid;
 
 		/// <summary>
-		/// Four bytes wide, so function addresses fit only a 32-bit native layout.
+		/// Eight bytes wide, as function addresses are in a 64-bit process.
 		/// </summary>
-		[FieldOffset(84)]
+		[FieldOffset(88)]
 		private KPointer m_serialize;
 
-		[FieldOffset(88)]
+		[FieldOffset(96)]
 		private KPointer m_deserialize;
 
 		public string Format => m_format.ToString();

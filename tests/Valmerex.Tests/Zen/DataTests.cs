@@ -151,5 +151,17 @@ namespace Valmerex.Tests.Zen
                 Marshal.FreeCoTaskMem(replaced);
             }
         }
+
+        [Fact]
+        public void TypeVersionInfoReadsBothFunctionAddressesOfTheNativeRecord()
+        {
+            // The native record in this 64-bit process: text, version and identifier, then two pointers at 88 and 96.
+            byte[] record = new byte[104];
+            BitConverter.TryWriteBytes(new Span<byte>(record, 88, 8), 0x1122334455667788L);
+            BitConverter.TryWriteBytes(new Span<byte>(record, 96, 8), 0x0102030405060708L);
+            KTypeVersionInfo info = MemoryMarshal.Read<KTypeVersionInfo>(record);
+            Assert.Equal(new IntPtr(0x1122334455667788L), info.Serialize);
+            Assert.Equal(new IntPtr(0x0102030405060708L), info.Deserialize);
+        }
     }
 }
