@@ -113,6 +113,12 @@ namespace Valmerex.Tests.Go
             Assert.Equal(GoProfileGrooveSelectType.RightIndex, again.SelectType.Value);
             Assert.Equal(1u, again.SelectIndex);
             Assert.Equal(3, groove.MeasurementCount);
+
+            GoTools tools = System.GetSensor(0).Tools;
+            tools.AddTool(GoToolType.ProfileXLine);
+            GoProfileXLine xLine = Assert.IsType<GoProfileXLine>(tools.GetTool(1));
+            Assert.IsType<GoProfileXLineValidity>(xLine.ValidityMeasurement);
+            Assert.Equal(GoMeasurementType.ProfileXLineValidity, xLine.ValidityMeasurement.MeasurementType.Value);
         }
 
         [Fact]
